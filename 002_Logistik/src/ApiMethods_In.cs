@@ -4,7 +4,6 @@ using Android.Content.PM;
 using Android.Net;
 using Android.Widget;
 using Java.IO;
-using Logistik.BusinessObjects;
 using Logistik.Helpers;
 using System.Timers;
 

@@ -17,7 +17,8 @@ namespace Logistik
         SERIALNR,
         BESTBEFORE,
         QUANTITY,
-        SSCC
+        SSCC,
+        ITEM
     }
 
     public enum TGetBookingsSearchFields
@@ -215,7 +216,8 @@ namespace Logistik
 
     public enum TCreateBestMode
     {
-        ByMainSupplier, BySupplier
+        ByMainSupplier, BySupplier,
+        ByArticle = ByMainSupplier
     }
 
     /// <summary>

@@ -213,7 +213,8 @@ namespace Logistik
         {
             Logistik = 0,
             OrderOnline = 1,
-            Purchases = 2
+            Purchases = 2,
+            SummarySummary = Logistik
         }
 
         /// <summary>
@@ -256,7 +257,9 @@ namespace Logistik
         public enum OrderOnlineOrderMode
         {
             SimpleMode = 0,
-            GroupedMode = 1
+            GroupedMode = 1,
+            ToDoList = SimpleMode,
+            SeparatedMode = SimpleMode
         }
 
         public enum OrderOnlineUseKolliMode
@@ -285,13 +288,26 @@ namespace Logistik
         public enum PickListSettingsWritMode
         {
             WriteToOrderRows = 0,
-            WriteToKolliRows = 1
+            WriteToKolliRows = 1,
+            WriteToOrderLine = WriteToOrderRows
+        }
+
+        /// <summary>
+        /// The picklist's sort order (OrderController.SortOrderBy) as the row adapters group it;
+        /// the values are those of Controllers.OrderSorting: by stock place, by article, picked last.
+        /// </summary>
+        public enum OrderSortOrderType
+        {
+            Line = 1,
+            Location = 2,
+            Last = 3
         }
 
         public enum OrderEntryActivities
         {
             NewOrder = 0,
-            LoadOrder = 1
+            LoadOrder = 1,
+            CreateOrder = NewOrder
         }
 
         /// <summary>
@@ -355,7 +371,11 @@ namespace Logistik
         {
             SaveToGalbemex = 0,
             DoNotSaveToGalbemex = 1,
-            DecideForMe = 2
+            DecideForMe = 2,
+            Saved = SaveToGalbemex,
+            NotSaved = SaveToGalbemex,
+            InProcessCreate = SaveToGalbemex,
+            avbruten = SaveToGalbemex
         }
 
         public enum KolliAutomaticMode

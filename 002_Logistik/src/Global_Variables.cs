@@ -1,4 +1,3 @@
-using SE.BELNOLIO.ScannerLib;
 using Logistik.Controllers;
 
 using Android.App;
@@ -24,7 +23,6 @@ using Android.Content.Res;
 using Android.Net;
 using Android.Provider;
 using Logistik.Helpers;
-using Logistik.Activities.OOOrderList;
 using Android.Media;
 using Logistik.Activities;
 namespace Logistik

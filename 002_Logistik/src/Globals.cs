@@ -2,26 +2,11 @@ using Android.Content;
 using Android.OS;
 using Android.Util;
 using AndroidX.Fragment.App;
-using com.datalogic.decode;
-using ht.sdk;
-using Intermec.DataCollection;
-using Logistik.Common.DataScanner.CaribeSoft;
 using Logistik.Controllers;
-using Logistik.Database;
 using Logistik.Models;
 using Logistik.Models.Accounting;
-using Logistik.Models.OrderEntry.View.Order;
-using Logistik.Models.OrderOnline;
-using Logistik.Models.Picking;
-using Logistik.Services;
-using NautizX4Library;
+using static Logistik.Models.OrderEntry.View.Order;
 using OO4Service;
-using SE.BELNOLIO.ScannerLib;
-using SQLite.Net;
-using SQLite.Net.Platform.XamarinAndroid;
-using StarMicronics.Comm.Extensions;
-using Symbol.XamarinEMDK;
-using Symbol.XamarinEMDK.Barcode;
 using System;
 using System.Collections.Generic;
 using Java.Util;
@@ -222,7 +207,7 @@ namespace Logistik
             get
             {
                 if (this.scannerBuffer == null)
-                    this.scannerBuffer = ScannerBuffer.newInstance(Common.DataScanner.BCType.NONE, Defs.Activity_Request_ScannerBuffer_Settings.Logistik);
+                    this.scannerBuffer = ScannerBuffer.newInstance(BCType.NONE, Defs.Activity_Request_ScannerBuffer_Settings.Logistik);
                 return this.scannerBuffer;
             }
             set { this.scannerBuffer = value; }

@@ -14,19 +14,13 @@ using Android.Preferences;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using Common;
-using Common.Helpers;
-using Common.Models;
 using Logistik.Adapters;
 using Logistik.Barcode;
-using Logistik.Model;
 using Logistik.Models;
-using Logistik.Services;
 using SE.DPAB.ScannerLib;
 using Logistik.Activities;
 using AuthService;
 using Logistik.Activities.OrderEntry;
-using StarMicronics.StarIOSDK;
 using Android.Util;
 using OO4Service;
 using Java.IO;
@@ -35,9 +29,10 @@ using Environment = System.Environment;
 using Resource = Logistik.Resource;
 using System.Threading.Tasks;
 using Logistik.Helpers;
+using Logistik.Controllers;
 using SQLite;
 using Logistik.WS;
-using OOApplication;
+using static Logistik.OOApplication;
 
 namespace Logistik
 {
@@ -662,7 +657,7 @@ namespace Logistik
 
             myDialog = new Dialog(this);
             myDialog.SetTitle("Sök artikel");
-            myDialog.SetContentView(Resource.Layout.spinnerDialog);
+            myDialog.SetContentView(Resource.Layout.search_spinnerdialog);
             spinner = myDialog.FindViewById<Spinner>(Resource.Id.SearchArticleSpinner);
             spinnerText = myDialog.FindViewById<EditText>(Resource.Id.inputSearch);
             Button okbutton = myDialog.FindViewById<Button>(Resource.Id.Spinner_OKButton);

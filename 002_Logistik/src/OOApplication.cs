@@ -10,20 +10,11 @@ using Android.Views;
 using Android.Widget;
 using Logistik.Helpers;
 using Logistik.Models;
-using Logistik.Models.Enumerations;
 using Logistik.Models.OrderEntry;
-using Logistik.Models.OrderEntry.Order;
+using static Logistik.Models.OrderEntry.Order;
 using Logistik.Models.OrderEntry.View;
-using Logistik.OO4Service;
-using Logistik.PicklistHelpers;
-using Logistik.Router;
-using Logistik.ServicesHelpers;
-using Mainservice.ServiceClient;
-using MainService.ServiceClient;
 using OO4Service;
-using OOModuleList;
 using static Logistik.Globals;
-using static Logistik.Helpers.ApiVersionHelper;
 using static OO4Service.OO4ServiceWrapper;
 namespace Logistik
 {

@@ -8,14 +8,14 @@ using Android.Widget;
 using Logistik.Barcode;
 using Logistik.Controllers;
 using Logistik.Helpers;
-using Logistik.Helpers.OrderHelper;
+using static Logistik.Helpers.OrderHelper;
 using Logistik.Models;
 using Logistik.Models.OrderEntry.View;
-using Logistik.Models.OrderEntry.View.Order;
+using static Logistik.Models.OrderEntry.View.Order;
 using Logistik.WS;
 using Newtonsoft.Json;
 using OO4Service;
-using OOApplication;
+using static Logistik.OOApplication;
 using System;
 using System.Threading.Tasks;
 

@@ -8,8 +8,8 @@ using Logistik.Controllers;
 using Logistik.Helpers;
 using Logistik.Models.OrderEntry;
 using Logistik.Models.OrderEntry.View;
-using Logistik.Views.Order.OrderEdit;
-using OOApplication;
+using Order = Logistik.Models.OrderEntry.Order;
+using static Logistik.OOApplication;
 using static Android.App.ActionBar;
 
 namespace Logistik
@@ -22,7 +22,7 @@ namespace Logistik
     public class OrderEntryContacts : Activity
     {
         private OrderEntryController oController;
-        private OOApplication.Defs.OrderEntryActivities actionState;
+        private Defs.OrderEntryActivities actionState;
         private Order order;
         
         EditText email;
@@ -133,10 +133,10 @@ namespace Logistik
                 // panel without storing the choice.
                 switch (actionState)
                 {
-                    case OOApplication.Defs.OrderEntryActivities.CreateOrder:
+                    case Defs.OrderEntryActivities.CreateOrder:
                         OOApplication.OOApplicationData.Instance.OrderData.UpdateCustomerWithOrderSave = updatecustomerChk.Checked;
                         break;
-                    case OOApplication.Defs.OrderEntryActivities.LoadOrder:
+                    case Defs.OrderEntryActivities.LoadOrder:
                         OOApplication.OOApplicationData.Instance.LoadedGalbemexOrderData.UpdateCustomerWithOrderSave = updatecustomerChk.Checked;
                         break;
                     default:
@@ -164,7 +164,7 @@ namespace Logistik
 
             order = new Models.OrderEntry.Order();
 
-            if (actionState == OOApplication.Defs.OrderEntryActivities.LoadOrder)
+            if (actionState == Defs.OrderEntryActivities.LoadOrder)
             {
                 // The loaded-order id and the new-order id live in separate shared data objects.
                 // The action state picks which one applies.

@@ -30,7 +30,7 @@ using Logistik.Models.OrderEntry.View;
 using Article = Logistik.Models.OrderEntry.View.Article;
 using OrderLine = Logistik.Models.OrderEntry.View.Order.OrderLine;
 
-using SE.BELNOLIO.ScannerLib;
+using SE.DPAB.ScannerLib;
 
 using OO4Service;
 

@@ -20,19 +20,15 @@ using Logistik.Adapters;
 using Logistik.Controllers;
 using Logistik.Models;
 using Logistik.Models.OrderEntry;
-using Logistik.Models.OrderEntry.v4;
 using Logistik.Models.OrderEntry.View;
+using Article = Logistik.Models.OrderEntry.View.Article;
 using Newtonsoft.Json;
 using SE.DPAB.ScannerLib;
 using static Logistik.Controllers.OrderEntryController;
 using Logistik.Barcode;
 using System.Threading;
-using Logistik.Models.Defs;
 using OO4Service;
-using Defs = Logistik.Models.OrderEntry.Defs;
-using OOApplication = Logistik.Models.OrderEntry.v4.OOApplication;
 using OrderLine = Logistik.Models.OrderEntry.View.Order.OrderLine;
-using Logistik.Controllers.Layout;
 
 namespace Logistik
 {

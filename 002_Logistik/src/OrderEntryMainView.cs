@@ -18,7 +18,7 @@ using Android.Views.Animations;
 using Android.Views;
 using System.IO;
 using Logistik.Activities;
-using Logistik.OOApplication;
+using static Logistik.OOApplication;
 using OO4Service;
 
 namespace Logistik
@@ -573,7 +573,7 @@ namespace Logistik
         private void PopulateSpinnerDialog()
         {
             ArrayAdapter adapter = ArrayAdapter.CreateFromResource(this, Resource.Array.searchArticle, Resource.Layout.spinneritemlayout);
-            adapter.SetDropDownViewResource(Resource.Layout.spinnerDropDown);
+            adapter.SetDropDownViewResource(Resource.Layout.spinnerdropdown);
             this.spinner.Adapter = adapter;
 
             _prefs = PreferenceManager.GetDefaultSharedPreferences(this);
@@ -831,7 +831,7 @@ namespace Logistik
 
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
-            MenuInflater.Inflate(Resource.Menu.Menu, menu);
+            MenuInflater.Inflate(Resource.Menu.orderentry_menu, menu);
             return base.OnCreateOptionsMenu(menu);
         }
 

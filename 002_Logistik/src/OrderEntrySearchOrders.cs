@@ -10,7 +10,6 @@ using Android.Widget;
 using Logistik.Adapters;
 using Logistik.Controllers;
 using Logistik.Helpers;
-using Logistik.Models.Interface;
 using Logistik.Models.OrderEntry.View;
 using Logistik.WS;
 using Newtonsoft.Json;
@@ -228,8 +227,8 @@ namespace Logistik
                             foreach (var kolli in kollis)
                             {
                                 rows.AddRange(kolli.KolliRows);
-                                var kolliId = SQLiteController.SaveKolliInSQLite(kolli);
-                                var kollirowId = SQLiteController.SaveKolliRowsInSqlite(rows);
+                                SQLiteController.SaveKolliInSQLite(kolli);
+                                SQLiteController.SaveKolliRowsInSqlite(rows);
                             }
                         }
                     }

@@ -10,18 +10,14 @@ using Android.Preferences;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using CaribeScanLibrary.Lib;
 using Logistik.Activities;
 using Logistik.Adapters;
 using Logistik.Controllers;
-using Logistik.Enums;
 using Logistik.Helpers;
 using Logistik.Models;
-using StarMicronics.Lib;
 using Java.Lang;
 using System.Json;
 using Logistik.Models.OrderEntry.View;
-using Logistik.Controllers.OrderEntry;
 using Logistik.Models.OrderEntry;
 
 namespace Logistik
@@ -423,8 +419,8 @@ namespace Logistik
         /// </summary>
         private void PopulateSpinner()
         {
-            var adapter = ArrayAdapter.CreateFromResource(this, Resource.Array.OrderEntryarticleSearchFields, Resource.Layout.SimpleSpinnerItem);
-            adapter.SetDropDownViewResource(Resource.Layout.SimpleSpinnerDropDownItem);
+            var adapter = ArrayAdapter.CreateFromResource(this, Resource.Array.OrderEntryarticleSearchFields, Android.Resource.Layout.SimpleSpinnerItem);
+            adapter.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
 
             spinnerOrderEntrySearcharticlesField.Adapter = adapter;
 

@@ -13,7 +13,6 @@ using AndroidX.RecyclerView.Widget;
 using Logistik.Helpers;
 using Logistik.Models;
 using Logistik.Adapters;
-using Logistik.Backend;
 using System.Linq;
 using Logistik.Controllers;
 using Newtonsoft.Json;

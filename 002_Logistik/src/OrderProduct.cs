@@ -16,14 +16,10 @@ using Java.Text;
 using Java.Lang;
 using Android.Database.Sqlite;
 using Android.Views;
-using Logistik.BaseClasses;
-using static MainService.MainServiceClient;
 using Logistik.Controllers;
-using Logistik.BarcodeScanners;
 using Logistik.Barcode;
 using Logistik.Models;
 using Logistik.Helpers;
-using Logistik.Enums;
 
 namespace Logistik
 {

@@ -15,7 +15,7 @@ using System.Linq;
 using Android.Text.Method;
 using AlertDialog = Android.App.AlertDialog;
 using AndroidX.RecyclerView.Widget;
-using OOApplication;
+using static Logistik.OOApplication;
 using Android.Graphics.Fonts;
 
 namespace Logistik

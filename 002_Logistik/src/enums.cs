@@ -4,13 +4,10 @@ using Android.Net;
 using Android.App;
 using System.Net.Http;
 using Android.Graphics;
-using ZXing.Mobile;
-using ZXing;
 using Android.Views.InputMethods;
 using Android.Util;
 using Org.Apache.Http.Authentication;
 using Java.Lang.Reflect;
-using SE.BELNOLIO.ScannerLib;
 
 namespace Logistik
 {

@@ -1,7 +1,6 @@
 using Android.Runtime;
 using Com.Talvavel.Barcode.Decoder;
 using Com.Talvavel.Barcode.Decoderparams;
-using Com.Talvavel.Barcode.Enums;
 using System;
 
 namespace Com.Talvavel.Barcode {

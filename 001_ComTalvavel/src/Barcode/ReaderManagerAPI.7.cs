@@ -5,11 +5,6 @@ using Android.Runtime;
 namespace Com.Talvavel.Barcode {
 	public partial class ReaderManagerAPI {
 
-		/// <summary>
-		/// Caches the delegate made by GetSetCode128_..._Handler. It stays null until Java first
-		/// needs the override hook.
-		/// </summary>
-		static Delegate cb_SetCode128_Lcom_talvavel_barcode_decoderparams_Code128_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Builds the Java-to-managed delegate once and keeps it in a static field. Keeping it
@@ -41,11 +36,6 @@ namespace Com.Talvavel.Barcode {
 #pragma warning restore 0169
 
 		/// <summary>
-		/// The cached JNI method ID for SetCode128 on class_ref. It is valid for the life of the
-		/// loaded class.
-		/// </summary>
-		static IntPtr id_SetCode128_Lcom_talvavel_barcode_decoderparams_Code128_;
-		/// <summary>
 		/// The Register attribute ties this method to the Java name and JNI signature, and names
 		/// the static handler used when Java calls into a managed override. The signature string
 		/// must match the Java method exactly, or the method ID lookup fails at run time.
@@ -70,7 +60,6 @@ namespace Com.Talvavel.Barcode {
 			return __ret;
 		}
 
-		static Delegate cb_SetCode39_Lcom_talvavel_barcode_decoderparams_Code39_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Same lazy, cached delegate pattern as for SetCode128, here for Code39 overrides.
@@ -95,7 +84,6 @@ namespace Com.Talvavel.Barcode {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_SetCode39_Lcom_talvavel_barcode_decoderparams_Code39_;
 		[Register ("SetCode39", "(Lcom/talvavel/barcode/decoderparams/Code39;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetCode39_Lcom_talvavel_barcode_decoderparams_Code39_Handler")]
 		public virtual unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetCode39 (global::Com.Talvavel.Barcode.Decoderparams.Code39 p0)
 		{
@@ -114,7 +102,6 @@ namespace Com.Talvavel.Barcode {
 			return __ret;
 		}
 
-		static Delegate cb_SetCode93_Lcom_talvavel_barcode_decoderparams_Code93_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Lazily creates and keeps the Code93 callback delegate, so native code never sees a
@@ -140,7 +127,6 @@ namespace Com.Talvavel.Barcode {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_SetCode93_Lcom_talvavel_barcode_decoderparams_Code93_;
 		[Register ("SetCode93", "(Lcom/talvavel/barcode/decoderparams/Code93;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetCode93_Lcom_talvavel_barcode_decoderparams_Code93_Handler")]
 		public virtual unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetCode93 (global::Com.Talvavel.Barcode.Decoderparams.Code93 p0)
 		{
@@ -156,7 +142,6 @@ namespace Com.Talvavel.Barcode {
 			return __ret;
 		}
 
-		static Delegate cb_SetComposite_Lcom_talvavel_barcode_decoderparams_Composite_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Lazily creates and keeps the delegate for the Composite override hook.
@@ -181,7 +166,6 @@ namespace Com.Talvavel.Barcode {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_SetComposite_Lcom_talvavel_barcode_decoderparams_Composite_;
 		[Register ("SetComposite", "(Lcom/talvavel/barcode/decoderparams/Composite;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetComposite_Lcom_talvavel_barcode_decoderparams_Composite_Handler")]
 		public virtual unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetComposite (global::Com.Talvavel.Barcode.Decoderparams.Composite p0)
 		{
@@ -198,7 +182,6 @@ namespace Com.Talvavel.Barcode {
 			return __ret;
 		}
 
-		static Delegate cb_SetDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Lazily creates and keeps the delegate for the DataMatrix override hook.
@@ -223,7 +206,6 @@ namespace Com.Talvavel.Barcode {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_SetDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
 		[Register ("SetDataMatrix", "(Lcom/talvavel/barcode/decoderparams/DataMatrix;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_Handler")]
 		public virtual unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetDataMatrix (global::Com.Talvavel.Barcode.Decoderparams.DataMatrix p0)
 		{
@@ -239,7 +221,6 @@ namespace Com.Talvavel.Barcode {
 			return __ret;
 		}
 
-		static Delegate cb_SetDataOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Lazily creates and keeps the delegate for the output configuration override hook.
@@ -264,7 +245,6 @@ namespace Com.Talvavel.Barcode {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_SetDataOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_;
 		/// <summary>
 		/// This JNI signature takes a ReaderOutputConfiguration and returns a ClResult. It must
 		/// stay in step with the Java method.
@@ -285,7 +265,6 @@ namespace Com.Talvavel.Barcode {
 			return __ret;
 		}
 
-		static Delegate cb_SetDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Lazily creates and keeps the delegate for the DutchPostal override hook.
@@ -310,7 +289,6 @@ namespace Com.Talvavel.Barcode {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_SetDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_;
 		[Register ("SetDutchPostal", "(Lcom/talvavel/barcode/decoderparams/DutchPostal;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_Handler")]
 		public virtual unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetDutchPostal (global::Com.Talvavel.Barcode.Decoderparams.DutchPostal p0)
 		{
@@ -326,7 +304,6 @@ namespace Com.Talvavel.Barcode {
 			return __ret;
 		}
 
-		static Delegate cb_SetEan13_Lcom_talvavel_barcode_decoderparams_Ean13_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Lazily creates and keeps the delegate for the Ean13 override hook.
@@ -351,10 +328,6 @@ namespace Com.Talvavel.Barcode {
 		}
 #pragma warning restore 0169
 
-		/// <summary>
-		/// The cached JNI method ID for SetCode11. It is resolved on first call.
-		/// </summary>
-		static IntPtr id_SetCode11_Lcom_talvavel_barcode_decoderparams_Code11_;
 		/// <summary>
 		/// The handler named here is what Java uses to reach a managed override of SetCode11.
 		/// </summary>

@@ -14,7 +14,6 @@ using Com.Talvavel.Barcode.Decoderparams;
 
 namespace Com.Talvavel.Barcode
 {
-	[Android.Runtime.Register ("com/talvavel/barcode/ReaderManagerAPI", DoNotGenerateAcw=true)]
 	public partial class ReaderManagerAPI : global::Android.App.Application {
 		/// <summary>
 		/// Java calls into this through the delegate from the matching handler lookup. It wraps the
@@ -36,12 +35,6 @@ namespace Com.Talvavel.Barcode
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 
-		/// <summary>
-		/// This method ID is cached lazily on the first call and reused afterwards. Zero means it
-		/// has not been looked up yet. Two threads may race to fill it, but both store the same ID,
-		/// so the race does no harm.
-		/// </summary>
-		static IntPtr id_SetInterleaved2Of5_Lcom_talvavel_barcode_decoderparams_Interleaved2Of5_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcode']/class[@name='ReaderManagerAPI']/method[@name='SetInterleaved2Of5' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.Interleaved2Of5']]"
 		[global::Android.Runtime.Register ("SetInterleaved2Of5", "(Lcom/talvavel/barcode/decoderparams/Interleaved2Of5;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetInterleaved2Of5_Lcom_talvavel_barcode_decoderparams_Interleaved2Of5_Handler")]
@@ -62,11 +55,6 @@ namespace Com.Talvavel.Barcode
 				return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetInterleaved2Of5", "(Lcom/talvavel/barcode/decoderparams/Interleaved2Of5;)Lcom/talvavel/barcode/decoder/ClResult;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		/// <summary>
-		/// This delegate is built once and then held in a static field. Keeping it there stops the
-		/// garbage collector from collecting the callback while native code still points at it.
-		/// </summary>
-		static Delegate cb_SetJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// The Register attribute names this method as the handler for SetJapanPostal, and it is
@@ -92,10 +80,6 @@ namespace Com.Talvavel.Barcode
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 
-		/// <summary>
-		/// This ID is cached lazily; zero means it has not been looked up yet.
-		/// </summary>
-		static IntPtr id_SetJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcode']/class[@name='ReaderManagerAPI']/method[@name='SetJapanPostal' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.JapanPostal']]"
 		[global::Android.Runtime.Register ("SetJapanPostal", "(Lcom/talvavel/barcode/decoderparams/JapanPostal;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_Handler")]
@@ -112,10 +96,6 @@ namespace Com.Talvavel.Barcode
 				return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetJapanPostal", "(Lcom/talvavel/barcode/decoderparams/JapanPostal;)Lcom/talvavel/barcode/decoder/ClResult;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		/// <summary>
-		/// This field pins the callback delegate so it lives for the whole process.
-		/// </summary>
-		static Delegate cb_SetKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
 #pragma warning disable 0169
 		/// <summary>
 		/// This handler is found through the Register attribute, not called from C#.
@@ -141,7 +121,6 @@ namespace Com.Talvavel.Barcode
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 
-		static IntPtr id_SetKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcode']/class[@name='ReaderManagerAPI']/method[@name='SetKorean3Of5' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.Korean3Of5']]"
 		[global::Android.Runtime.Register ("SetKorean3Of5", "(Lcom/talvavel/barcode/decoderparams/Korean3Of5;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_Handler")]
@@ -159,11 +138,6 @@ namespace Com.Talvavel.Barcode
 				return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetKorean3Of5", "(Lcom/talvavel/barcode/decoderparams/Korean3Of5;)Lcom/talvavel/barcode/decoder/ClResult;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		/// <summary>
-		/// This field holds the cached delegate for the Java-to-managed callback and keeps it
-		/// reachable.
-		/// </summary>
-		static Delegate cb_SetMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_;
 #pragma warning disable 0169
 		static Delegate GetSetMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_Handler ()
 		{
@@ -186,10 +160,6 @@ namespace Com.Talvavel.Barcode
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 
-		/// <summary>
-		/// This is the lazily cached method ID; zero means not resolved yet.
-		/// </summary>
-		static IntPtr id_SetMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcode']/class[@name='ReaderManagerAPI']/method[@name='SetMatrix2Of5' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.Matrix2Of5']]"
 		[global::Android.Runtime.Register ("SetMatrix2Of5", "(Lcom/talvavel/barcode/decoderparams/Matrix2Of5;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_Handler")]
@@ -205,10 +175,6 @@ namespace Com.Talvavel.Barcode
 				return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetMatrix2Of5", "(Lcom/talvavel/barcode/decoderparams/Matrix2Of5;)Lcom/talvavel/barcode/decoder/ClResult;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		/// <summary>
-		/// This static field holds the callback so the garbage collector never collects it.
-		/// </summary>
-		static Delegate cb_SetMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_;
 #pragma warning disable 0169
 		static Delegate GetSetMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_Handler ()
 		{
@@ -229,7 +195,6 @@ namespace Com.Talvavel.Barcode
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 
-		static IntPtr id_SetMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcode']/class[@name='ReaderManagerAPI']/method[@name='SetMaxiCode' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.MaxiCode']]"
 		[global::Android.Runtime.Register ("SetMaxiCode", "(Lcom/talvavel/barcode/decoderparams/MaxiCode;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_Handler")]
@@ -247,10 +212,6 @@ namespace Com.Talvavel.Barcode
 				return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetMaxiCode", "(Lcom/talvavel/barcode/decoderparams/MaxiCode;)Lcom/talvavel/barcode/decoder/ClResult;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		/// <summary>
-		/// This field pins the callback delegate for the lifetime of the process.
-		/// </summary>
-		static Delegate cb_SetMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_;
 #pragma warning disable 0169
 		static Delegate GetSetMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_Handler ()
 		{
@@ -272,7 +233,6 @@ namespace Com.Talvavel.Barcode
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 
-		static IntPtr id_SetMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcode']/class[@name='ReaderManagerAPI']/method[@name='SetMicroPDF417' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.MicroPDF417']]"
 		[global::Android.Runtime.Register ("SetMicroPDF417", "(Lcom/talvavel/barcode/decoderparams/MicroPDF417;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_Handler")]
@@ -289,10 +249,6 @@ namespace Com.Talvavel.Barcode
 				return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetMicroPDF417", "(Lcom/talvavel/barcode/decoderparams/MicroPDF417;)Lcom/talvavel/barcode/decoder/ClResult;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		/// <summary>
-		/// This field holds the cached callback delegate so it stays reachable.
-		/// </summary>
-		static Delegate cb_SetMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_;
 #pragma warning disable 0169
 		static Delegate GetSetMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_Handler ()
 		{
@@ -313,7 +269,6 @@ namespace Com.Talvavel.Barcode
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 
-		static IntPtr id_SetMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcode']/class[@name='ReaderManagerAPI']/method[@name='SetMicroQR' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.MicroQR']]"
 		[global::Android.Runtime.Register ("SetMicroQR", "(Lcom/talvavel/barcode/decoderparams/MicroQR;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_Handler")]
@@ -330,10 +285,6 @@ namespace Com.Talvavel.Barcode
 				return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetMicroQR", "(Lcom/talvavel/barcode/decoderparams/MicroQR;)Lcom/talvavel/barcode/decoder/ClResult;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		/// <summary>
-		/// This static field keeps the callback delegate alive.
-		/// </summary>
-		static Delegate cb_SetMsi_Lcom_talvavel_barcode_decoderparams_Msi_;
 #pragma warning disable 0169
 		static Delegate GetSetMsi_Lcom_talvavel_barcode_decoderparams_Msi_Handler ()
 		{
@@ -354,7 +305,6 @@ namespace Com.Talvavel.Barcode
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 
-		static IntPtr id_SetMsi_Lcom_talvavel_barcode_decoderparams_Msi_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcode']/class[@name='ReaderManagerAPI']/method[@name='SetMsi' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.Msi']]"
 		[global::Android.Runtime.Register ("SetMsi", "(Lcom/talvavel/barcode/decoderparams/Msi;)Lcom/talvavel/barcode/decoder/ClResult;", "GetSetMsi_Lcom_talvavel_barcode_decoderparams_Msi_Handler")]
@@ -372,10 +322,6 @@ namespace Com.Talvavel.Barcode
 				return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetMsi", "(Lcom/talvavel/barcode/decoderparams/Msi;)Lcom/talvavel/barcode/decoder/ClResult;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
-		/// <summary>
-		/// This field pins the callback delegate for the notification-params setter.
-		/// </summary>
-		static Delegate cb_SetNotificationParams_Lcom_talvavel_barcode_decoderparams_NotificationParams_;
 #pragma warning disable 0169
 		/// <summary>
 		/// This handler is found by reflection from a Register attribute; nothing in C# calls it.

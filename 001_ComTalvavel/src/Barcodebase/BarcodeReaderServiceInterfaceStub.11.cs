@@ -3,13 +3,10 @@ using Android.Runtime;
 
 namespace Com.Talvavel.Barcodebase
 {
-	[Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class BarcodeReaderServiceInterfaceStub : global::Android.OS.Binder, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface
 	{
-		[Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub$Proxy", DoNotGenerateAcw=true)]
 		public partial class Proxy : global::Java.Lang.Object, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface
 		{
-			static IntPtr id_ReadUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_;
 			/// <summary>
 			/// The third argument must name the handler getter exactly as written, because the
 			/// binding runtime finds that getter by this string when a Java subclass overrides the
@@ -34,12 +31,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadUSPostal", "(Lcom/talvavel/barcode/decoderparams/USPostal;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// Holds the delegate handed to native code, kept in a static field so it stays
-			/// reachable as long as Java may call through it.
-			/// </summary>
-			static Delegate cb_ReadUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_;
-			static IntPtr id_ReadUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This method is reached only by name through the Register attribute, which is why the
@@ -92,8 +83,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadUccCoupon", "(Lcom/talvavel/barcode/decoderparams/UccCoupon;)I"), new JValue (p0));
 			}
 
-			static Delegate cb_ReadUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_;
-			static IntPtr id_ReadUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Built lazily and reused; it must keep the Func shape (env, this, arg) to int to
@@ -136,8 +125,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadUpcA", "(Lcom/talvavel/barcode/decoderparams/UpcA;)I"), new JValue (p0));
 			}
 
-			static Delegate cb_ReadUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
-			static IntPtr id_ReadUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Lazily created and kept in a static field so native code never holds a collected
@@ -179,8 +166,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadUpcE1", "(Lcom/talvavel/barcode/decoderparams/UpcE1;)I"), new JValue (p0));
 			}
 
-			static Delegate cb_ReadUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_;
-			static IntPtr id_ReadUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Same handler pattern, used when Java invokes ReadUpcE on a managed peer.
@@ -219,8 +204,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadUpcE", "(Lcom/talvavel/barcode/decoderparams/UpcE;)I"), new JValue (p0));
 			}
 
-			static Delegate cb_ReadUserPreferenceSettings_Lcom_talvavel_barcode_decoderparams_UserPreference_;
-			static IntPtr id_ReadUserPreferenceSettings_Lcom_talvavel_barcode_decoderparams_UserPreference_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Same lazily cached handler pattern, for the user preference read.
@@ -259,11 +242,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadUserPreferenceSettings", "(Lcom/talvavel/barcode/decoderparams/UserPreference;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// With no argument, the delegate shape is (env, this) to int.
-			/// </summary>
-			static Delegate cb_ResetToDefault;
-			static IntPtr id_ResetToDefault;
 #pragma warning disable 0169
 			/// <summary>
 			/// Built once; the Func type must match n_ResetToDefault exactly, or delegate creation
@@ -302,11 +280,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ResetToDefault", "()I"));
 			}
 
-			/// <summary>
-			/// A void method, so the delegate is an Action rather than a Func.
-			/// </summary>
-			static Delegate cb_SetSoftwareTriggerBool_Z;
-			static IntPtr id_SetSoftwareTriggerBool_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// The Action shape (env, this, bool) must match n_SetSoftwareTriggerBool_Z.
@@ -346,8 +319,6 @@ namespace Com.Talvavel.Barcodebase
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetSoftwareTriggerBool", "(Z)V"), new JValue (p0));
 			}
 
-			static Delegate cb_WriteAustralianPostal_Lcom_talvavel_barcode_decoderparams_AustralianPostal_;
-			static IntPtr id_WriteAustralianPostal_Lcom_talvavel_barcode_decoderparams_AustralianPostal_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Same lazily created, statically held handler, for the Australian postal settings
@@ -389,8 +360,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteAustralianPostal", "(Lcom/talvavel/barcode/decoderparams/AustralianPostal;)I"), new JValue (p0));
 			}
 
-			static Delegate cb_WriteAztec_Lcom_talvavel_barcode_decoderparams_Aztec_;
-			static IntPtr id_WriteAztec_Lcom_talvavel_barcode_decoderparams_Aztec_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Handler for Aztec writes, built once and reused.
@@ -431,7 +400,6 @@ namespace Com.Talvavel.Barcodebase
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteAztec", "(Lcom/talvavel/barcode/decoderparams/Aztec;)I"), new JValue (p0));
 			}
 
-			static Delegate cb_WriteChinese2Of5_Lcom_talvavel_barcode_decoderparams_Chinese2Of5_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Lazily built delegate for the Chinese 2 of 5 callback, held statically.

@@ -2,10 +2,8 @@ using System;
 using Android.Runtime;
 
 namespace Com.Talvavel.Barcodebase {
-	[global::Android.Runtime.Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class BarcodeReaderServiceInterfaceStub : global::Android.OS.Binder, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface {
 
-		[global::Android.Runtime.Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub$Proxy", DoNotGenerateAcw=true)]
 		public partial class Proxy : global::Java.Lang.Object, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface {
 			/// <summary>
 			/// The signature "(L...Chinese2Of5;)I" declares one object argument and an int return.
@@ -36,11 +34,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// A null value means the handler has not been requested yet. It is filled on the first
-			/// lookup only.
-			/// </summary>
-			static Delegate? cb_WriteCodabar_Lcom_talvavel_barcode_decoderparams_Codabar_;
 #pragma warning disable 0169
 			static Delegate GetWriteCodabar_Lcom_talvavel_barcode_decoderparams_Codabar_Handler ()
 			{
@@ -94,11 +87,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// Code 11 follows the same pattern: one cached delegate for Java-to-managed calls, and
-			/// one cached method ID for managed-to-Java calls.
-			/// </summary>
-			static Delegate? cb_WriteCode11_Lcom_talvavel_barcode_decoderparams_Code11_;
 #pragma warning disable 0169
 			static Delegate GetWriteCode11_Lcom_talvavel_barcode_decoderparams_Code11_Handler ()
 			{
@@ -133,10 +121,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// Code 128 callback cache, filled lazily on the first handler request.
-			/// </summary>
-			static Delegate? cb_WriteCode128_Lcom_talvavel_barcode_decoderparams_Code128_;
 #pragma warning disable 0169
 			static Delegate GetWriteCode128_Lcom_talvavel_barcode_decoderparams_Code128_Handler ()
 			{
@@ -169,10 +153,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// Code 39 callback cache. It stays null until the runtime asks for the handler.
-			/// </summary>
-			static Delegate? cb_WriteCode39_Lcom_talvavel_barcode_decoderparams_Code39_;
 #pragma warning disable 0169
 			static Delegate GetWriteCode39_Lcom_talvavel_barcode_decoderparams_Code39_Handler ()
 			{
@@ -204,10 +184,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// Code 93 callback cache, following the same lazy rule as the other symbologies.
-			/// </summary>
-			static Delegate? cb_WriteCode93_Lcom_talvavel_barcode_decoderparams_Code93_;
 #pragma warning disable 0169
 			static Delegate GetWriteCode93_Lcom_talvavel_barcode_decoderparams_Code93_Handler ()
 			{
@@ -239,10 +215,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// Composite callback cache.
-			/// </summary>
-			static Delegate? cb_WriteComposite_Lcom_talvavel_barcode_decoderparams_Composite_;
 #pragma warning disable 0169
 			static Delegate GetWriteComposite_Lcom_talvavel_barcode_decoderparams_Composite_Handler ()
 			{
@@ -275,10 +247,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// Data Matrix callback cache.
-			/// </summary>
-			static Delegate? cb_WriteDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
 #pragma warning disable 0169
 			static Delegate GetWriteDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_Handler ()
 			{
@@ -310,11 +278,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// Decoders settings callback. Unlike the others, its argument type comes from the
-			/// decoder package, not decoderparams.
-			/// </summary>
-			static Delegate? cb_WriteDecodersSettings_Lcom_talvavel_barcode_decoder_Decoders_;
 #pragma warning disable 0169
 			static Delegate GetWriteDecodersSettings_Lcom_talvavel_barcode_decoder_Decoders_Handler ()
 			{
@@ -352,10 +315,6 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			/// <summary>
-			/// Dutch postal callback cache.
-			/// </summary>
-			static Delegate? cb_WriteDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_;
 #pragma warning disable 0169
 			static Delegate GetWriteDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_Handler ()
 			{

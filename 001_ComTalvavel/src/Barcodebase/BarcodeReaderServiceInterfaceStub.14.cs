@@ -3,13 +3,10 @@ using System;
 
 namespace Com.Talvavel.Barcodebase
 {
-    [global::Android.Runtime.Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub", DoNotGenerateAcw=true)]
     public abstract partial class BarcodeReaderServiceInterfaceStub : global::Android.OS.Binder, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface
     {
-        [global::Android.Runtime.Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub$Proxy", DoNotGenerateAcw=true)]
         public partial class Proxy : global::Java.Lang.Object, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface
         {
-            static Delegate cb_WriteJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
 #pragma warning disable 0169
             /// <summary>
             /// Java invokes this getter by the name given in the Register attribute when a managed
@@ -50,11 +47,6 @@ namespace Com.Talvavel.Barcodebase
 #pragma warning restore 0169
 
             /// <summary>
-            /// The method ID is cached per instance, not statically. IntPtr.Zero means it has not
-            /// been looked up yet, so each new proxy pays one lookup on its first call.
-            /// </summary>
-            IntPtr id_WriteJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
-            /// <summary>
             /// The name, the JNI signature and the handler name must match the Java method and the
             /// static getter exactly, since they are resolved by string. A renamed getter or a
             /// signature that differs by one character leaves a Java-side override unbound to this
@@ -78,12 +70,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteJapanPostal", "(Lcom/talvavel/barcode/decoderparams/JapanPostal;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The Korean3Of5 members follow the JapanPostal pattern: a cached static delegate, a
-            /// callback that borrows its handles, and a call that is virtual or nonvirtual by type.
-            /// The same rules about matching names and signatures apply.
-            /// </summary>
-            static Delegate cb_WriteKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
 #pragma warning disable 0169
             static Delegate GetWriteKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_Handler ()
             {
@@ -101,7 +87,6 @@ namespace Com.Talvavel.Barcodebase
             }
 #pragma warning restore 0169
 
-            IntPtr id_WriteKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
             [global::Android.Runtime.Register ("WriteKorean3Of5", "(Lcom/talvavel/barcode/decoderparams/Korean3Of5;)I", "GetWriteKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_Handler")]
             public virtual unsafe int WriteKorean3Of5 (global::Com.Talvavel.Barcode.Decoderparams.Korean3Of5 p0)
             {
@@ -116,11 +101,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteKorean3Of5", "(Lcom/talvavel/barcode/decoderparams/Korean3Of5;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The Matrix2Of5 members follow the JapanPostal pattern. Keep the handler name, the n_
-            /// callback name and the JNI signature in step whenever one of them changes.
-            /// </summary>
-            static Delegate cb_WriteMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_;
 #pragma warning disable 0169
             static Delegate GetWriteMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_Handler ()
             {
@@ -138,7 +118,6 @@ namespace Com.Talvavel.Barcodebase
             }
 #pragma warning restore 0169
 
-            IntPtr id_WriteMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_;
             [global::Android.Runtime.Register ("WriteMatrix2Of5", "(Lcom/talvavel/barcode/decoderparams/Matrix2Of5;)I", "GetWriteMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_Handler")]
             public virtual unsafe int WriteMatrix2Of5 (global::Com.Talvavel.Barcode.Decoderparams.Matrix2Of5 p0)
             {
@@ -152,11 +131,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteMatrix2Of5", "(Lcom/talvavel/barcode/decoderparams/Matrix2Of5;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The MaxiCode members follow the JapanPostal pattern. The static field keeps the
-            /// native-callable delegate reachable.
-            /// </summary>
-            static Delegate cb_WriteMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_;
 #pragma warning disable 0169
             static Delegate GetWriteMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_Handler ()
             {
@@ -174,7 +148,6 @@ namespace Com.Talvavel.Barcodebase
             }
 #pragma warning restore 0169
 
-            IntPtr id_WriteMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_;
             [global::Android.Runtime.Register ("WriteMaxiCode", "(Lcom/talvavel/barcode/decoderparams/MaxiCode;)I", "GetWriteMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_Handler")]
             public virtual unsafe int WriteMaxiCode (global::Com.Talvavel.Barcode.Decoderparams.MaxiCode p0)
             {
@@ -189,11 +162,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteMaxiCode", "(Lcom/talvavel/barcode/decoderparams/MaxiCode;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The MicroPDF417 members follow the JapanPostal pattern. This is a separate symbology
-            /// from PDF417 and has its own Java method and signature.
-            /// </summary>
-            static Delegate cb_WriteMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_;
 #pragma warning disable 0169
             static Delegate GetWriteMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_Handler ()
             {
@@ -211,7 +179,6 @@ namespace Com.Talvavel.Barcodebase
             }
 #pragma warning restore 0169
 
-            IntPtr id_WriteMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_;
             [global::Android.Runtime.Register ("WriteMicroPDF417", "(Lcom/talvavel/barcode/decoderparams/MicroPDF417;)I", "GetWriteMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_Handler")]
             public virtual unsafe int WriteMicroPDF417 (global::Com.Talvavel.Barcode.Decoderparams.MicroPDF417 p0)
             {
@@ -225,11 +192,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteMicroPDF417", "(Lcom/talvavel/barcode/decoderparams/MicroPDF417;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The MicroQR members follow the JapanPostal pattern, including borrowed handles in
-            /// the callback and the lazily cached method ID.
-            /// </summary>
-            static Delegate cb_WriteMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_;
 #pragma warning disable 0169
             static Delegate GetWriteMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_Handler ()
             {
@@ -247,7 +209,6 @@ namespace Com.Talvavel.Barcodebase
             }
 #pragma warning restore 0169
 
-            IntPtr id_WriteMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_;
             [global::Android.Runtime.Register ("WriteMicroQR", "(Lcom/talvavel/barcode/decoderparams/MicroQR;)I", "GetWriteMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_Handler")]
             public virtual unsafe int WriteMicroQR (global::Com.Talvavel.Barcode.Decoderparams.MicroQR p0)
             {
@@ -262,11 +223,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteMicroQR", "(Lcom/talvavel/barcode/decoderparams/MicroQR;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The Msi members follow the JapanPostal pattern. The parameter type in the signature,
-            /// decoderparams/Msi, must match the Java class path exactly.
-            /// </summary>
-            static Delegate cb_WriteMsi_Lcom_talvavel_barcode_decoderparams_Msi_;
 #pragma warning disable 0169
             static Delegate GetWriteMsi_Lcom_talvavel_barcode_decoderparams_Msi_Handler ()
             {
@@ -284,7 +240,6 @@ namespace Com.Talvavel.Barcodebase
             }
 #pragma warning restore 0169
 
-            IntPtr id_WriteMsi_Lcom_talvavel_barcode_decoderparams_Msi_;
             [global::Android.Runtime.Register ("WriteMsi", "(Lcom/talvavel/barcode/decoderparams/Msi;)I", "GetWriteMsi_Lcom_talvavel_barcode_decoderparams_Msi_Handler")]
             public virtual unsafe int WriteMsi (global::Com.Talvavel.Barcode.Decoderparams.Msi p0)
             {
@@ -299,12 +254,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteMsi", "(Lcom/talvavel/barcode/decoderparams/Msi;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The notification members take a NotificationParams object rather than a symbology,
-            /// but the binding rules are the same: a cached delegate, borrowed handles and dispatch
-            /// by type.
-            /// </summary>
-            static Delegate cb_WriteNotificationSettings_Lcom_talvavel_barcode_decoderparams_NotificationParams_;
 #pragma warning disable 0169
             static Delegate GetWriteNotificationSettings_Lcom_talvavel_barcode_decoderparams_NotificationParams_Handler ()
             {
@@ -322,7 +271,6 @@ namespace Com.Talvavel.Barcodebase
             }
 #pragma warning restore 0169
 
-            IntPtr id_WriteNotificationSettings_Lcom_talvavel_barcode_decoderparams_NotificationParams_;
             [global::Android.Runtime.Register ("WriteNotificationSettings", "(Lcom/talvavel/barcode/decoderparams/NotificationParams;)I", "GetWriteNotificationSettings_Lcom_talvavel_barcode_decoderparams_NotificationParams_Handler")]
             public virtual unsafe int WriteNotificationSettings (global::Com.Talvavel.Barcode.Decoderparams.NotificationParams p0)
             {
@@ -337,12 +285,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteNotificationSettings", "(Lcom/talvavel/barcode/decoderparams/NotificationParams;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The output settings members take a ReaderOutputConfiguration. The method name
-            /// WriteOutputSettings and the parameter type appear in the signature string and must
-            /// both match Java.
-            /// </summary>
-            static Delegate cb_WriteOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_;
 #pragma warning disable 0169
             static Delegate GetWriteOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_Handler ()
             {
@@ -360,7 +302,6 @@ namespace Com.Talvavel.Barcodebase
             }
 #pragma warning restore 0169
 
-            IntPtr id_WriteOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_;
             [global::Android.Runtime.Register ("WriteOutputSettings", "(Lcom/talvavel/barcode/decoderparams/ReaderOutputConfiguration;)I", "GetWriteOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_Handler")]
             public virtual unsafe int WriteOutputSettings (global::Com.Talvavel.Barcode.Decoderparams.ReaderOutputConfiguration p0)
             {
@@ -375,11 +316,6 @@ namespace Com.Talvavel.Barcodebase
                     return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteOutputSettings", "(Lcom/talvavel/barcode/decoderparams/ReaderOutputConfiguration;)I"), new JValue (p0));
             }
 
-            /// <summary>
-            /// The PDF417 handler field is cached like the others and holds its delegate for the
-            /// life of the process once created.
-            /// </summary>
-            static Delegate cb_WritePDF417_Lcom_talvavel_barcode_decoderparams_PDF417_;
 #pragma warning disable 0169
             /// <summary>
             /// This getter builds its delegate on first request and returns the same cached object

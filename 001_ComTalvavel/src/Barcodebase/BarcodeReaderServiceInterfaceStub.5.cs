@@ -41,11 +41,6 @@ namespace Com.Talvavel.Barcodebase
 
 	#region WriteInterleaved2Of5
         /// <summary>
-        /// Cached so the delegate stays reachable for as long as native code may call it. If the
-        /// delegate were collected, the registered native entry point would point at freed code.
-        /// </summary>
-        static Delegate cb_WriteInterleaved2Of5_Lcom_talvavel_barcode_decoderparams_Interleaved2Of5_;
-        /// <summary>
         /// Handler looked up during native method registration. It must return the same delegate on
         /// every call so the cache above keeps it alive.
         /// </summary>
@@ -77,11 +72,6 @@ namespace Com.Talvavel.Barcodebase
 
         #region WriteJapanPostal
         /// <summary>
-        /// Kept in a static field for the same reason as the other cached handlers, so the native
-        /// side never holds a dangling delegate.
-        /// </summary>
-        static Delegate cb_WriteJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
-        /// <summary>
         /// Returns the cached JNI wrapper for WriteJapanPostal and creates it on first use.
         /// </summary>
         static Delegate GetWriteJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_Handler()
@@ -108,10 +98,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteKorean3Of5
-        /// <summary>
-        /// Static cache that keeps the Korean3Of5 delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
 
         static Delegate GetWriteKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_Handler()
         {
@@ -135,10 +121,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteMatrix2Of5
-        /// <summary>
-        /// Static cache that keeps the Matrix2Of5 delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_;
 
 
         static Delegate GetWriteMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_Handler()
@@ -163,10 +145,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteMaxiCode
-        /// <summary>
-        /// Static cache that keeps the MaxiCode delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_;
 
         static Delegate GetWriteMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_Handler()
         {
@@ -190,10 +168,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteMicroPDF417
-        /// <summary>
-        /// Static cache that keeps the MicroPDF417 delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_;
 
         static Delegate GetWriteMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_Handler()
         {
@@ -217,10 +191,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteMicroQR
-        /// <summary>
-        /// Static cache that keeps the MicroQR delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_;
 
         static Delegate GetWriteMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_Handler()
         {
@@ -244,10 +214,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteMsi
-        /// <summary>
-        /// Static cache that keeps the Msi delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteMsi_Lcom_talvavel_barcode_decoderparams_Msi_;
 
         static Delegate GetWriteMsi_Lcom_talvavel_barcode_decoderparams_Msi_Handler()
         {
@@ -271,10 +237,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteNotificationSettings
-        /// <summary>
-        /// Static cache for the notification-settings callback.
-        /// </summary>
-        static Delegate cb_WriteNotificationSettings_Lcom_talvavel_barcode_decoderparams_NotificationParams_;
 
         static Delegate GetWriteNotificationSettings_Lcom_talvavel_barcode_decoderparams_NotificationParams_Handler()
         {
@@ -298,10 +260,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteOutputSettings
-        /// <summary>
-        /// Static cache for the output-settings callback.
-        /// </summary>
-        static Delegate cb_WriteOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_;
 
         static Delegate GetWriteOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_Handler()
         {
@@ -325,10 +283,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WritePDF417
-        /// <summary>
-        /// Static cache that keeps the PDF417 delegate reachable.
-        /// </summary>
-        static Delegate cb_WritePDF417_Lcom_talvavel_barcode_decoderparams_PDF417_;
 
         static Delegate GetWritePDF417_Lcom_talvavel_barcode_decoderparams_PDF417_Handler()
         {
@@ -353,10 +307,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteQRCode
-        /// <summary>
-        /// Static cache that keeps the QRCode delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteQRCode_Lcom_talvavel_barcode_decoderparams_QRCode_;
 
         static Delegate GetWriteQRCode_Lcom_talvavel_barcode_decoderparams_QRCode_Handler()
         {
@@ -380,10 +330,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteTriopticCode39
-        /// <summary>
-        /// Static cache that keeps the TriopticCode39 delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteTriopticCode39_Lcom_talvavel_barcode_decoderparams_TriopticCode39_;
 
         static Delegate GetWriteTriopticCode39_Lcom_talvavel_barcode_decoderparams_TriopticCode39_Handler()
         {
@@ -406,10 +352,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUKPostal
-        /// <summary>
-        /// Static cache that keeps the UKPostal delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteUKPostal_Lcom_talvavel_barcode_decoderparams_UKPostal_;
 
 
         static Delegate GetWriteUKPostal_Lcom_talvavel_barcode_decoderparams_UKPostal_Handler()
@@ -434,10 +376,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUPUFICSPostal
-        /// <summary>
-        /// Static cache that keeps the UPUFICSPostal delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteUPUFICSPostal_Lcom_talvavel_barcode_decoderparams_UPUFICSPostal_;
 
         static Delegate GetWriteUPUFICSPostal_Lcom_talvavel_barcode_decoderparams_UPUFICSPostal_Handler()
         {
@@ -461,10 +399,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUSPSPostal
-        /// <summary>
-        /// Static cache that keeps the USPSPostal delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_;
         static Delegate GetWriteUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_Handler()
         {
             if (cb_WriteUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_ == null)
@@ -487,10 +421,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUSPostal
-        /// <summary>
-        /// Static cache that keeps the USPostal delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_;
         static Delegate GetWriteUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_Handler()
         {
             if (cb_WriteUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_ == null)
@@ -513,10 +443,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUccCoupon
-        /// <summary>
-        /// Static cache that keeps the UccCoupon delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_;
 
         static Delegate GetWriteUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_Handler()
         {
@@ -540,10 +466,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUpcA
-        /// <summary>
-        /// Static cache that keeps the UpcA delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_;
         static Delegate GetWriteUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_Handler()
         {
             if (cb_WriteUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_ == null)
@@ -566,11 +488,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUpcE1
-        /// <summary>
-        /// Static cache that keeps the UpcE1 delegate reachable. It is separate from the UpcE cache
-        /// below because each Java method needs its own registration.
-        /// </summary>
-        static Delegate cb_WriteUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
 
         static Delegate GetWriteUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_Handler()
         {
@@ -594,10 +511,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUpcE
-        /// <summary>
-        /// Static cache that keeps the UpcE delegate reachable.
-        /// </summary>
-        static Delegate cb_WriteUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_;
 
         static Delegate GetWriteUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_Handler()
         {
@@ -621,10 +534,6 @@ namespace Com.Talvavel.Barcodebase
 
 
         #region WriteUserPreferenceSettings
-        /// <summary>
-        /// Static cache for the user-preference callback.
-        /// </summary>
-        static Delegate cb_WriteUserPreferenceSettings_Lcom_talvavel_barcode_decoderparams_UserPreference_;
 
         static Delegate GetWriteUserPreferenceSettings_Lcom_talvavel_barcode_decoderparams_UserPreference_Handler()
         {
@@ -650,11 +559,6 @@ namespace Com.Talvavel.Barcodebase
 
         #region GetReaderActive
 
-        /// <summary>
-        /// Static cache for the status query. It has a different shape from the write callbacks: it
-        /// takes no argument and returns a bool.
-        /// </summary>
-        static Delegate cb_GetReaderActive;
 
         /// <summary>
         /// The cast to Func&lt;IntPtr, IntPtr, bool&gt; fixes the expected n_GetReaderActive

@@ -2,10 +2,8 @@ using System;
 using Android.Runtime;
 
 namespace Com.Talvavel.Barcodebase {
-	[global::Android.Runtime.Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class BarcodeReaderServiceInterfaceStub : global::Android.OS.Binder, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface {
 
-		[Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub$Proxy", DoNotGenerateAcw=true)]
 		public partial class Proxy : global::Java.Lang.Object, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface {
 			/// <summary>
 			/// This is read through JNI on each access. Nothing is cached except the method ID.
@@ -30,11 +28,6 @@ namespace Com.Talvavel.Barcodebase {
 				}
 			}
 
-			/// <summary>
-			/// The delegate is kept in a static field so it stays alive as long as the class does.
-			/// Java keeps a native pointer to it once the handler is registered.
-			/// </summary>
-			static Delegate cb_ReadAustralianPostal_Lcom_talvavel_barcode_decoderparams_AustralianPostal_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This returns the same delegate on every call after the first. The delegate is built
@@ -64,10 +57,6 @@ namespace Com.Talvavel.Barcodebase {
 #pragma warning restore 0169
 
 			/// <summary>
-			/// The cached method ID starts as IntPtr.Zero, and zero means "not looked up yet".
-			/// </summary>
-			IntPtr id_ReadAustralianPostal_Lcom_talvavel_barcode_decoderparams_AustralianPostal_;
-			/// <summary>
 			/// The Java name and JNI signature here must match the Java method exactly. Otherwise
 			/// GetMethodID finds nothing. The third string must equal the name of the handler
 			/// method declared above. The runtime finds the handler only by that string.
@@ -88,11 +77,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadAustralianPostal", "(Lcom/talvavel/barcode/decoderparams/AustralianPostal;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static for the same reason as the AustralianPostal delegate. It keeps the
-			/// registered callback from being collected.
-			/// </summary>
-			static Delegate cb_ReadAztec_Lcom_talvavel_barcode_decoderparams_Aztec_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This builds the delegate once and returns the cached one afterwards.
@@ -117,7 +101,6 @@ namespace Com.Talvavel.Barcodebase {
 			}
 #pragma warning restore 0169
 
-			IntPtr id_ReadAztec_Lcom_talvavel_barcode_decoderparams_Aztec_;
 			/// <summary>
 			/// The name, signature and handler name must match the Java method and the handler
 			/// above exactly.
@@ -135,10 +118,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadAztec", "(Lcom/talvavel/barcode/decoderparams/Aztec;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static so the callback registered with Java stays reachable.
-			/// </summary>
-			static Delegate cb_ReadChinese2Of5_Lcom_talvavel_barcode_decoderparams_Chinese2Of5_;
 #pragma warning disable 0169
 			static Delegate GetReadChinese2Of5_Lcom_talvavel_barcode_decoderparams_Chinese2Of5_Handler ()
 			{
@@ -160,7 +139,6 @@ namespace Com.Talvavel.Barcodebase {
 			}
 #pragma warning restore 0169
 
-			IntPtr id_ReadChinese2Of5_Lcom_talvavel_barcode_decoderparams_Chinese2Of5_;
 			[Register ("ReadChinese2Of5", "(Lcom/talvavel/barcode/decoderparams/Chinese2Of5;)I", "GetReadChinese2Of5_Lcom_talvavel_barcode_decoderparams_Chinese2Of5_Handler")]
 			public virtual unsafe int ReadChinese2Of5 (global::Com.Talvavel.Barcode.Decoderparams.Chinese2Of5 p0)
 			{
@@ -173,10 +151,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadChinese2Of5", "(Lcom/talvavel/barcode/decoderparams/Chinese2Of5;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static so the callback registered with Java stays reachable.
-			/// </summary>
-			static Delegate cb_ReadCodabar_Lcom_talvavel_barcode_decoderparams_Codabar_;
 #pragma warning disable 0169
 			static Delegate GetReadCodabar_Lcom_talvavel_barcode_decoderparams_Codabar_Handler ()
 			{
@@ -198,7 +172,6 @@ namespace Com.Talvavel.Barcodebase {
 			}
 #pragma warning restore 0169
 
-			IntPtr id_ReadCodabar_Lcom_talvavel_barcode_decoderparams_Codabar_;
 			[Register ("ReadCodabar", "(Lcom/talvavel/barcode/decoderparams/Codabar;)I", "GetReadCodabar_Lcom_talvavel_barcode_decoderparams_Codabar_Handler")]
 			public virtual unsafe int ReadCodabar (global::Com.Talvavel.Barcode.Decoderparams.Codabar p0)
 			{
@@ -212,10 +185,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadCodabar", "(Lcom/talvavel/barcode/decoderparams/Codabar;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static so the callback registered with Java stays reachable.
-			/// </summary>
-			static Delegate cb_ReadCode11_Lcom_talvavel_barcode_decoderparams_Code11_;
 #pragma warning disable 0169
 			static Delegate GetReadCode11_Lcom_talvavel_barcode_decoderparams_Code11_Handler ()
 			{
@@ -237,7 +206,6 @@ namespace Com.Talvavel.Barcodebase {
 			}
 #pragma warning restore 0169
 
-			IntPtr id_ReadCode11_Lcom_talvavel_barcode_decoderparams_Code11_;
 			[Register ("ReadCode11", "(Lcom/talvavel/barcode/decoderparams/Code11;)I", "GetReadCode11_Lcom_talvavel_barcode_decoderparams_Code11_Handler")]
 			public virtual unsafe int ReadCode11 (global::Com.Talvavel.Barcode.Decoderparams.Code11 p0)
 			{
@@ -251,10 +219,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadCode11", "(Lcom/talvavel/barcode/decoderparams/Code11;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static so the callback registered with Java stays reachable.
-			/// </summary>
-			static Delegate cb_ReadCode128_Lcom_talvavel_barcode_decoderparams_Code128_;
 #pragma warning disable 0169
 			static Delegate GetReadCode128_Lcom_talvavel_barcode_decoderparams_Code128_Handler ()
 			{
@@ -276,7 +240,6 @@ namespace Com.Talvavel.Barcodebase {
 			}
 #pragma warning restore 0169
 
-			IntPtr id_ReadCode128_Lcom_talvavel_barcode_decoderparams_Code128_;
 			[Register ("ReadCode128", "(Lcom/talvavel/barcode/decoderparams/Code128;)I", "GetReadCode128_Lcom_talvavel_barcode_decoderparams_Code128_Handler")]
 			public virtual unsafe int ReadCode128 (global::Com.Talvavel.Barcode.Decoderparams.Code128 p0)
 			{
@@ -290,10 +253,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadCode128", "(Lcom/talvavel/barcode/decoderparams/Code128;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static so the callback registered with Java stays reachable.
-			/// </summary>
-			static Delegate cb_ReadCode39_Lcom_talvavel_barcode_decoderparams_Code39_;
 #pragma warning disable 0169
 			static Delegate GetReadCode39_Lcom_talvavel_barcode_decoderparams_Code39_Handler ()
 			{
@@ -315,7 +274,6 @@ namespace Com.Talvavel.Barcodebase {
 			}
 #pragma warning restore 0169
 
-			IntPtr id_ReadCode39_Lcom_talvavel_barcode_decoderparams_Code39_;
 			[Register ("ReadCode39", "(Lcom/talvavel/barcode/decoderparams/Code39;)I", "GetReadCode39_Lcom_talvavel_barcode_decoderparams_Code39_Handler")]
 			public virtual unsafe int ReadCode39 (global::Com.Talvavel.Barcode.Decoderparams.Code39 p0)
 			{
@@ -329,10 +287,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadCode39", "(Lcom/talvavel/barcode/decoderparams/Code39;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static so the callback registered with Java stays reachable.
-			/// </summary>
-			static Delegate cb_ReadCode93_Lcom_talvavel_barcode_decoderparams_Code93_;
 #pragma warning disable 0169
 			static Delegate GetReadCode93_Lcom_talvavel_barcode_decoderparams_Code93_Handler ()
 			{
@@ -354,7 +308,6 @@ namespace Com.Talvavel.Barcodebase {
 			}
 #pragma warning restore 0169
 
-			IntPtr id_ReadCode93_Lcom_talvavel_barcode_decoderparams_Code93_;
 			[Register ("ReadCode93", "(Lcom/talvavel/barcode/decoderparams/Code93;)I", "GetReadCode93_Lcom_talvavel_barcode_decoderparams_Code93_Handler")]
 			public virtual unsafe int ReadCode93 (global::Com.Talvavel.Barcode.Decoderparams.Code93 p0)
 			{
@@ -368,10 +321,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadCode93", "(Lcom/talvavel/barcode/decoderparams/Code93;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static so the callback registered with Java stays reachable.
-			/// </summary>
-			static Delegate cb_ReadComposite_Lcom_talvavel_barcode_decoderparams_Composite_;
 #pragma warning disable 0169
 			static Delegate GetReadComposite_Lcom_talvavel_barcode_decoderparams_Composite_Handler ()
 			{
@@ -393,7 +342,6 @@ namespace Com.Talvavel.Barcodebase {
 			}
 #pragma warning restore 0169
 
-			IntPtr id_ReadComposite_Lcom_talvavel_barcode_decoderparams_Composite_;
 			[Register ("ReadComposite", "(Lcom/talvavel/barcode/decoderparams/Composite;)I", "GetReadComposite_Lcom_talvavel_barcode_decoderparams_Composite_Handler")]
 			public virtual unsafe int ReadComposite (global::Com.Talvavel.Barcode.Decoderparams.Composite p0)
 			{
@@ -407,10 +355,6 @@ namespace Com.Talvavel.Barcodebase {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadComposite", "(Lcom/talvavel/barcode/decoderparams/Composite;)I"), new JValue (p0));
 			}
 
-			/// <summary>
-			/// This is static so the callback registered with Java stays reachable.
-			/// </summary>
-			static Delegate cb_ReadDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This builds the DataMatrix delegate once and returns the cached one afterwards.

@@ -3,38 +3,11 @@ using Android.Runtime;
 
 namespace Com.Talvavel.Barcodebase {
 	/// <include file="../../doc/com.talvavel.barcodebase.IBarcodeReaderServiceInterface.Stub.xml" path="/api/package[@name='com.talvavel.barcodebase']/interface[@name='IBarcodeReaderServiceInterface.Stub']/doc/*" />
-	[global::Android.Runtime.Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class BarcodeReaderServiceInterfaceStub : global::Android.OS.Binder, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface {
 		/// <include file="../../doc/com.talvavel.barcodebase.IBarcodeReaderServiceInterface.Stub.xml" path="/api/package[@name='com.talvavel.barcodebase']/interface[@name='IBarcodeReaderServiceInterface.Stub']/class[@name='IBarcodeReaderServiceInterface.Stub.Proxy']/doc/*" />
-		[global::Android.Runtime.Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface$Stub$Proxy", DoNotGenerateAcw=true)]
 		public partial class Proxy : global::Java.Lang.Object, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface {
-			/// <summary>
-			/// JNI method ID for ReadDataMatrix, zero until first use. It is shared by all Proxy
-			/// instances because a method ID belongs to the class, not to an object.
-			/// </summary>
-			static IntPtr id_ReadDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
 
-			/// <summary>
-			/// Holds the native-callable delegate so it is built once and never collected while
-			/// Java can still call it.
-			/// </summary>
-			static Delegate cb_ReadDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
 #pragma warning disable 0169
-			/// <summary>
-			/// The runtime finds this method by the name given in the Register attribute on
-			/// ReadDataMatrix, not through any direct call, which is why warning 0169 is disabled
-			/// around it. Renaming it without changing that attribute string breaks registration of
-			/// the native callback.
-			/// </summary>
-			static Delegate GetReadDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_Handler ()
-			{
-				// The delegate is created lazily and kept in a static field, so it stays reachable
-				// while Java holds the native entry point. If two threads race here, each builds
-				// an equivalent wrapper and the last assignment wins, which is harmless.
-				if (cb_ReadDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_ == null)
-					cb_ReadDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, int>) n_ReadDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_);
-				return cb_ReadDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
-			}
 
 			/// <summary>
 			/// Entry point for Java calling into a managed subclass override. It runs with raw JNI
@@ -79,9 +52,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadDecodersSettings_Lcom_talvavel_barcode_decoder_Decoders_;
 
-			static Delegate cb_ReadDecodersSettings_Lcom_talvavel_barcode_decoder_Decoders_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadDecodersSettings. The name
@@ -128,9 +99,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_;
 
-			static Delegate cb_ReadDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadDutchPostal. The name and
@@ -176,9 +145,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadEan13_Lcom_talvavel_barcode_decoderparams_Ean13_;
 
-			static Delegate cb_ReadEan13_Lcom_talvavel_barcode_decoderparams_Ean13_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadEan13. The name and the
@@ -223,9 +190,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadEan8_Lcom_talvavel_barcode_decoderparams_Ean8_;
 
-			static Delegate cb_ReadEan8_Lcom_talvavel_barcode_decoderparams_Ean8_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadEan8. The name and the
@@ -270,9 +235,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadGS1128_Lcom_talvavel_barcode_decoderparams_GS1128_;
 
-			static Delegate cb_ReadGS1128_Lcom_talvavel_barcode_decoderparams_GS1128_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadGS1128. The name and the
@@ -317,9 +280,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadGS1DataBar14_Lcom_talvavel_barcode_decoderparams_GS1DataBar14_;
 
-			static Delegate cb_ReadGS1DataBar14_Lcom_talvavel_barcode_decoderparams_GS1DataBar14_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadGS1DataBar14. The name and
@@ -364,9 +325,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadGS1DataBarExpanded_Lcom_talvavel_barcode_decoderparams_GS1DataBarExpanded_;
 
-			static Delegate cb_ReadGS1DataBarExpanded_Lcom_talvavel_barcode_decoderparams_GS1DataBarExpanded_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadGS1DataBarExpanded. The name
@@ -411,9 +370,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadGS1DataBarLimited_Lcom_talvavel_barcode_decoderparams_GS1DataBarLimited_;
 
-			static Delegate cb_ReadGS1DataBarLimited_Lcom_talvavel_barcode_decoderparams_GS1DataBarLimited_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadGS1DataBarLimited. The name
@@ -458,9 +415,7 @@ namespace Com.Talvavel.Barcodebase {
 				return __ret;
 			}
 
-			static IntPtr id_ReadISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_;
 
-			static Delegate cb_ReadISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Looked up by name through the Register attribute on ReadISBT128. The name and the

@@ -17,27 +17,6 @@ namespace Com.Talvavel.Barcodebase {
         public partial class Proxy : Java.Lang.Object, IBarcodeReaderServiceInterface
         {
 
-            /// <summary>
-            /// Name, JNI signature and connector method must agree with the Java declaration: one
-            /// Java parameter of this type, returning int (I). A mismatch breaks registration or
-            /// binding at run time.
-            /// </summary>
-            [Android.Runtime.Register ("ReadISBT128", "(Lcom/talvavel/barcode/decoderparams/ISBT128;)I", "GetReadISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_Handler")]
-            public virtual unsafe int ReadISBT128 (Com.Talvavel.Barcode.Decoderparams.ISBT128 p0)
-            {
-                // The JNI method ID is looked up once and cached in a static field. The signature
-                // string must match the Register attribute exactly, or the lookup fails at run
-                // time.
-                if (id_ReadISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_ == IntPtr.Zero)
-                    id_ReadISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_ = JNIEnv.GetMethodID (class_ref, "ReadISBT128", "(Lcom/talvavel/barcode/decoderparams/ISBT128;)I");
-                // The virtual call is used only when this instance is exactly the bound Java peer
-                // type. A managed subclass takes the nonvirtual path instead, so Java does not
-                // dispatch back into the managed override and recurse.
-                if (((object) base.Handle) != null && GetType () == ThresholdType)
-                    return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_ReadISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_, new JValue (p0));
-                else
-                    return JNIEnv.CallNonvirtualIntMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadISBT128", "(Lcom/talvavel/barcode/decoderparams/ISBT128;)I"), new JValue (p0));
-            }
 
             /// <summary>
             /// The runtime uses the connector name in the Register attribute to find this method

@@ -15,108 +15,13 @@ namespace Com.Talvavel.Barcodebase {
 
 		static IntPtr id_ctor;
 
-		/// <summary>
-		/// This maps the managed constructor to the Java no-argument &lt;init&gt;. The signature
-		/// must stay "()V" to match the lookups in the constructor body.
-		/// </summary>
-		[Register (".ctor", "()V", "")]
-		public BarcodeReaderServiceInterfaceStub () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-		{
-			// When Java code created the object first and the runtime is now building its managed
-			// peer, the handle is already set. Returning here keeps a second Java object from
-			// being allocated for the same peer.
-			if (Handle != IntPtr.Zero)
-				return;
-
-			try {
-				// The class is abstract, so GetType() reports the concrete subclass. That subclass
-				// has its own Java callable wrapper, and passing GetType() allocates that wrapper
-				// rather than the library's Stub. That way Java calls to the abstract methods are
-				// routed to the subclass overrides.
-				if (GetType () != typeof (BarcodeReaderServiceInterfaceStub)) {
-					// The handle is stored before the Java constructor runs in
-					// FinishCreateInstance. If that constructor calls an overridden method, the
-					// call then finds this managed instance already bound. TransferLocalRef hands
-					// the local reference to this object, so the caller must not delete it.
-					SetHandle (
-							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
-							JniHandleOwnership.TransferLocalRef);
-					// This runs the no-argument Java constructor on the object just allocated. The
-					// "()V" must match the signature passed to StartCreateInstance, or a different
-					// constructor would be looked up.
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
-					return;
-				}
-
-				// The method ID is looked up once and cached in a static field shared by all
-				// instances. IntPtr.Zero means it has not been resolved yet. Resolving it twice is
-				// harmless, because both lookups yield the same ID.
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
-						JniHandleOwnership.TransferLocalRef);
-				// The call is non-virtual, so the Stub's own Java constructor runs and no override
-				// of it does. The object was already allocated and bound to this instance by
-				// SetHandle above.
-				JNIEnv.CallNonvirtualVoidMethod  (Handle, class_ref, id_ctor);
-			} finally {
-			}
-		}
-
 		static Delegate cb_asBinder;
 		static IntPtr id_asBinder;
-
-#pragma warning disable 0169
-		/// <summary>
-		/// The delegate is built once and kept in a static field. That keeps it reachable for as
-		/// long as Java may call through it. JNINativeWrapper wraps it so that a managed exception
-		/// is not thrown straight across the JNI boundary.
-		/// </summary>
-		static Delegate GetAsBinderHandler ()
-		{
-			if (cb_asBinder == null)
-				cb_asBinder = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_AsBinder);
-			return cb_asBinder;
-		}
-
-		static IntPtr n_AsBinder (IntPtr jnienv, IntPtr native__this)
-		{
-			// This should not happen. This method only exists to support Java classes
-			// extending this type, and no actual implementations can ever occur.
-			return IntPtr.Zero;
-		}
-#pragma warning restore 0169
 
 		static IntPtr id_asInterface_Landroid_os_IBinder_;
 
 		static Delegate cb_onTransact_ILandroid_os_Parcel_Landroid_os_Parcel_I;
 		static IntPtr id_onTransact_ILandroid_os_Parcel_Landroid_os_Parcel_I;
-
-#pragma warning disable 0169
-		/// <summary>
-		/// This follows the same pattern as the asBinder handler. The delegate is created lazily,
-		/// cached, and returned on every later call.
-		/// </summary>
-		static Delegate GetOnTransact_ILandroid_os_Parcel_Landroid_os_Parcel_IHandler ()
-		{
-			if (cb_onTransact_ILandroid_os_Parcel_Landroid_os_Parcel_I == null)
-				cb_onTransact_ILandroid_os_Parcel_Landroid_os_Parcel_I = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, int, IntPtr, IntPtr, int, bool>) n_OnTransact_ILandroid_os_Parcel_Landroid_os_Parcel_I);
-			return cb_onTransact_ILandroid_os_Parcel_Landroid_os_Parcel_I;
-		}
-
-		/// <summary>
-		/// p0 is the transaction code, native_p1 and native_p2 are the data and reply Parcels as
-		/// raw handles, and p3 is the flags. default(bool) is false, which a Binder's onTransact
-		/// reports as a transaction it did not handle.
-		/// </summary>
-		static bool n_OnTransact_ILandroid_os_Parcel_Landroid_os_Parcel_I (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1, IntPtr native_p2, int p3)
-		{
-			// This should not happen. This method only exists to support Java classes
-			// extending this type, and no actual implementations can ever occur.
-			return default(bool);
-		}
-#pragma warning restore 0169
 
 		/// <summary>
 		/// Each field caches the callback delegate for one interface method, the same way

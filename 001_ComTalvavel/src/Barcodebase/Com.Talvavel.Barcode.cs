@@ -406,11 +406,6 @@ namespace Com.Talvavel.Barcodebase {
 				}
 			}
 
-			/// <summary>
-			/// Holds the WriteUpcE1 marshalling delegate once it is created. Keeping it in a static
-			/// field keeps it alive for native callbacks.
-			/// </summary>
-			static Delegate cb_WriteUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
 #pragma warning disable 0169
 			/// <summary>
 			/// Lazily creates the WriteUpcE1 handler. The cast selects the n_ overload with the

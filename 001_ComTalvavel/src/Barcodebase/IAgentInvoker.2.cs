@@ -25,6 +25,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		IntPtr id_GetCode11_Lcom_talvavel_barcode_decoderparams_Code11_;
 		/// <summary>
 		/// Managed-to-Java call of GetCode11 on the wrapped Java object. A Java exception thrown by
 		/// the callee surfaces as a managed exception out of CallObjectMethod.
@@ -52,6 +53,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetCode128_Lcom_talvavel_barcode_decoderparams_Code128_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Builds the native callback for GetCode128 on the first request and keeps it in a static
@@ -78,6 +80,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetCode128_Lcom_talvavel_barcode_decoderparams_Code128_;
 		/// <summary>
 		/// Calls Java GetCode128. It uses the same cached-ID, one-slot argument and
 		/// TransferLocalRef pattern as GetCode11.
@@ -92,6 +95,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetCode39_Lcom_talvavel_barcode_decoderparams_Code39_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetCode39. The static field must keep holding it for native
@@ -116,6 +120,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetCode39_Lcom_talvavel_barcode_decoderparams_Code39_;
 		/// <summary>
 		/// Calls Java GetCode39. The descriptor's parameter class must stay decoderparams/Code39.
 		/// </summary>
@@ -129,6 +134,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetCode93_Lcom_talvavel_barcode_decoderparams_Code93_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetCode93, built once and kept reachable by the static field.
@@ -152,6 +158,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetCode93_Lcom_talvavel_barcode_decoderparams_Code93_;
 		/// <summary>
 		/// Calls Java GetCode93. The returned local reference is owned and released by the wrapper.
 		/// </summary>
@@ -165,6 +172,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetComposite_Lcom_talvavel_barcode_decoderparams_Composite_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetComposite, built once and kept reachable by the static
@@ -190,6 +198,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetComposite_Lcom_talvavel_barcode_decoderparams_Composite_;
 		/// <summary>
 		/// Calls Java GetComposite. The descriptor must name decoderparams/Composite and
 		/// decoder/ClResult exactly.
@@ -204,6 +213,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetDataMatrix, built once and kept reachable by the static
@@ -229,6 +239,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_;
 		/// <summary>
 		/// Calls Java GetDataMatrix. The method ID is resolved once per process, then reused.
 		/// </summary>
@@ -242,6 +253,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetDutchPostal, built once and kept reachable by the static
@@ -267,6 +279,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_;
 		/// <summary>
 		/// Calls Java GetDutchPostal. The descriptor must name decoderparams/DutchPostal exactly.
 		/// </summary>
@@ -280,6 +293,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetEan13_Lcom_talvavel_barcode_decoderparams_Ean13_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetEan13, built once and kept reachable by the static field.
@@ -303,6 +317,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetEan13_Lcom_talvavel_barcode_decoderparams_Ean13_;
 		/// <summary>
 		/// Calls Java GetEan13. Exactly one argument slot, matching the one-parameter descriptor.
 		/// </summary>
@@ -316,6 +331,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetEan8_Lcom_talvavel_barcode_decoderparams_Ean8_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetEan8, built once and kept reachable by the static field.
@@ -339,6 +355,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetEan8_Lcom_talvavel_barcode_decoderparams_Ean8_;
 		/// <summary>
 		/// Calls Java GetEan8. The returned local reference is owned and released by the wrapper.
 		/// </summary>
@@ -352,6 +369,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetGS1128_Lcom_talvavel_barcode_decoderparams_GS1128_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetGS1128, built once and kept reachable by the static field.
@@ -375,6 +393,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetGS1128_Lcom_talvavel_barcode_decoderparams_GS1128_;
 		/// <summary>
 		/// Calls Java GetGS1128. The descriptor must name decoderparams/GS1128 exactly.
 		/// </summary>
@@ -388,6 +407,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetGS1DataBar14_Lcom_talvavel_barcode_decoderparams_GS1DataBar14_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetGS1DataBar14, built once and kept reachable by the static
@@ -413,6 +433,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetGS1DataBar14_Lcom_talvavel_barcode_decoderparams_GS1DataBar14_;
 		/// <summary>
 		/// Calls Java GetGS1DataBar14. The method ID is resolved once, then reused.
 		/// </summary>
@@ -426,6 +447,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetGS1DataBarExpanded_Lcom_talvavel_barcode_decoderparams_GS1DataBarExpanded_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetGS1DataBarExpanded, built once and kept reachable by the
@@ -451,6 +473,7 @@ namespace Com.Talvavel.Barcodebase
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetGS1DataBarExpanded_Lcom_talvavel_barcode_decoderparams_GS1DataBarExpanded_;
 		/// <summary>
 		/// Calls Java GetGS1DataBarExpanded. The descriptor must name
 		/// decoderparams/GS1DataBarExpanded exactly.
@@ -465,6 +488,7 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
+		static Delegate cb_GetGS1DataBarLimited_Lcom_talvavel_barcode_decoderparams_GS1DataBarLimited_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Cached native callback for GetGS1DataBarLimited. The delegate cast must keep the

@@ -147,6 +147,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetGS1DataBarLimited_Lcom_talvavel_barcode_decoderparams_GS1DataBarLimited_;
 		/// <summary>
 		/// Managed-to-Java call for GS1DataBarLimited. It runs on the object behind Handle, so
 		/// Handle must still be valid when this is called.
@@ -166,6 +167,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetISBT128 (global::Com.Talvavel.Barcode.Decoderparams.ISBT128 p0)
 		{
 			// Same cached-ID rule as GetGS1DataBarLimited. The descriptor must name the ISBT128
@@ -178,6 +180,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetIndustrial2Of5_Lcom_talvavel_barcode_decoderparams_Industrial2Of5_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetIndustrial2Of5 (global::Com.Talvavel.Barcode.Decoderparams.Industrial2Of5 p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -187,6 +190,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetInterleaved2Of5_Lcom_talvavel_barcode_decoderparams_Interleaved2Of5_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetInterleaved2Of5 (global::Com.Talvavel.Barcode.Decoderparams.Interleaved2Of5 p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -196,6 +200,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetJapanPostal (global::Com.Talvavel.Barcode.Decoderparams.JapanPostal p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -205,6 +210,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetKorean3Of5 (global::Com.Talvavel.Barcode.Decoderparams.Korean3Of5 p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -214,6 +220,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetMatrix2Of5 (global::Com.Talvavel.Barcode.Decoderparams.Matrix2Of5 p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -223,6 +230,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetMaxiCode (global::Com.Talvavel.Barcode.Decoderparams.MaxiCode p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -232,6 +240,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetMicroPDF417 (global::Com.Talvavel.Barcode.Decoderparams.MicroPDF417 p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -241,6 +250,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetMicroQR (global::Com.Talvavel.Barcode.Decoderparams.MicroQR p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -250,6 +260,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetMsi_Lcom_talvavel_barcode_decoderparams_Msi_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetMsi (global::Com.Talvavel.Barcode.Decoderparams.Msi p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -259,6 +270,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_GetPDF417_Lcom_talvavel_barcode_decoderparams_PDF417_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult GetPDF417 (global::Com.Talvavel.Barcode.Decoderparams.PDF417 p0)
 		{
 			// Cached ID. The descriptor must stay in step with the Java signature.
@@ -268,6 +280,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_GetISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_;
 #pragma warning disable 0169
 		static Delegate GetGetISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_Handler ()
 		{
@@ -281,6 +294,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetIndustrial2Of5_Lcom_talvavel_barcode_decoderparams_Industrial2Of5_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetIndustrial2Of5. It is created once and held statically for
@@ -296,6 +310,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetInterleaved2Of5_Lcom_talvavel_barcode_decoderparams_Interleaved2Of5_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetInterleaved2Of5. It is cached statically so the delegate
@@ -309,6 +324,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetJapanPostal. It is cached statically so the delegate
@@ -322,6 +338,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetKorean3Of5. It is cached statically so the delegate outlives
@@ -335,6 +352,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetMatrix2Of5. It is cached statically so the delegate outlives
@@ -348,6 +366,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetMaxiCode. It is cached statically so the delegate outlives
@@ -361,6 +380,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetMicroPDF417. It is cached statically so the delegate
@@ -374,6 +394,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetMicroQR. It is cached statically so the delegate outlives
@@ -387,6 +408,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetMsi_Lcom_talvavel_barcode_decoderparams_Msi_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetMsi. It is cached statically so the delegate outlives every
@@ -400,6 +422,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		static Delegate cb_GetPDF417_Lcom_talvavel_barcode_decoderparams_PDF417_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Registration handler for GetPDF417. It is cached statically so the delegate outlives

@@ -42,6 +42,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetQRCode_Lcom_talvavel_barcode_decoderparams_QRCode_;
 		/// <summary>
 		/// Calls Java GetQRCode on the wrapped object and returns its ClResult. A null Java return
 		/// comes back as null.
@@ -91,6 +92,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetSymbologySwitch_Lcom_talvavel_barcode_decoder_Decoders_;
 		/// <summary>
 		/// Asks Java GetSymbologySwitch about the given Decoders value. The result is wrapped with
 		/// TransferLocalRef, as in GetQRCode.
@@ -129,6 +131,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetTriopticCode39_Lcom_talvavel_barcode_decoderparams_TriopticCode39_;
 		/// <summary>
 		/// Calls Java GetTriopticCode39. The method ID is resolved on first use and then cached.
 		/// </summary>
@@ -167,6 +170,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUKPostal_Lcom_talvavel_barcode_decoderparams_UKPostal_;
 		/// <summary>
 		/// Calls Java GetUKPostal. The method ID is resolved on first use and then cached.
 		/// </summary>
@@ -205,6 +209,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUPUFICSPostal_Lcom_talvavel_barcode_decoderparams_UPUFICSPostal_;
 		/// <summary>
 		/// Calls Java GetUPUFICSPostal. The method ID is resolved on first use and then cached.
 		/// </summary>
@@ -243,6 +248,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_;
 		/// <summary>
 		/// Calls Java GetUSPSPostal. This is a separate Java method from GetUSPostal below, with a
 		/// different parameter type.
@@ -282,6 +288,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_;
 		/// <summary>
 		/// Calls Java GetUSPostal. The method ID is resolved on first use and then cached.
 		/// </summary>
@@ -320,6 +327,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_;
 		/// <summary>
 		/// Calls Java GetUccCoupon. The method ID is resolved on first use and then cached.
 		/// </summary>
@@ -358,6 +366,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_;
 		/// <summary>
 		/// Calls Java GetUpcA. The method ID is resolved on first use and then cached.
 		/// </summary>
@@ -397,6 +406,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
 		/// <summary>
 		/// Calls Java GetUpcE1 with an UpcE1 argument. Passing an UpcE object here would not select
 		/// GetUpcE.
@@ -436,6 +446,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_;
 		/// <summary>
 		/// Calls Java GetUpcE. The method ID is resolved on first use and then cached.
 		/// </summary>
@@ -474,6 +485,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_GetUserPreferences_Lcom_talvavel_barcode_decoderparams_UserPreference_;
 		/// <summary>
 		/// Calls Java GetUserPreferences. The method name is plural while the parameter type,
 		/// UserPreference, is singular, and both must stay as written.

@@ -4,13 +4,6 @@ using Com.Talvavel.Barcode.Decoderparams;
 
 namespace Com.Talvavel.Barcodebase {
     internal partial class IAgentInvoker : global::Java.Lang.Object, IAgent {
-		/// <summary>
-		/// Each Set* method here forwards one barcode type's parameter object to the Java object
-		/// behind Handle and wraps the ClResult that object returns. The n_* methods run the other
-		/// way, when Java calls into a managed IAgent. The static fields are shared by every
-		/// instance.
-		/// </summary>
-		static Delegate cb_SetDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_; 
 
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetDutchPostal (global::Com.Talvavel.Barcode.Decoderparams.DutchPostal p0)
 		{
@@ -62,6 +55,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetEan13_Lcom_talvavel_barcode_decoderparams_Ean13_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetEan13 (global::Com.Talvavel.Barcode.Decoderparams.Ean13 p0)
 		{
 			// The signature string ties this call to the Java overload that takes Ean13. The other
@@ -99,6 +93,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetEan8_Lcom_talvavel_barcode_decoderparams_Ean8_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetEan8 (global::Com.Talvavel.Barcode.Decoderparams.Ean8 p0)
 		{
 			// The cached ID is valid for as long as the class behind class_ref stays loaded.
@@ -135,6 +130,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetGS1128_Lcom_talvavel_barcode_decoderparams_GS1128_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetGS1128 (global::Com.Talvavel.Barcode.Decoderparams.GS1128 p0)
 		{
 			// This lookup uses the same class_ref as the other methods. A signature typo only
@@ -171,6 +167,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetGS1DataBar14_Lcom_talvavel_barcode_decoderparams_GS1DataBar14_;
 		/// <summary>
 		/// Returns whatever ClResult the reader produces. The wrapper does not check that result,
 		/// and a null result passes through as null.
@@ -209,6 +206,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetGS1DataBarExpanded_Lcom_talvavel_barcode_decoderparams_GS1DataBarExpanded_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetGS1DataBarExpanded (global::Com.Talvavel.Barcode.Decoderparams.GS1DataBarExpanded p0)
 		{
 			// The Expanded, Limited and 14 variants each have their own method ID. Mixing up their
@@ -244,6 +242,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetGS1DataBarLimited_Lcom_talvavel_barcode_decoderparams_GS1DataBarLimited_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetGS1DataBarLimited (global::Com.Talvavel.Barcode.Decoderparams.GS1DataBarLimited p0)
 		{
 			// The lookup for DataBar Limited runs once per process, on the first call.
@@ -278,6 +277,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetISBT128 (global::Com.Talvavel.Barcode.Decoderparams.ISBT128 p0)
 		{
 			// The ISBT 128 method ID is resolved lazily against class_ref.
@@ -313,6 +313,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetIndustrial2Of5_Lcom_talvavel_barcode_decoderparams_Industrial2Of5_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetIndustrial2Of5 (global::Com.Talvavel.Barcode.Decoderparams.Industrial2Of5 p0)
 		{
 			// Industrial 2 of 5 and Interleaved 2 of 5 are different Java overloads. Only the
@@ -349,6 +350,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetInterleaved2Of5_Lcom_talvavel_barcode_decoderparams_Interleaved2Of5_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetInterleaved2Of5 (global::Com.Talvavel.Barcode.Decoderparams.Interleaved2Of5 p0)
 		{
 			// The Interleaved 2 of 5 method ID is cached after the first successful lookup.
@@ -383,6 +385,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetJapanPostal (global::Com.Talvavel.Barcode.Decoderparams.JapanPostal p0)
 		{
 			// The Japan Postal method ID is resolved lazily.
@@ -418,6 +421,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		IntPtr id_SetKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
 		public unsafe global::Com.Talvavel.Barcode.Decoder.ClResult SetKorean3Of5 (global::Com.Talvavel.Barcode.Decoderparams.Korean3Of5 p0)
 		{
 			// The Korean 3 of 5 method ID is cached like the others. Renaming the Java method

@@ -11,6 +11,7 @@ namespace Com.Talvavel.Barcodebase {
 		/// </summary>
 		static IntPtr java_class_ref = JNIEnv.FindClass ("com/talvavel/barcodebase/IAgent");
 
+		IntPtr id_SetUPUFICSPostal_Lcom_talvavel_barcode_decoderparams_UPUFICSPostal_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult SetUPUFICSPostal (global::Com.Talvavel.Barcode.Decoderparams.UPUFICSPostal p0)
 		{
 			// The method ID is resolved on the first call and then reused. The signature string
@@ -25,6 +26,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_SetUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// The delegate is kept in a static field so it stays reachable for as long as Java may
@@ -54,6 +56,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_SetUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult SetUSPSPostal (global::Com.Talvavel.Barcode.Decoderparams.USPSPostal p0)
 		{
 			// This has the same lazy lookup as SetUPUFICSPostal. Only the method name and the
@@ -65,6 +68,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_SetUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// The delegate is cached for the same reason as the USPSPostal handler: it must outlive
@@ -88,6 +92,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_SetUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult SetUSPostal (global::Com.Talvavel.Barcode.Decoderparams.USPostal p0)
 		{
 			// The Java name is case-sensitive and must match the interface as declared.
@@ -97,6 +102,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_SetUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_;
 #pragma warning disable 0169
 		/// <summary>
 		/// The delegate is cached so it stays alive while Java holds the callback.
@@ -118,6 +124,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_SetUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult SetUccCoupon (global::Com.Talvavel.Barcode.Decoderparams.UccCoupon p0)
 		{
 			// The ID is resolved lazily and reused; a signature mismatch surfaces only when this
@@ -128,6 +135,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_SetUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_;
 #pragma warning disable 0169
 		/// <summary>
 		/// The delegate is kept reachable so the native callback stays valid.
@@ -149,6 +157,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_SetUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult SetUpcA (global::Com.Talvavel.Barcode.Decoderparams.UpcA p0)
 		{
 			// The lookup is lazy, and the signature must name the UpcA parameter type exactly.
@@ -158,6 +167,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_SetUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
 #pragma warning disable 0169
 		/// <summary>
 		/// The delegate is cached so it is not collected while registered with Java.
@@ -179,6 +189,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_SetUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult SetUpcE1 (global::Com.Talvavel.Barcode.Decoderparams.UpcE1 p0)
 		{
 			// UpcE1 and UpcE are separate Java methods with separate IDs, so do not merge their
@@ -189,6 +200,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_SetUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_;
 #pragma warning disable 0169
 		/// <summary>
 		/// The delegate stays referenced for as long as the callback may fire.
@@ -210,6 +222,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_SetUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult SetUpcE (global::Com.Talvavel.Barcode.Decoderparams.UpcE p0)
 		{
 			// The ID is resolved once, on the first SetUpcE call.
@@ -219,6 +232,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_SetUserPreferences_Lcom_talvavel_barcode_decoderparams_UserPreference_;
 #pragma warning disable 0169
 		/// <summary>
 		/// The delegate is cached to stay alive across native callbacks.
@@ -240,6 +254,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_SetUserPreferences_Lcom_talvavel_barcode_decoderparams_UserPreference_;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult SetUserPreferences (global::Com.Talvavel.Barcode.Decoderparams.UserPreference p0)
 		{
 			// The Java method is SetUserPreferences, while the parameter type is the singular
@@ -250,6 +265,7 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 
+		static Delegate cb_enableScanner_ZZ;
 #pragma warning disable 0169
 		/// <summary>
 		/// The delegate type carries two bools, matching the (ZZ) signature. Changing the Java
@@ -273,6 +289,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_enableScanner_ZZ;
 		public global::Com.Talvavel.Barcode.Decoder.ClResult EnableScanner (bool p0, bool p1)
 		{
 			// The Java name here is enableScanner in lower camel case, unlike the Set methods, and
@@ -284,6 +301,7 @@ namespace Com.Talvavel.Barcodebase {
 			return global::Java.Lang.Object.GetObject<global::Com.Talvavel.Barcode.Decoder.ClResult> (JNIEnv.CallObjectMethod  (Handle, id_enableScanner_ZZ, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 		}
 
+		static Delegate cb_setMoreConfig;
 #pragma warning disable 0169
 		/// <summary>
 		/// Action has no return because setMoreConfig is void. The delegate is cached to keep it
@@ -306,6 +324,7 @@ namespace Com.Talvavel.Barcodebase {
 		}
 #pragma warning restore 0169
 
+		IntPtr id_setMoreConfig;
 		public void SetMoreConfig ()
 		{
 			// The ()V signature means no arguments and no result. Any outcome of setMoreConfig is

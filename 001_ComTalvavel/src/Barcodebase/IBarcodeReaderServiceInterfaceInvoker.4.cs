@@ -23,12 +23,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// The delegate is cached in a static field so the runtime keeps one live instance to
-		/// register with the Java side. Without the cache a new delegate would be built on every
-		/// lookup.
-		/// </summary>
-		static Delegate cb_ReadPDF417_Lcom_talvavel_barcode_decoderparams_PDF417_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Builds the delegate on first request only. The cast to Func&lt;IntPtr, IntPtr, IntPtr,
@@ -73,11 +67,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// This follows the same cached-delegate pattern as PDF417, but for QRCode. Each symbology
-		/// has its own static field, so the entries must not share one.
-		/// </summary>
-		static Delegate cb_ReadQRCode_Lcom_talvavel_barcode_decoderparams_QRCode_;
 #pragma warning disable 0169
 		static Delegate GetReadQRCode_Lcom_talvavel_barcode_decoderparams_QRCode_Handler ()
 		{
@@ -111,11 +100,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadTriopticCode39. The same lazy first-use rule applies here as
-		/// for the other symbologies.
-		/// </summary>
-		static Delegate cb_ReadTriopticCode39_Lcom_talvavel_barcode_decoderparams_TriopticCode39_;
 #pragma warning disable 0169
 		static Delegate GetReadTriopticCode39_Lcom_talvavel_barcode_decoderparams_TriopticCode39_Handler ()
 		{
@@ -148,10 +132,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUKPostal, built lazily on the first request.
-		/// </summary>
-		static Delegate cb_ReadUKPostal_Lcom_talvavel_barcode_decoderparams_UKPostal_;
 #pragma warning disable 0169
 		static Delegate GetReadUKPostal_Lcom_talvavel_barcode_decoderparams_UKPostal_Handler ()
 		{
@@ -184,10 +164,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUPUFICSPostal, built lazily on the first request.
-		/// </summary>
-		static Delegate cb_ReadUPUFICSPostal_Lcom_talvavel_barcode_decoderparams_UPUFICSPostal_;
 #pragma warning disable 0169
 		static Delegate GetReadUPUFICSPostal_Lcom_talvavel_barcode_decoderparams_UPUFICSPostal_Handler ()
 		{
@@ -220,10 +196,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUSPSPostal, built lazily on the first request.
-		/// </summary>
-		static Delegate cb_ReadUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_;
 #pragma warning disable 0169
 		static Delegate GetReadUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_Handler ()
 		{
@@ -256,11 +228,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUSPostal. It is kept apart from the USPSPostal field even
-		/// though the names differ by a single letter.
-		/// </summary>
-		static Delegate cb_ReadUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_;
 #pragma warning disable 0169
 		static Delegate GetReadUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_Handler ()
 		{
@@ -292,10 +259,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUccCoupon, built lazily on the first request.
-		/// </summary>
-		static Delegate cb_ReadUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_;
 #pragma warning disable 0169
 		static Delegate GetReadUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_Handler ()
 		{
@@ -327,10 +290,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUpcA, built lazily on the first request.
-		/// </summary>
-		static Delegate cb_ReadUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_;
 #pragma warning disable 0169
 		static Delegate GetReadUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_Handler ()
 		{
@@ -362,11 +321,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUpcE1. It is separate from ReadUpcE because they are
-		/// distinct Java methods and classes.
-		/// </summary>
-		static Delegate cb_ReadUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
 #pragma warning disable 0169
 		static Delegate GetReadUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_Handler ()
 		{
@@ -398,10 +352,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUpcE, built lazily on the first request.
-		/// </summary>
-		static Delegate cb_ReadUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_;
 #pragma warning disable 0169
 		static Delegate GetReadUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_Handler ()
 		{
@@ -433,10 +383,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// Caches the callback for ReadUserPreferenceSettings, built lazily on the first request.
-		/// </summary>
-		static Delegate cb_ReadUserPreferenceSettings_Lcom_talvavel_barcode_decoderparams_UserPreference_;
 #pragma warning disable 0169
 		static Delegate GetReadUserPreferenceSettings_Lcom_talvavel_barcode_decoderparams_UserPreference_Handler ()
 		{
@@ -470,11 +416,6 @@ namespace Com.Talvavel.Barcodebase {
 			return __ret;
 		}
 	
-		/// <summary>
-		/// The callback for ResetToDefault takes no argument, so its delegate type has one fewer
-		/// IntPtr than the Read bridges.
-		/// </summary>
-		static Delegate cb_ResetToDefault;
 #pragma warning disable 0169
 		/// <summary>
 		/// The cast to Func&lt;IntPtr, IntPtr, int&gt; must match n_ResetToDefault: JNI env and
@@ -509,11 +450,6 @@ namespace Com.Talvavel.Barcodebase {
 			return JNIEnv.CallIntMethod (Handle, id_ResetToDefault);
 		}
 	
-		/// <summary>
-		/// The callback for SetSoftwareTriggerBool returns nothing, so it is an Action rather than
-		/// a Func.
-		/// </summary>
-		static Delegate cb_SetSoftwareTriggerBool_Z;
 #pragma warning disable 0169
 		/// <summary>
 		/// The cast to Action&lt;IntPtr, IntPtr, bool&gt; must match n_SetSoftwareTriggerBool_Z.
@@ -548,10 +484,6 @@ namespace Com.Talvavel.Barcodebase {
 			JNIEnv.CallVoidMethod (Handle, id_SetSoftwareTriggerBool_Z, new JValue (p0));
 		}
 	
-		/// <summary>
-		/// Caches the callback for WriteAustralianPostal, built lazily on the first request.
-		/// </summary>
-		static Delegate cb_WriteAustralianPostal_Lcom_talvavel_barcode_decoderparams_AustralianPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Builds the delegate for n_WriteAustralianPostal on first use, with the same

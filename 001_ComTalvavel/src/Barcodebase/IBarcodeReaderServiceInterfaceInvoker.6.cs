@@ -4,7 +4,6 @@ using Android.Runtime;
 namespace Com.Talvavel.Barcodebase
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.talvavel.barcodebase']/interface[@name='IBarcodeReaderServiceInterface']"
-	[Register ("com/talvavel/barcodebase/IBarcodeReaderServiceInterface", DoNotGenerateAcw=true)]
 	internal partial class IBarcodeReaderServiceInterfaceInvoker : global::Java.Lang.Object, global::Com.Talvavel.Barcodebase.IBarcodeReaderServiceInterface {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.talvavel.barcodebase']/interface[@name='IBarcodeReaderServiceInterface']/method[@name='WriteGS1128' and count(parameter)=1 and parameter[1][@type='com.talvavel.barcode.decoderparams.GS1128']]"
@@ -48,12 +47,6 @@ namespace Com.Talvavel.Barcodebase
 		}
 
 		/// <summary>
-		/// This is held in a static field so the delegate is not garbage-collected while Java still
-		/// holds a native function pointer to it. If it were collected, later calls from Java would
-		/// jump into freed code.
-		/// </summary>
-		static Delegate cb_WriteGS1DataBar14_Lcom_talvavel_barcode_decoderparams_GS1DataBar14_;
-		/// <summary>
 		/// This is the handler getter the registration machinery uses to bind the Java native
 		/// method to n_WriteGS1DataBar14_... .
 		/// </summary>
@@ -96,10 +89,6 @@ namespace Com.Talvavel.Barcodebase
 		}
 
 		/// <summary>
-		/// Kept static so the native callback stays reachable for as long as Java can call it.
-		/// </summary>
-		static Delegate cb_WriteGS1DataBarExpanded_Lcom_talvavel_barcode_decoderparams_GS1DataBarExpanded_;
-		/// <summary>
 		/// The registration machinery uses this to obtain the callback for WriteGS1DataBarExpanded.
 		/// </summary>
 		static Delegate GetWriteGS1DataBarExpanded_Lcom_talvavel_barcode_decoderparams_GS1DataBarExpanded_Handler ()
@@ -137,10 +126,6 @@ namespace Com.Talvavel.Barcodebase
 		}
 
 		/// <summary>
-		/// The static reference keeps the callback delegate alive for the process lifetime.
-		/// </summary>
-		static Delegate cb_WriteGS1DataBarLimited_Lcom_talvavel_barcode_decoderparams_GS1DataBarLimited_;
-		/// <summary>
 		/// Supplies the callback for WriteGS1DataBarLimited during native method registration.
 		/// </summary>
 		static Delegate GetWriteGS1DataBarLimited_Lcom_talvavel_barcode_decoderparams_GS1DataBarLimited_Handler ()
@@ -175,10 +160,6 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
-		/// <summary>
-		/// Static so the GC keeps the delegate that Java calls into.
-		/// </summary>
-		static Delegate cb_WriteISBT128_Lcom_talvavel_barcode_decoderparams_ISBT128_;
 		/// <summary>
 		/// Callback provider for WriteISBT128.
 		/// </summary>
@@ -215,10 +196,6 @@ namespace Com.Talvavel.Barcodebase
 		}
 
 		/// <summary>
-		/// Held statically so the native entry point remains valid.
-		/// </summary>
-		static Delegate cb_WriteIndustrial2Of5_Lcom_talvavel_barcode_decoderparams_Industrial2Of5_;
-		/// <summary>
 		/// Callback provider for WriteIndustrial2Of5.
 		/// </summary>
 		static Delegate GetWriteIndustrial2Of5_Lcom_talvavel_barcode_decoderparams_Industrial2Of5_Handler ()
@@ -253,10 +230,6 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
-		/// <summary>
-		/// The static field keeps the callback reachable from native code.
-		/// </summary>
-		static Delegate cb_WriteInterleaved2Of5_Lcom_talvavel_barcode_decoderparams_Interleaved2Of5_;
 		/// <summary>
 		/// Callback provider for WriteInterleaved2Of5.
 		/// </summary>
@@ -293,10 +266,6 @@ namespace Com.Talvavel.Barcodebase
 		}
 
 		/// <summary>
-		/// Keeps the JapanPostal callback delegate alive.
-		/// </summary>
-		static Delegate cb_WriteJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_;
-		/// <summary>
 		/// Callback provider for WriteJapanPostal.
 		/// </summary>
 		static Delegate GetWriteJapanPostal_Lcom_talvavel_barcode_decoderparams_JapanPostal_Handler ()
@@ -331,10 +300,6 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
-		/// <summary>
-		/// Static reference that stops the GC from collecting the native callback.
-		/// </summary>
-		static Delegate cb_WriteKorean3Of5_Lcom_talvavel_barcode_decoderparams_Korean3Of5_;
 		/// <summary>
 		/// Callback provider for WriteKorean3Of5.
 		/// </summary>
@@ -371,10 +336,6 @@ namespace Com.Talvavel.Barcodebase
 		}
 
 		/// <summary>
-		/// Keeps the Matrix2Of5 callback reachable.
-		/// </summary>
-		static Delegate cb_WriteMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_;
-		/// <summary>
 		/// Callback provider for WriteMatrix2Of5.
 		/// </summary>
 		static Delegate GetWriteMatrix2Of5_Lcom_talvavel_barcode_decoderparams_Matrix2Of5_Handler ()
@@ -409,10 +370,6 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
-		/// <summary>
-		/// Static so the MaxiCode callback outlives any single call.
-		/// </summary>
-		static Delegate cb_WriteMaxiCode_Lcom_talvavel_barcode_decoderparams_MaxiCode_;
 		/// <summary>
 		/// Callback provider for WriteMaxiCode.
 		/// </summary>
@@ -449,10 +406,6 @@ namespace Com.Talvavel.Barcodebase
 		}
 
 		/// <summary>
-		/// Keeps the MicroPDF417 callback alive for native callers.
-		/// </summary>
-		static Delegate cb_WriteMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_;
-		/// <summary>
 		/// Callback provider for WriteMicroPDF417.
 		/// </summary>
 		static Delegate GetWriteMicroPDF417_Lcom_talvavel_barcode_decoderparams_MicroPDF417_Handler ()
@@ -487,10 +440,6 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
-		/// <summary>
-		/// Static reference keeping the MicroQR callback reachable.
-		/// </summary>
-		static Delegate cb_WriteMicroQR_Lcom_talvavel_barcode_decoderparams_MicroQR_;
 		/// <summary>
 		/// Callback provider for WriteMicroQR.
 		/// </summary>
@@ -527,10 +476,6 @@ namespace Com.Talvavel.Barcodebase
 			return __ret;
 		}
 
-		/// <summary>
-		/// Static so the Msi callback delegate is not collected while registered with Java.
-		/// </summary>
-		static Delegate cb_WriteMsi_Lcom_talvavel_barcode_decoderparams_Msi_;
 		/// <summary>
 		/// Callback provider for WriteMsi.
 		/// </summary>

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Talvavel.Barcodebase{
-	[global::Android.Runtime.Register("com/talvavel/barcodebase/IBarcodeReaderServiceInterface", DoNotGenerateAcw=true)]
 	internal partial class IBarcodeReaderServiceInterfaceInvoker : global::Java.Lang.Object, IBarcodeReaderServiceInterface {
 		/// <summary>
 		/// Managed-to-Java direction. The call is made on the Java object behind this wrapper's
@@ -22,11 +21,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		/// <summary>
-		/// Holds the Java-to-managed delegate for WriteNotificationSettings. It stays null until
-		/// the handler getter is first asked for it.
-		/// </summary>
-		static Delegate cb_WriteNotificationSettings_Lcom_talvavel_barcode_decoderparams_NotificationParams_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Returns the delegate that lets Java call into managed code for
@@ -75,7 +69,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteOutputSettings_Lcom_talvavel_barcode_decoderparams_ReaderOutputConfiguration_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Same lazy, cached delegate pattern as the notification handler, here for
@@ -108,7 +101,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WritePDF417_Lcom_talvavel_barcode_decoderparams_PDF417_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WritePDF417. It is created once and then reused.
@@ -138,7 +130,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteQRCode_Lcom_talvavel_barcode_decoderparams_QRCode_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteQRCode. It is created once and then reused.
@@ -167,7 +158,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteTriopticCode39_Lcom_talvavel_barcode_decoderparams_TriopticCode39_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteTriopticCode39. It is created once and then reused.
@@ -196,7 +186,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUKPostal_Lcom_talvavel_barcode_decoderparams_UKPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUKPostal. It is created once and then reused.
@@ -225,7 +214,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUPUFICSPostal_Lcom_talvavel_barcode_decoderparams_UPUFICSPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUPUFICSPostal. It is created once and then reused.
@@ -254,7 +242,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUSPSPostal_Lcom_talvavel_barcode_decoderparams_USPSPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUSPSPostal. It is created once and then reused.
@@ -284,7 +271,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUSPostal_Lcom_talvavel_barcode_decoderparams_USPostal_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUSPostal. It is created once and then reused.
@@ -313,7 +299,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUccCoupon_Lcom_talvavel_barcode_decoderparams_UccCoupon_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUccCoupon. It is created once and then reused.
@@ -342,7 +327,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUpcA_Lcom_talvavel_barcode_decoderparams_UpcA_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUpcA. It is created once and then reused.
@@ -371,7 +355,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUpcE1_Lcom_talvavel_barcode_decoderparams_UpcE1_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUpcE1. It is created once and then reused.
@@ -401,7 +384,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUpcE_Lcom_talvavel_barcode_decoderparams_UpcE_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUpcE. It is created once and then reused.
@@ -430,7 +412,6 @@ namespace Com.Talvavel.Barcodebase{
 			return __ret;
 		}
 
-		static Delegate cb_WriteUserPreferenceSettings_Lcom_talvavel_barcode_decoderparams_UserPreference_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Java-to-managed handler for WriteUserPreferenceSettings, which takes a UserPreference

@@ -20,7 +20,7 @@ using Logistik.Models.Accounting;
 using Logistik.WS;
 using OO4Service;
 using LogistikService;
-using OOApplication;
+using static Logistik.OOApplication;
 
 namespace Logistik.Activities
 {
@@ -1149,7 +1149,7 @@ namespace Logistik.Activities
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
             base.OnCreateOptionsMenu(menu);
-            this.MenuInflater.Inflate(Resource.Menu.MainMenu, menu);
+            this.MenuInflater.Inflate(Resource.Menu.deliveryin_mainmenu, menu);
             return true;
         }
 

@@ -23,7 +23,7 @@ using System.Threading.Tasks;
 using Android.Util;
 using Logistik.Controllers;
 using OO4Service;
-using OOApplication;
+using static Logistik.OOApplication;
 using DatePickerFragment = Logistik.Helpers.DatePickerFragment;
 
 namespace Logistik.Activities

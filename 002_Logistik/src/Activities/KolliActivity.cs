@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Logistik.Controllers;
-using Logistik.GlobalSettings;
 using Logistik.Models;
 using Logistik.WS;
 using Newtonsoft.Json;
@@ -13,7 +12,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using static Logistik.WS.OrderHelper;
 
 namespace Logistik.Activities;
 

@@ -18,7 +18,6 @@ using Logistik.Controllers;
 using System.Threading.Tasks;
 using Logistik.Helpers;
 using Newtonsoft.Json;
-using Logistik.Models.OrderEntry.Pages;
 
 namespace Logistik.Activities
 {

@@ -1,16 +1,15 @@
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
+using Android.Runtime;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Logistik.Barcode;
-using Logistik.Bluetooth.VOCOLLECT;
 using Logistik.Controllers;
 using Logistik.Helpers;
 using Logistik.Models;
 using Logistik.WS;
-using Logistik.WS.MobAppVoiceServiceSecure;
 using Newtonsoft.Json;
 using OO4Service;
 using SE.DPAB.ScannerLib;
@@ -193,7 +192,7 @@ namespace Logistik.Activities
                 // Exact article-number search, so the first hit is taken as the article. An empty
                 // result leaves product null, and the later ProdNo access is caught by the catch
                 // below.
-                productInfoModelList =  await ApplicationController.GetarticleFromGalbemexProductInfoModel(purchaseModel.ProductNo, this, LogistikService.TLogArtikelsokFalt.artnr_exakt);
+                productInfoModelList =  await ApplicationController.GetarticleFromGalbemexProductInfoModel(purchaseModel.ProductNo, this, TLogArtikelsokFalt.artnr_exakt);
                 ProductInfoModel product = new ProductInfoModel();
                 product = productInfoModelList.FirstOrDefault();
 

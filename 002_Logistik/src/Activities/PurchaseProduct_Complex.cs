@@ -17,7 +17,7 @@ using Logistik.Barcode;
 using Logistik.Controllers;
 using Logistik.Helpers;
 using Logistik.Models;
-using SE.BELNOLIO.ScannerLib;
+using SE.DPAB.ScannerLib;
 
 namespace Logistik.Activities
 {

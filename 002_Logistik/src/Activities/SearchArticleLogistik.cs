@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using System.Linq;
 using System.Collections.Generic;
-using ZXing.Mobile;
 using Newtonsoft.Json;
 using Logistik.Helpers;
 using Android.Views.InputMethods;
@@ -19,7 +18,7 @@ using Logistik.Models;
 using Android.Util;
 using System.Threading.Tasks;
 using Logistik.Controllers;
-using Defs;
+using static Logistik.Defs;
 using Android.Runtime;
 using Logistik.Barcode;
 

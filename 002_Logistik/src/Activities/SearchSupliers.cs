@@ -172,15 +172,15 @@ namespace Logistik.Activities
                     switch (eda)
                     {
                         case "Levnamn":
-                            search.SearchField = SE.BELNOLIO.Service.TLevSokFalt.levnamn;
+                            search.SearchField = TLevSokFalt.levnamn;
                             break;
                         case "Levnr":
-                            search.SearchField = SE.BELNOLIO.Service.TLevSokFalt.levnr;
+                            search.SearchField = TLevSokFalt.levnr;
                             break;
                             
                            
                         default:
-                            search.SearchField = SE.BELNOLIO.Service.TLevSokFalt.levnr;
+                            search.SearchField = TLevSokFalt.levnr;
                             break;
                     }
 

@@ -8,7 +8,8 @@ using Android.Widget;
 using Logistik.Helpers;
 using Logistik.Models.OrderEntry;
 using Logistik.Models.OrderEntry.View;
-using Logistik.Models.OrderEntry.View.Order;
+using Article = Logistik.Models.OrderEntry.View.Article;
+using static Logistik.Models.OrderEntry.View.Order;
 using System;
 using System.Collections.Generic;
 namespace Logistik.Adapters
@@ -370,7 +371,7 @@ namespace Logistik.Adapters
         }
 
 
-        public void SetActiveBackground(int? currpos, int? previous)
+        public void SetActiveBackground(int? currpos = null, int? previous = null)
         {
             selectedpos = currpos;
             previouspos = previous;

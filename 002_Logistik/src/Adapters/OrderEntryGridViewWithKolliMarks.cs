@@ -6,7 +6,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Logistik.Helpers;
-using Logistik.Models.OrderEntry.View.Order;
+using static Logistik.Models.OrderEntry.View.Order;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -124,7 +124,7 @@ namespace Logistik.Adapters
             }
             return null;
         }
-        public void SetActiveBackground(int? pos)
+        public void SetActiveBackground(int? pos = null)
         {
             this.selectedpos = pos;
             this.NotifyDataSetChanged();

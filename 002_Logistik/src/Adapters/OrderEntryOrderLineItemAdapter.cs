@@ -2,8 +2,7 @@ using Android.Graphics;
 using Android.Widget;
 using Logistik.Controllers;
 using Logistik.Helpers;
-using Logistik.Helpers.Delegates;
-using Logistik.Models.OrderEntry.View.Order;
+using static Logistik.Models.OrderEntry.View.Order;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -222,7 +221,7 @@ namespace Logistik.Adapters
                     var controller = new OrderEntryController();
                     // The line is swapped back and edit mode ends whatever the database update
                     // returns.
-                    var ok = controller.UpdateOrderLineInDatabase(orderLine);
+                    controller.UpdateOrderLineInDatabase(orderLine);
                     lines.RemoveAt(tag);
                     lines.Insert(tag, OrderEntryOrderLineItemAdapter.CreateOrderLineFromEditOrderLine(orderLine));
                     NotifyDataSetChanged();

@@ -9,7 +9,6 @@ using System.Runtime;
 using Android.OS;
 using Android.Graphics.Drawables;
 using Logistik.Models.OrderEntry;
-using OOApplication;
 using Logistik.Helpers;
 
 namespace Logistik.Adapters

@@ -100,7 +100,7 @@ namespace Logistik.Adapters
                     // All stored sub-modules for the line are deleted here and the survivors are
                     // re-saved afterwards.
                     SQLiteController.DeleteOrderSubModules(orderLine.OrderNo, orderLine.OrderLineNo.ToString(), orderLine.ProductNo);
-                    if (Globals.Instance.Picklist_Kolli_SSCCMode == Defs.TPicklist_Kolli_SSCCMode.Automatic)
+                    if (Globals.Instance.Picklist_Kolli_SSCCMode == Defs.PicklistKolliMode_SSCC.CreateAutomatically_IgnoreSSCC)
                     {
                         try {   
                             // SSCC strings are parsed as integers. A non-numeric value throws and

@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Com.Honeywell.Aidc;
 using Logistik;
 using Logistik.Models;
 using Exception = System.Exception;

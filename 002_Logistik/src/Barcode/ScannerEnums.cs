@@ -5,13 +5,9 @@ using Android.Text;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using IntermecDataCollectionLibrary;
-using Logistik.BusinessObjects;
 using Logistik.Helpers;
 using Java.Text;
 using Logistik.Controllers;
-using ZXing;
-using ZXing.Mobile;
 
 namespace Logistik.Barcode
 {

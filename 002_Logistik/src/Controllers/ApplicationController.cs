@@ -11,13 +11,11 @@ using Logistik.Models;
 using Logistik.Models.OrderEntry.View;
 using Logistik.WS;
 using Newtonsoft.Json;
-using SE.BELNOLIO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using static Logistik.Models.OrderEntry.View.OrderModel;
 
 namespace Logistik.Controllers
 {
@@ -63,7 +61,7 @@ namespace Logistik.Controllers
             try
             {
                 String response =
-                    ServiceHelper.GetRequestSync(ServiceHelper.GetMethodUrl(MainSvc.GetServerVersion, url))
+                    ServiceHelper.GetRequestSync(ServiceHelper.GetMethodUrl(Helpers.MainSvc.GetServerVersion, url))
                                                                              .ToString();
 
                 OO4Service.GetServerVersionResponse resp = JsonConvert.DeserializeObject<OO4Service.GetServerVersionResponse>(response);

@@ -1,10 +1,6 @@
 using Logistik.Adapters;
-using Logistik.BusinessObjects;
-using Logistik.BusinessObjects.OrderEntry;
 using Logistik.Helpers;
-using Logistik.Models.OrderEntry.APIObjects;
 using Logistik.Models.OrderEntry.View;
-using OOApplication;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -27,7 +23,14 @@ namespace Logistik.Controllers
         ProductNoDesc = 4,
         None = 5,
         PickedItemsStockPlace = 6,
-        PickedItemsArticleNo = 7
+        PickedItemsArticleNo = 7,
+        ArtNr = ProductNo,
+        ArtNrDescending = ProductNoDesc,
+        CoordXYZ = StockPlace,
+        OnlyLastPicked = PickedItems,
+        Unsorted = None,
+        PrimaryIsInPickOrder_SortingOrderBy_Lokation = PickedItemsStockPlace,
+        PrimaryIsInPickOrder_SortingOrderBy_ArtNr = PickedItemsArticleNo
     }
 
     /// <summary>

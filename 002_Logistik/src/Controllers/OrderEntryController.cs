@@ -22,8 +22,7 @@ using static Logistik.Models.OrderEntry.Order;
 using Logistik.Helpers;
 using static Logistik.Helpers.OrderHelper;
 using Android.Graphics.Drawables;
-using OOApplication;
-using CustomerInfo;
+using static Logistik.OOApplication;
 using Android.Content.PM;
 
 namespace Logistik.Controllers
@@ -38,6 +37,7 @@ namespace Logistik.Controllers
 
         public enum OrderFavoritesTemplate
         {
+            NONE = 0,
             DefaultTemplate = 1,
             Paper1 = 2,
             Paper2 = 3,
@@ -68,7 +68,7 @@ namespace Logistik.Controllers
             Logistik.Models.OrderEntry.View.Order.OrderLine row;
 
 
-            if (ordToCopy.CopyOrderMode == Defs.CopyOrderMode.Copy_ClosedOrOpenOrder)
+            if (ordToCopy.CopyOrderMode == OrderHelper.CopyOrderMode.Copy_ClosedOrOpenOrder)
             {
                 order = OrderHelper.CopyOrder_ByUsingStrategy_NewCustomer(ordToCopy.CurrentCustomer);
 

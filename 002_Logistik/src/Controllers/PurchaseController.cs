@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using Logistik.Helpers;
 using Logistik.Models;
-using Logistik.Views.Purchase;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using Android.Util;
 using Logistik.Helpers;
-using Logistik.Helpers.OrderHelper;
+using static Logistik.Helpers.OrderHelper;
 using Logistik.Models;
 using Logistik.Models.OrderEntry;
 using Newtonsoft.Json;

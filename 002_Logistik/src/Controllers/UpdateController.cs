@@ -8,6 +8,7 @@ using Android.Widget;
 using Java.Util.Zip;
 using Logistik.Helpers;
 using Logistik.Models;
+using Logistik.WS;
 using System;
 using System.IO;
 using System.Reflection;
@@ -134,7 +135,7 @@ namespace Logistik.Controllers
                 foreach (var file in data.UpdateInfo.Files)
                 {
                     var localfilename = file.Filename;
-                    GetPathInFolder(downloadFolder, localfilename);
+                    localfilename = GetPathInFolder(downloadFolder, localfilename);
                     if (File.Exists(localfilename))
                     {
                         File.Delete(localfilename);

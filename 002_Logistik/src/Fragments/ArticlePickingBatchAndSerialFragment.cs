@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Logistik.Activities;
-using Logistik.ApplicationMain;
 using Logistik.Barcode;
 using Logistik.Controllers;
 using Logistik.Helpers;

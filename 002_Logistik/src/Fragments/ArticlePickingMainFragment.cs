@@ -13,10 +13,8 @@ using Android.Widget;
 using Logistik.Activities;
 using Logistik.Barcode;
 using Logistik.Controllers;
-using Logistik.Handlers;
 using Logistik.Helpers;
 using Logistik.Models;
-using Logistik.Services;
 using Newtonsoft.Json;
 using SE.DPAB.ScannerLib;
 using SQLite;
@@ -440,7 +438,7 @@ namespace Logistik.Fragments
 
 		private void SaveOrderSubModulesSqlite()
 		{
-			var dbSubModels = SQLiteController.DeleteOrderSubModules(prod.OrderNo, prod.OrderLineNo.ToString(), prod.ProductNo);
+			SQLiteController.DeleteOrderSubModules(prod.OrderNo, prod.OrderLineNo.ToString(), prod.ProductNo);
 			
 			subModelsList = new List<OrderSubModule>();
 			subModelsList = ((ProductPickingMainView)Activity).GetOrderSubModules();
@@ -635,7 +633,7 @@ namespace Logistik.Fragments
 			});
 
 			UpdateSqlite();
-			var t = SQLiteController.DeleteOrderSubModules(prod.OrderNo, prod.OrderLineNo.ToString(), prod.ProductNo);
+			SQLiteController.DeleteOrderSubModules(prod.OrderNo, prod.OrderLineNo.ToString(), prod.ProductNo);
 		}
 		/// <summary>
 		/// When barcode is read

@@ -1,5 +1,5 @@
 using Logistik.Barcode;
-using SE.BELNOLIO.ScannerLib;
+using SE.DPAB.ScannerLib;
 using System;
 using System.Linq;
 using System.Text;

@@ -11,9 +11,8 @@ using OO4Service;
 using static LogistikService.ServiceClient;
 using Order = Logistik.Models.OrderEntry.Order;
 using OrderSubModule = Logistik.Models.OrderSubModule;
-using Logistik.Defs;
+using static Logistik.Defs;
 using LogtViews = Logistik.Models.OrderEntry.View;
-using LogistikService.Models;
 using Android.App;
 using Android.Graphics.Drawables;
 using static Logistik.Controllers.ApplicationController;
@@ -64,7 +63,8 @@ namespace Logistik.Helpers
         public enum CopyOrderMode
         {
             NewCustomer,
-            SameCustomer
+            SameCustomer,
+            Copy_ClosedOrOpenOrder = NewCustomer
         }
 
         public class CopyOrder
@@ -830,7 +830,7 @@ namespace Logistik.Helpers
         /// Every section of the response and the three ORDER_ENTRY values must be present; a null
         /// section or a missing .Value throws.
         /// </summary>
-        internal static SettingsModel CreateSettingsModelFromResponse(GetSettingsResponse response)
+        internal static SettingsModel CreateSettingsModelFromResponse(OO4Service.GetSettingsResponse response)
         {
             return new SettingsModel
             {
@@ -2017,18 +2017,18 @@ namespace Logistik.Helpers
         /// Builds one kolli per distinct KolliNr, each counted as one package with empty measures;
         /// line quantities are the ordered amounts. Returns null on any error.
         /// </summary>
-        public static OO4Service.TKolli[] CreateKolliFromOrderLines(List<LogtViews.Order.OrderLine> orderrows)
+        public static TKolli[] CreateKolliFromOrderLines(List<LogtViews.Order.OrderLine> orderrows)
         {
             try
             {
-                List<OO4Service.TKolli> kollis = new List<OO4Service.TKolli>();
-                OO4Service.TKolli kolliObj = new OO4Service.TKolli();
-                OO4Service.TKolliRad kolliRow = new OO4Service.TKolliRad();
+                List<TKolli> kollis = new List<TKolli>();
+                TKolli kolliObj = new TKolli();
+                TKolliRad kolliRow = new TKolliRad();
 
                 foreach (var item in (from x in orderrows group x by x.KolliNr into g select new { Group = g.Key, Articles = g }).ToList())
                 {
-                    List<OO4Service.TKolliRad> rader = new List<OO4Service.TKolliRad>();
-                    kolliObj = new OO4Service.TKolli();
+                    List<TKolliRad> rader = new List<TKolliRad>();
+                    kolliObj = new TKolli();
                     kolliObj.antal = 1;
                     kolliObj.bastfore = string.Empty;
                     kolliObj.batchnr = string.Empty;
@@ -2044,7 +2044,7 @@ namespace Logistik.Helpers
 
                     foreach (var subitem in item.Articles)
                     {
-                        kolliRow = new OO4Service.TKolliRad();
+                        kolliRow = new TKolliRad();
                         kolliRow.GalbemexRowNumber = subitem.GalbemexRowNumber;
                         kolliRow.Quantity = Convert.ToDouble(subitem.QuantityOrdered);
                         kolliRow.Serial = string.Empty;
@@ -2075,19 +2075,19 @@ namespace Logistik.Helpers
         /// One kolli per model, with best-before and batch copied only where the server enables
         /// them. Returns null on any error.
         /// </summary>
-        internal static OO4Service.TKolli[] ConvertKolliToLogistikKolli(List<Logistik.Models.KolliModel> listofKolli)
+        internal static TKolli[] ConvertKolliToLogistikKolli(List<Logistik.Models.KolliModel> listofKolli)
         {
             try
             {
-                List<OO4Service.TKolli> kollis = new List<OO4Service.TKolli>();
-                OO4Service.TKolli kolliObj = new OO4Service.TKolli();
-                OO4Service.TKolliRad kolliRow = new OO4Service.TKolliRad();
+                List<TKolli> kollis = new List<TKolli>();
+                TKolli kolliObj = new TKolli();
+                TKolliRad kolliRow = new TKolliRad();
 
 
                 foreach (var item in listofKolli)
                 {
-                    List<OO4Service.TKolliRad> rader = new List<OO4Service.TKolliRad>();
-                    kolliObj = new OO4Service.TKolli();
+                    List<TKolliRad> rader = new List<TKolliRad>();
+                    kolliObj = new TKolli();
                     kolliObj.antal = Convert.ToInt32(item.NrOfPackages);
 
                     PopulateFromSettings(kolliObj, item);
@@ -2104,7 +2104,7 @@ namespace Logistik.Helpers
                     
                     foreach (var subitem in item.KolliRows)
                     {
-                        kolliRow = new OO4Service.TKolliRad();
+                        kolliRow = new TKolliRad();
                         kolliRow.GalbemexRowNumber = subitem.GalbemexRowNumber;
                         kolliRow.Quantity = Convert.ToDouble(subitem.Quantity);
                         kolliRow.Serial = string.Empty;
@@ -2203,18 +2203,18 @@ namespace Logistik.Helpers
             return string.Empty;
         }
 
-        internal static OO4Service.TKolli[] ConvertKolliToKolliRequest(List<Logistik.Models.KolliRowModel> listofKolli)
+        internal static TKolli[] ConvertKolliToKolliRequest(List<Logistik.Models.KolliRowModel> listofKolli)
         {
             try
             {
-                List<OO4Service.TKolli> kollis = new List<OO4Service.TKolli>();
-                OO4Service.TKolli kolliObj = new OO4Service.TKolli();
-                OO4Service.TKolliRad kolliRow = new OO4Service.TKolliRad();
+                List<TKolli> kollis = new List<TKolli>();
+                TKolli kolliObj = new TKolli();
+                TKolliRad kolliRow = new TKolliRad();
 
                 foreach (var item in (from x in listofKolli group x by x.KolliNr into g select new { Group = g.Key, Articles = g }).ToList())
                 {
-                    List<OO4Service.TKolliRad> rader = new List<OO4Service.TKolliRad>();
-                    kolliObj = new OO4Service.TKolli();
+                    List<TKolliRad> rader = new List<TKolliRad>();
+                    kolliObj = new TKolli();
                     kolliObj.antal = 1;
                     kolliObj.bastfore = string.Empty;
                     kolliObj.batchnr = string.Empty;
@@ -2229,7 +2229,7 @@ namespace Logistik.Helpers
 
                     foreach (var subitem in item.Articles)
                     {
-                        kolliRow = new OO4Service.TKolliRad();
+                        kolliRow = new TKolliRad();
                         kolliRow.GalbemexRowNumber = subitem.GalbemexRowNumber;
                         kolliRow.Quantity = Convert.ToDouble(subitem.Quantity);
                         kolliRow.Serial = string.Empty;

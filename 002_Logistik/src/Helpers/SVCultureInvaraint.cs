@@ -5,13 +5,13 @@ using System.Text.RegularExpressions;
 
 namespace Logistik.Helpers
 {
-    public class SVCultureInvaraint
+    public static class SVCultureInvaraint
     {
         /// <summary>
         /// Accepts '.', ',' or ';' as the decimal separator and strips whitespace, e.g. "1 234,5"
         /// becomes "1234.5" and yields 1234.5.
         /// </summary>
-        public static decimal ConvertToDecimalCultureInfo(string decvalue)
+        public static decimal ConvertToDecimalCultureInfo(this string decvalue)
         {
             try
             {
@@ -32,7 +32,7 @@ namespace Logistik.Helpers
         /// <summary>
         /// Same normalisation as the decimal version; null, empty or unparsable input returns 0.
         /// </summary>
-        public static double ConvertToDouble(string doubleval)
+        public static double ConvertToDouble(this string doubleval)
         {
             try
             {
@@ -67,7 +67,7 @@ namespace Logistik.Helpers
         /// </summary>
         /// <param name="d">Värdet som ska formateras</param>
         /// <param name="nrOfDecimals">Antalet decimaler</param>
-        public static string ToString_With_Predefinied_Decimals(decimal? d, int? nrOfDecimals)
+        public static string ToString_With_Predefinied_Decimals(this decimal? d, int? nrOfDecimals = null)
         {
             try
             {
@@ -104,7 +104,7 @@ namespace Logistik.Helpers
         /// </summary>
         /// <param name="d">Värdet som ska formateras</param>
         /// <param name="nrOfDecimals">Antalet decimaler</param>
-        public static string ToString_With_Predefinied_Decimals(double? d, int? nrOfDecimals)
+        public static string ToString_With_Predefinied_Decimals(this double? d, int? nrOfDecimals)
         {
             CultureInfo ci = new CultureInfo("sv-SE");
             StringBuilder sb = new StringBuilder();
@@ -125,6 +125,16 @@ namespace Logistik.Helpers
             // Returns an empty string for null; without a decimal count, default formatting is
             // used with no grouping.
             return string.Empty;
+        }
+
+        public static string ToString_With_Predefinied_Decimals(this decimal d, int? nrOfDecimals = null)
+        {
+            return ToString_With_Predefinied_Decimals((decimal?)d, nrOfDecimals);
+        }
+
+        public static string ToString_With_Predefinied_Decimals(this double d, int? nrOfDecimals)
+        {
+            return ToString_With_Predefinied_Decimals((double?)d, nrOfDecimals);
         }
 
 

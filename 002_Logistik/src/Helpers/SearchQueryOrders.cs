@@ -8,6 +8,6 @@ namespace Logistik.Helpers
     public class SearchQueryOrders
     {
         public string SearchValue { get; set; }
-        public LogistikService.TSearchOrderForPick SearchField { get; set; }
+        public TSearchOrderForPick SearchField { get; set; }
     }
 }

@@ -8,6 +8,6 @@ namespace Logistik.Helpers
     public class SearchQuerySuppliers
     {
         public string SearchName { get; set; }
-        public LogistikService.TLevSokFalt SearchField { get; set; }
+        public TLevSokFalt SearchField { get; set; }
     }
 }

@@ -1,10 +1,8 @@
 using Android.Util;
 using Logistik.Controllers;
 using Logistik.Models;
-using Logistik.Models.Localization;
 using Logistik.Models.OrderEntry;
-using Logistik.SyncAdapter;
-using MainService;
+using MainSvc;
 using Newtonsoft.Json;
 using PrintService;
 using System;
@@ -207,7 +205,7 @@ namespace Logistik.Helpers
 		public static JsonValue GetRequestSync(Uri uri)
 		{
 
-			HttpWebRequest httpWebRequest = new HttpWebRequest(uri);
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
 			httpWebRequest.ContentType = "application/json";
 			httpWebRequest.Method = "GET";
 			httpWebRequest.Timeout = 10000;
@@ -220,7 +218,7 @@ namespace Logistik.Helpers
 		public static async Task<JsonValue> GetRequestAsync(Uri uri)
 		{
 
-			HttpWebRequest httpWebRequest = new HttpWebRequest(uri);
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
 			httpWebRequest.ContentType = "application/json";
 			httpWebRequest.Method = "GET";
 
@@ -279,7 +277,7 @@ namespace Logistik.Helpers
 			try
 			{
 
-				HttpWebRequest httpWebRequest = new HttpWebRequest(uri);
+				HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
 				httpWebRequest.ContentType = "application/json; charset=utf-8";
 				httpWebRequest.Method = "POST";
 				httpWebRequest.Timeout = 30000;

@@ -5,7 +5,6 @@ using Android.Content.PM;
 using System;
 using System.IO;
 using Logistik.Helpers;
-using Logistik.Permissions;
 using Android.OS;
 using System.Collections.Generic;
 using Android.Content;

@@ -7,9 +7,9 @@ namespace Logistik.Helpers
     /// <summary>
     /// Shows or hides the soft keyboard for a view or for the activity's focused view.
     /// </summary>
-    public class ShowHideKeyboard
+    public static class ShowHideKeyboard
     {
-        public static void ShowKeyboard(Android.Views.View pView, Activity activity)
+        public static void ShowKeyboard(this Android.Views.View pView, Activity activity)
         {
             // The view takes focus first so the forced toggle opens input for this field.
             pView.RequestFocus();

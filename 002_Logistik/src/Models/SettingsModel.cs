@@ -1,4 +1,4 @@
-namespace Logistik.Models
+namespace Logistik.Models.OrderEntry
 {
     /// <summary>
     /// Server-side print and e-mail rules for order documents, per document type and for new versus

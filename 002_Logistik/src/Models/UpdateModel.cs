@@ -1,6 +1,6 @@
 using Logistik.WS;
 
-using MainService;
+using MainSvc;
 
 using System;
 using System.Collections.Generic;

@@ -15,10 +15,9 @@ namespace Logistik.Activities.OrderEntry
     using Logistik.Models.Button;
     using Android.Graphics;
     using Helpers;
-    using Android;
     using Android.Views;
     using Android.Graphics.Drawables;
-    using Models.OrderEntry.View.Order;
+    using static Models.OrderEntry.View.Order;
 
     /// <summary>
     /// Handling rotation and size changes itself keeps the activity alive. Otherwise the built

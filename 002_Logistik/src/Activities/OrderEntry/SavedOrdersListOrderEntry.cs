@@ -9,17 +9,15 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Logistik.Adapters;
-using static Logistik.Adapters.SavedOrdersListAdapter;
+using Order = Logistik.Models.OrderEntry.Order;
 using Logistik.Controllers;
 using System.Threading;
 using System.Threading.Tasks;
 using Logistik.Helpers;
-using Logistik.BusinessObjects;
 using Logistik.Models.OrderEntry.View;
 using Logistik.Models.OrderEntry;
-using OOApplication;
 
-using MyApplicationData = OOApplication.OOApplicationData;
+using MyApplicationData = Logistik.OOApplication.OOApplicationData;
 
 namespace Logistik.Activities.OrderEntry
 {

@@ -15,19 +15,17 @@ using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using Logistik.Activities.Kollis;
 using Logistik.Adapters;
 using Logistik.Controllers;
 using Logistik.Helpers;
-using Logistik.Infrastructure;
 using Logistik.Models;
 using Logistik.Models.Button;
-using Logistik.Rest;
 using Logistik.WS;
 using LogistikService;
 using Newtonsoft.Json;
 using static Logistik.Defs;
-using static Logistik.Helpers.UIHelper;
+using KolliModel = Logistik.Models.KolliModel;
+using Environment = System.Environment;
 
 namespace Logistik.Activities.Picklist
 {

@@ -39,7 +39,7 @@ namespace Logistik.Models.Button
         }
         public int orderNo { get; set; }
 
-        public KolliModel kolliHead { get; set; }
+        public Models.KolliModel kolliHead { get; set; }
     }
 
 

@@ -4,13 +4,10 @@ using Android.Net;
 using Android.App;
 using System.Net.Http;
 using Android.Graphics;
-using ZXing.Mobile;
-using ZXing;
 using Android.Views.InputMethods;
 using Android.Util;
 using Org.Apache.Http.Authentication;
 using Java.Lang.Reflect;
-using SE.BELNOLIO.ScannerLib;
 
 
 // This namespace holds the models used by the app and should not have any dependency 
@@ -24,7 +21,8 @@ namespace Logistik.Models.OrderEntry
     public enum PrintModes
     {
         Never,
-        Always
+        Always,
+        DontPrint = Never
     }
 
     public enum ShowScanningDialogActivity

@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Content.PM;
 using Android.Net;
-using SE.BELNOLIO.ScannerLib;
 using Org.Apache.Http.Authentication;
 using Android.App;
 using Logistik.Barcode;
