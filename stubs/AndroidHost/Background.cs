@@ -51,6 +51,17 @@ namespace AndroidHost
             }
         }
 
+        /// <summary>What keeps the app busy, for the host's message.</summary>
+        internal static string Reason
+        {
+            get
+            {
+                if (Volatile.Read(ref httpInFlight) > 0) return httpInFlight + " HTTP request(s)";
+                if (ThreadPool.PendingWorkItemCount > 0) return ThreadPool.PendingWorkItemCount + " queued background work item(s)";
+                lock (sync) return (BusyThreads() - baseline) + " background thread(s)";
+            }
+        }
+
         sealed class ListenerObserver : IObserver<DiagnosticListener>
         {
             public void OnNext(DiagnosticListener listener)

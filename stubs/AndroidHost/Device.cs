@@ -50,6 +50,8 @@ namespace AndroidHost
         public string Start()
         {
             Background.Start();
+            ActivityThread.Reset();
+            Toast.TakeShown();
             looper = Looper.PrepareMainLooper();
             ActivityThread.ExternalActions.Add(ScanAppAction);
             Guard(() => ActivityThread.CreateApplication(app));
@@ -183,7 +185,7 @@ namespace AndroidHost
         static void PressEnter(TextView text)
         {
             var ime = text.ImeOptions;
-            if (ime != ImeAction.Unspecified && ime != ImeAction.None)
+            if (ime != ImeAction.Unspecified)
             {
                 text.OnEditorAction(ime, null);
                 return;
@@ -309,22 +311,19 @@ namespace AndroidHost
 
         void Draw(string rest)
         {
-            var pad = Walk(FrontRoot()).FirstOrDefault(v => v.GetType().Name == "SignaturePadView")
+            var pad = FrontRoots().SelectMany(Walk).OfType<SignaturePad.SignaturePadView>().FirstOrDefault(v => v.IsShown)
                 ?? throw new CommandException("no signature pad on the screen");
-            var points = new List<float>();
+            var points = new List<System.Drawing.PointF>();
             foreach (var pair in rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 var xy = pair.Split(',');
                 if (xy.Length != 2 || !float.TryParse(xy[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var x)
                     || !float.TryParse(xy[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var y))
                     throw new CommandException("draw X1,Y1 X2,Y2 ...");
-                points.Add(x);
-                points.Add(y);
+                points.Add(new System.Drawing.PointF(x, y));
             }
-            var add = pad.GetType().GetMethod("AddStroke", new[] { typeof(float[]) })
-                ?? throw new CommandException("the signature pad takes no strokes");
-            try { add.Invoke(pad, new object[] { points.ToArray() }); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            if (points.Count == 0) throw new CommandException("draw X1,Y1 X2,Y2 ...");
+            pad.AddStroke(points.ToArray());
         }
 
         void StartActivity(string rest)
@@ -421,6 +420,8 @@ namespace AndroidHost
         public void Idle()
         {
             var deadline = DateTime.UtcNow.AddMilliseconds(IdleTimeoutMs);
+            bool reached = false;
+            string busy = null;
             while (DateTime.UtcNow < deadline)
             {
                 bool idle = false;
@@ -432,8 +433,10 @@ namespace AndroidHost
                 var activity = CurrentActivity;
                 bool menuMade = activity != null && !menus.ContainsKey(activity);
                 if (menuMade) MenuOf(activity);
-                if (idle && !laidOut && !menuMade && looper.Pending == 0 && !Background.Busy) break;
+                busy = !idle ? "UI thread" : laidOut ? "layout" : menuMade ? "menu" : looper.Pending > 0 ? "UI queue" : Background.Busy ? Background.Reason : null;
+                if (busy == null) { reached = true; break; }
             }
+            if (!reached) crashes.Add("(the app did not go idle within " + IdleTimeoutMs + " ms: " + busy + " still busy)");
             foreach (var gone in menus.Keys.Where(a => !ActivityThread.Activities.Contains(a)).ToList())
                 menus.Remove(gone);
             toasts.AddRange(Toast.TakeShown());
@@ -521,7 +524,7 @@ namespace AndroidHost
                 if (count > list.ChildCount) sb.Append(' ', depth * 2).AppendLine("... " + (count - list.ChildCount) + " more rows");
                 return;
             }
-            if (v is SearchView || v is AbsSpinner) return;
+            if (v is SearchView || v is AbsSpinner || v is SignaturePad.SignaturePadView) return;
             if (v is ViewGroup group)
                 foreach (var child in group.Children.ToArray())
                     PrintTree(sb, child, depth);
@@ -572,6 +575,9 @@ namespace AndroidHost
                 case AdapterView list:
                     sb.Append(" (").Append(list.Count).Append(" rows)");
                     break;
+                case SignaturePad.SignaturePadView pad:
+                    sb.Append(pad.IsBlank ? " (blank)" : " (signed: " + pad.Points.Count(p => !p.IsEmpty) + " points)");
+                    return sb.ToString();
                 default:
                     if (v.Id == -1 && (v is ViewGroup || v.GetType() == typeof(View))) return null;
                     break;

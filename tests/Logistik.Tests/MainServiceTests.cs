@@ -8,6 +8,8 @@ using Newtonsoft.Json;
 using Servers;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Logistik.Tests
 {
     /// <summary>The update job's server side: 003's MainSvc served by the server replacement.</summary>

@@ -73,7 +73,7 @@ namespace Logistik.Activities
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            RequestWindowFeature(WindowFeatures.NoTitle);
+            RequestWindowFeature(WindowFeatures.ActionBar);
 
             //Recall settings here
             var _prefs = PreferenceManager.GetDefaultSharedPreferences(this);

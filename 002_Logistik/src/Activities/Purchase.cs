@@ -60,7 +60,7 @@ namespace Logistik.Activities
             {
                 base.OnCreate(bundle);
 
-                RequestWindowFeature(WindowFeatures.NoTitle);
+                RequestWindowFeature(WindowFeatures.ActionBar);
                 SetContentView(Resource.Layout.Purchase);
 
                 ActionBar.NavigationMode = ActionBarNavigationMode.Standard;

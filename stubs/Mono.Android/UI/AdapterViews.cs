@@ -12,7 +12,7 @@ namespace Android.Widget
 {
     public abstract class AdapterView : ViewGroup
     {
-        public const int InvalidPosition = -1;
+        internal const int InvalidPosition = -1;
 
         /// <summary>Rows the host asks for at most (a screen shows fewer).</summary>
         internal const int MaxRows = 200;
@@ -26,7 +26,6 @@ namespace Android.Widget
         public event EventHandler<ItemClickEventArgs> ItemClick;
         public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
         /// <summary>The adapter of the view, whatever its interface type.</summary>
         internal abstract IAdapter RawAdapter { get; }
@@ -52,9 +51,16 @@ namespace Android.Widget
 
         internal override void OnLayoutPass()
         {
-            if (!dataChanged) return;
-            dataChanged = false;
+            if (!TakeDataChanged()) return;
             FillRows();
+        }
+
+        /// <summary>Whether the adapter's data changed since the last call.</summary>
+        internal bool TakeDataChanged()
+        {
+            var changed = dataChanged;
+            dataChanged = false;
+            return changed;
         }
 
         /// <summary>Asks the adapter for the rows' views again and makes them the children.</summary>
@@ -122,6 +128,8 @@ namespace Android.Widget
 
         public virtual void SetSelection(int position)
         {
+            // An invalid position leaves the selection as it is, as on Android.
+            if (position < 0) return;
             selected = ClampSelection(position);
             RequestLayout();
         }
@@ -139,16 +147,13 @@ namespace Android.Widget
             if (resetNotified) notified = InvalidPosition;
         }
 
-        /// <summary>Raises ItemSelected (or NothingSelected) when the selection differs from the
-        /// one last reported.</summary>
+        /// <summary>Raises ItemSelected when the selection differs from the one last reported.</summary>
         internal void CheckSelectionChanged(View selectedView)
         {
             if (selected == notified) return;
             notified = selected;
             if (selected >= 0)
                 ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, selectedView, selected, RawAdapter.GetItemId(selected)));
-            else
-                NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
         }
 
         internal bool HasItemSelectedListener => ItemSelected != null;
@@ -181,12 +186,6 @@ namespace Android.Widget
             public View View { get; }
             public int Position { get; }
             public long Id { get; }
-        }
-
-        public class NothingSelectedEventArgs : EventArgs
-        {
-            public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
-            public AdapterView Parent { get; }
         }
     }
 
@@ -264,6 +263,7 @@ namespace Android.Widget
         /// <summary>Selects at once; the listener still hears of it after the current work.</summary>
         public void SetSelection(int position, bool animate)
         {
+            if (position < 0) return;
             SetSelectedInt(ClampSelection(position), false);
             if (!HasItemSelectedListener) MarkSelectionNotified();
             RequestLayout();
@@ -279,11 +279,17 @@ namespace Android.Widget
             SetRows(rows);
         }
 
+        int filledPosition = InvalidPosition;
+
         internal override void OnLayoutPass()
         {
             int pos = SelectedItemPosition;
-            if (pos >= Count) SetSelectedInt(ClampSelection(pos), false);
-            FillRows();
+            if (pos >= Count) SetSelectedInt(pos = ClampSelection(pos), false);
+            if (TakeDataChanged() || pos != filledPosition)
+            {
+                filledPosition = pos;
+                FillRows();
+            }
             CheckSelectionChanged(ChildCount > 0 ? GetChildAt(0) : null);
         }
     }

@@ -51,8 +51,6 @@ namespace Android.Widget
         readonly int resource;
         int dropDownResource;
 
-        public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, (IList)null) { }
-
         public ArrayAdapter(Context context, int textViewResourceId, IList objects)
         {
             Context = context;
@@ -148,7 +146,6 @@ namespace Android.Widget
 
     public class ArrayAdapter<T> : ArrayAdapter
     {
-        public ArrayAdapter(Context context, int textViewResourceId) : base(context, textViewResourceId) { }
         public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : base(context, textViewResourceId, objects?.ToList()) { }
         public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : base(context, textViewResourceId, objects) { }
         protected ArrayAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -156,12 +153,6 @@ namespace Android.Widget
         public new T GetItem(int position) { return (T)Items[position]; }
 
         public int GetPosition(T item) { return Items.IndexOf(item); }
-
-        public void Add(T item)
-        {
-            Items.Add(item);
-            NotifyDataSetChanged();
-        }
 
         public void AddAll(ICollection<T> collection)
         {
@@ -175,16 +166,5 @@ namespace Android.Widget
             NotifyDataSetChanged();
         }
 
-        public void Insert(T item, int index)
-        {
-            Items.Insert(index, item);
-            NotifyDataSetChanged();
-        }
-
-        public void Remove(T item)
-        {
-            Items.Remove(item);
-            NotifyDataSetChanged();
-        }
     }
 }

@@ -9,10 +9,7 @@ namespace Android.Views.InputMethods
     {
         Unspecified = 0,
         ImeNull = 0,
-        None = 1,
-        Go = 2,
         Search = 3,
-        Send = 4,
         Next = 5,
         Done = 6,
     }
@@ -22,13 +19,11 @@ namespace Android.Views.InputMethods
     {
         None = 0,
         ImplicitOnly = 1,
-        NotAlways = 2,
     }
 
     [Flags]
     public enum ShowFlags
     {
-        Implicit = 1,
         Forced = 2,
     }
 

@@ -23,8 +23,6 @@ namespace Android.Views
 
         LayoutInflater(Context context) { this.context = context; }
 
-        public Context Context => context;
-
         public static LayoutInflater From(Context context) { return new LayoutInflater(context); }
 
         public View Inflate(int resource, ViewGroup root) { return Inflate(resource, root, root != null); }
@@ -189,9 +187,6 @@ namespace Android.Views
                 case "actionSearch": return ImeAction.Search;
                 case "actionDone": return ImeAction.Done;
                 case "actionNext": return ImeAction.Next;
-                case "actionGo": return ImeAction.Go;
-                case "actionSend": return ImeAction.Send;
-                case "actionNone": return ImeAction.None;
                 default: return ImeAction.Unspecified;
             }
         }

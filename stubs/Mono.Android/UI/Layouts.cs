@@ -34,10 +34,8 @@ namespace Android.Widget
         public new class LayoutParams : MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
 
             public GravityFlags Gravity { get; set; } = (GravityFlags)(-1);
-            public float Weight { get; set; }
         }
     }
 

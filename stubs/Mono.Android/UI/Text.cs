@@ -12,14 +12,7 @@ namespace Android.Text
     [Flags]
     public enum InputTypes
     {
-        Null = 0,
-        ClassText = 1,
-        ClassNumber = 2,
-        ClassPhone = 3,
-        ClassDatetime = 4,
-        NumberFlagSigned = 4096,
         NumberFlagDecimal = 8192,
-        TextVariationPassword = 128,
     }
 }
 

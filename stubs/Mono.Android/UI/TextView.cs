@@ -78,8 +78,8 @@ namespace Android.Widget
         public EditText(Context context) : base(context) { Focusable = true; FocusableInTouchMode = true; }
         protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public int SelectionStart { get; private set; }
-        public int SelectionEnd { get; private set; }
+        internal int SelectionStart { get; private set; }
+        internal int SelectionEnd { get; private set; }
 
         public void SetSelection(int index) { SetSelection(index, index); }
 

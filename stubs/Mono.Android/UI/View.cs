@@ -42,9 +42,7 @@ namespace Android.Views
         public bool Focusable { get; set; }
         public bool FocusableInTouchMode { get; set; }
         public int PaddingLeft { get; private set; }
-        public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
-        public int PaddingBottom { get; private set; }
         public IBinder WindowToken => null;
 
         /// <summary>Host view: the background colour last set, if any.</summary>
@@ -119,7 +117,7 @@ namespace Android.Views
         /// <summary>Host view: the view that has the focus, or null.</summary>
         internal static View FocusedView => focused;
 
-        public bool IsFocused => focused == this;
+        internal bool IsFocused => focused == this;
 
         public bool HasFocus
         {
@@ -157,7 +155,7 @@ namespace Android.Views
 
         public void SetPadding(int left, int top, int right, int bottom)
         {
-            PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom;
+            PaddingLeft = left; PaddingRight = right;
         }
 
         public void Invalidate() { }

@@ -9,13 +9,7 @@ namespace Android.Views
 {
     public enum GravityFlags
     {
-        NoGravity = 0,
         CenterHorizontal = 1,
-        Left = 3,
-        Right = 5,
-        CenterVertical = 16,
-        Center = 17,
-        Top = 48,
         Bottom = 80,
     }
 
@@ -37,15 +31,13 @@ namespace Android.Views
 
         public event EventHandler<ChildViewRemovedEventArgs> ChildViewRemoved;
 
-        public virtual void AddView(View child) { AddView(child, -1); }
-
-        public virtual void AddView(View child, int index)
+        public virtual void AddView(View child)
         {
             if (child.Parent != null)
                 throw new InvalidOperationException("The specified child already has a parent. You must call removeView() on the child's parent first.");
             if (child.LayoutParameters == null)
                 child.LayoutParameters = new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
-            if (index < 0 || index > children.Count) children.Add(child); else children.Insert(index, child);
+            children.Add(child);
             child.Parent = this;
             RequestLayout();
         }
@@ -53,7 +45,7 @@ namespace Android.Views
         public virtual void AddView(View child, LayoutParams @params)
         {
             child.LayoutParameters = @params;
-            AddView(child, -1);
+            AddView(child);
         }
 
         public virtual void RemoveView(View view)
@@ -68,12 +60,6 @@ namespace Android.Views
         {
             children.Remove(view);
             view.Parent = null;
-        }
-
-        public virtual void RemoveAllViews()
-        {
-            foreach (var child in children.ToArray())
-                RemoveView(child);
         }
 
         internal override View FindViewTraversal(int id)
@@ -97,11 +83,9 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height) { Width = width; Height = height; }
-            public LayoutParams(LayoutParams source) { Width = source.Width; Height = source.Height; }
 
             public int Width { get; set; }
             public int Height { get; set; }
@@ -110,7 +94,6 @@ namespace Android.Views
         public class MarginLayoutParams : LayoutParams
         {
             public MarginLayoutParams(int width, int height) : base(width, height) { }
-            public MarginLayoutParams(LayoutParams source) : base(source) { }
 
             public int LeftMargin { get; set; }
             public int TopMargin { get; set; }

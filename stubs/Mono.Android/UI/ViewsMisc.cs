@@ -8,7 +8,6 @@ namespace Android.Views
 {
     public enum Keycode
     {
-        Unknown = 0,
         Back = 4,
         Enter = 66,
     }
@@ -36,7 +35,6 @@ namespace Android.Views
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
         StateHidden = 2,
         StateVisible = 4,
         AdjustPan = 32,
@@ -45,17 +43,12 @@ namespace Android.Views
     public enum SurfaceOrientation
     {
         Rotation0 = 0,
-        Rotation90 = 1,
-        Rotation180 = 2,
-        Rotation270 = 3,
     }
 
     /// <summary>The window of an activity or dialog; it only keeps what the app sets.</summary>
     public class Window : Java.Lang.Object
     {
-        internal Window(Context context) { Context = context; }
-
-        public Context Context { get; }
+        internal Window(Context context) { }
         internal int BackgroundResource { get; private set; }
         internal SoftInput SoftInputMode { get; private set; }
 

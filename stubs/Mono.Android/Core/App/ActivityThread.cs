@@ -2,7 +2,8 @@
 // the host seam of this stand-in. It creates the [Application] class, starts activities, keeps the
 // back stack, delivers results and keeps the list of open dialogs, all on the UI thread
 // (Android.OS.Looper). Settings of the host: ANDROID_DATA_DIR (data folder, default
-// <temp>/android-host), ANDROID_PACKAGE (package name, default the app assembly's name, lower case).
+// <temp>/android-host; the app's Personal folder is <data folder>/data/<package>/files), ANDROID_PACKAGE
+// (package name, default the app assembly's name, lower case).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -94,6 +95,10 @@ namespace Android.App
             }
             Application = application;
             Application.Context = application;
+            // On Android the Personal folder (Environment.SpecialFolder.Personal) is the app's files folder.
+            System.Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(AppDataDirectory, "files")).FullName);
+            // .NET on Linux gives Personal as $HOME/Documents, and "" (the working folder) while that folder is missing.
+            Directory.CreateDirectory(Path.Combine(AppDataDirectory, "files", "Documents"));
             application.OnCreate();
             return application;
         }
