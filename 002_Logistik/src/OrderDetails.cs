@@ -71,6 +71,10 @@ namespace Logistik
             headTxt.Text = "Order: " + string.Join(", ", orders.Select(o => o.OrderNo));
             customerTxt.Text = string.Join(", ", orders.Select(o => o.CustomerNo + " " + o.CustomerName).Distinct());
 
+            // Package types, dispatchers and kolli defaults that the kolli screens fill their
+            // spinners from.
+            Task.Run(async () => await ApplicationController.UpdateOrderRegistries1());
+
             listView.ItemClick += ListView_ItemClick;
             sortBtn.Click += SortBtn_Click;
             finishBtn.Click += FinishBtn_Click;

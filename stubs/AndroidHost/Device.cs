@@ -28,6 +28,7 @@ namespace AndroidHost
         readonly Dictionary<Activity, Android.Views.Menu> menus = new Dictionary<Activity, Android.Views.Menu>();
         readonly List<string> toasts = new List<string>();
         readonly List<string> crashes = new List<string>();
+        readonly List<string> handedOver = new List<string>();
         Looper looper;
 
         /// <summary>The device for the app in the given assembly (default: the assembly "Logistik").</summary>
@@ -54,6 +55,7 @@ namespace AndroidHost
             Toast.TakeShown();
             looper = Looper.PrepareMainLooper();
             ActivityThread.ExternalActions.Add(ScanAppAction);
+            ActivityThread.ExternalActions.Add(Intent.ActionView);
             Guard(() => ActivityThread.CreateApplication(app));
             Guard(() => ActivityThread.LaunchMain());
             Idle();
@@ -77,7 +79,8 @@ namespace AndroidHost
             "tap ID | longtap ID | type ID TEXT | enter ID | check ID | select ID POS | item ID POS | longitem ID POS |\n" +
             "menu ID | dialog positive|negative|neutral|item N | scan BARCODE | draw X1,Y1 X2,Y2 ... | back |\n" +
             "start ACTIVITY [KEY=VALUE|KEY:int=VALUE|KEY:bool=VALUE ...] | screen | quit\n" +
-            "ID is an android:id name (e.g. btnLogin, android:text1); ID[N] is its N-th match on the screen.";
+            "ID is an android:id name (e.g. btnLogin, android:text1); ID[N] is its N-th match on the screen;\n" +
+            "a view without an id is named by its type (e.g. CheckBox, ArticleButton[1]).";
 
         // ---------------------------------------------------------------- commands
 
@@ -385,8 +388,12 @@ namespace AndroidHost
                 index = int.Parse(spec.Substring(bracket + 1, spec.Length - bracket - 2), CultureInfo.InvariantCulture);
             }
             var id = Android.Views.ResourceFiles.ValueOf("id", name);
-            if (id == 0) throw new CommandException("no id named " + name);
-            var matches = FrontRoots().SelectMany(Walk).Where(v => v.Id == id && v.IsShown).ToList();
+            // A view made in code without an id is named by its type, as the screen shows it
+            // (e.g. ArticleButton[1]).
+            var matches = FrontRoots().SelectMany(Walk).Where(v => id != 0 && v.Id == id && v.IsShown).ToList();
+            if (matches.Count == 0)
+                matches = FrontRoots().SelectMany(Walk).Where(v => v.Id == -1 && v.GetType().Name == name && v.IsShown).ToList();
+            if (id == 0 && matches.Count == 0) throw new CommandException("no id named " + name);
             if (index >= matches.Count)
                 throw new CommandException(matches.Count == 0 ? "no view " + name + " is shown" : "only " + matches.Count + " views " + name + " are shown");
             return matches[index];
@@ -420,7 +427,7 @@ namespace AndroidHost
         public void Idle()
         {
             var deadline = DateTime.UtcNow.AddMilliseconds(IdleTimeoutMs);
-            bool reached = false;
+            bool reached = false, quiet = false;
             string busy = null;
             while (DateTime.UtcNow < deadline)
             {
@@ -434,12 +441,16 @@ namespace AndroidHost
                 bool menuMade = activity != null && !menus.ContainsKey(activity);
                 if (menuMade) MenuOf(activity);
                 busy = !idle ? "UI thread" : laidOut ? "layout" : menuMade ? "menu" : looper.Pending > 0 ? "UI queue" : Background.Busy ? Background.Reason : null;
-                if (busy == null) { reached = true; break; }
+                // Idle twice in a row (a quiet pump between): an HTTP response's body is still read
+                // after the request's Stop event, with no thread busy.
+                if (busy == null && quiet) { reached = true; break; }
+                quiet = busy == null;
             }
             if (!reached) crashes.Add("(the app did not go idle within " + IdleTimeoutMs + " ms: " + busy + " still busy)");
             foreach (var gone in menus.Keys.Where(a => !ActivityThread.Activities.Contains(a)).ToList())
                 menus.Remove(gone);
             toasts.AddRange(Toast.TakeShown());
+            handedOver.AddRange(ActivityThread.TakeExternalStarts().Select(i => i.ToString()));
         }
 
         void Guard(Action action)
@@ -483,6 +494,8 @@ namespace AndroidHost
                 PrintDialog(sb, dialog);
             foreach (var t in toasts) sb.AppendLine("toast: " + t);
             toasts.Clear();
+            foreach (var i in handedOver) sb.AppendLine("-- handed to another app: " + i + " --");
+            handedOver.Clear();
             foreach (var c in crashes) sb.AppendLine("!! app crashed: " + c);
             crashes.Clear();
             return sb.ToString();
@@ -578,6 +591,10 @@ namespace AndroidHost
                 case SignaturePad.SignaturePadView pad:
                     sb.Append(pad.IsBlank ? " (blank)" : " (signed: " + pad.Points.Count(p => !p.IsEmpty) + " points)");
                     return sb.ToString();
+                case ImageView image when !(v is ImageButton) && image.ImageResource != 0:
+                    // The picture a row shows as its state (e.g. an upload icon).
+                    sb.Append(" [").Append(Android.Views.ResourceFiles.NameOf("drawable", image.ImageResource) ?? "0x" + image.ImageResource.ToString("x")).Append(']');
+                    break;
                 default:
                     if (v.Id == -1 && (v is ViewGroup || v.GetType() == typeof(View))) return null;
                     break;

@@ -17,6 +17,10 @@ namespace Servers
 
         static bool StartsWith(string text, string part) => (text ?? "").StartsWith((part ?? "").Trim(), IgnoreCase);
 
+        // A GTIN read from a GS1 code (AI 01, 14 digits) names the same article as its EAN-13/UPC-A/EAN-8 with the leading zeros left out.
+        static bool SameBarcode(string stored, string scanned) => stored == scanned
+            || (!string.IsNullOrEmpty(stored) && !string.IsNullOrEmpty(scanned) && stored.All(char.IsDigit) && scanned.All(char.IsDigit) && stored.TrimStart('0') == scanned.TrimStart('0'));
+
         static GenericAddress ToGeneric(Address a) => a == null ? new GenericAddress() : new GenericAddress
         {
             Name = a.Name,
@@ -46,6 +50,16 @@ namespace Servers
             response.State = (int)ErrorCodes.Error;
             response.ErrorMessage = message;
             return response;
+        }
+
+        // A manual delivery in/out books on the store's own projects and profit centres only; empty means none.
+        static string ManualDeliveryCodeError(Store store, string project, string profitCentre)
+        {
+            if (!string.IsNullOrWhiteSpace(project) && !store.Projects.Any(p => p.Active && Same(p.Code, project)))
+                return "Ogiltigt projekt: " + project;
+            if (!string.IsNullOrWhiteSpace(profitCentre) && !store.ProfitCentres.Any(p => Same(p.Code, profitCentre)))
+                return "Ogiltig resultatenhet: " + profitCentre;
+            return null;
         }
 
         static void RegisterLogistik(ServerHost host)
@@ -117,6 +131,9 @@ namespace Servers
                 {
                     switch ((TSearchOrderForPick)req.SearchField)
                     {
+                        case TSearchOrderForPick.All:
+                            orders = orders.Where(o => o.OrderNo.ToString().Contains(v) || Same(o.CustomerNo, v) || Contains(o.CustomerName, v) || Same(o.Dispatcher, v));
+                            break;
                         case TSearchOrderForPick.Dispatcher: orders = orders.Where(o => Same(o.Dispatcher, v)); break;
                         case TSearchOrderForPick.Orderno: orders = orders.Where(o => o.OrderNo.ToString() == v); break;
                         case TSearchOrderForPick.CustomerNo: orders = orders.Where(o => Same(o.CustomerNo, v)); break;
@@ -146,12 +163,14 @@ namespace Servers
                     return Fail(new GetSinglePicklistResponse(), "Ordern finns inte: " + req.OrderNo);
                 if (o.Status == OrderStatus.Cancelled)
                     return Fail(new GetSinglePicklistResponse(), "Ordern är makulerad: " + req.OrderNo);
-                // An order to pick is locked for the picker until it is reported or released.
-                if (o.Status == OrderStatus.ToPick && !string.IsNullOrEmpty(req.Username))
+                // An order to pick is locked for the picker (the user name, or the user id when the
+                // handheld sends no name) until it is reported or released.
+                string picker = string.IsNullOrEmpty(req.Username) ? "användare " + req.UserId : req.Username;
+                if (o.Status == OrderStatus.ToPick)
                 {
-                    if (!string.IsNullOrEmpty(o.LockedBy) && !Same(o.LockedBy, req.Username))
+                    if (!string.IsNullOrEmpty(o.LockedBy) && !Same(o.LockedBy, picker))
                         return Fail(new GetSinglePicklistResponse(), "Ordern plockas av " + o.LockedBy);
-                    o.LockedBy = req.Username;
+                    o.LockedBy = picker;
                 }
                 return new GetSinglePicklistResponse
                 {
@@ -230,7 +249,7 @@ namespace Servers
                     if ((GetOrdersForDeliverySearchField)req.SearchField == GetOrdersForDeliverySearchField.OrderNo)
                         orders = orders.Where(o => o.OrderNo.ToString() == v);
                     else
-                        orders = orders.Where(o => o.OrderNo.ToString().Contains(v) || Same(o.CustomerNo, v) || Contains(o.CustomerName, v));
+                        orders = orders.Where(o => o.OrderNo.ToString().Contains(v) || Same(o.CustomerNo, v) || Contains(o.CustomerName, v) || Same(o.Dispatcher, v));
                 }
                 return new GetOrdersForDeliveryResponse
                 {
@@ -294,12 +313,31 @@ namespace Servers
                 var o = store.Order(req.OrderNo);
                 if (o == null || o.Status != OrderStatus.ToDeliver)
                     return new ReportBackDeliveryResponse { Success = false, ErrorMessage = "Ordern finns inte till leverans: " + req.OrderNo };
-                foreach (var item in req.Items ?? new ReportBackDeliveryRequestItem[0])
+                var items = req.Items ?? new ReportBackDeliveryRequestItem[0];
+                // Row number 0 is an article added on the handheld (scanned or searched): it becomes a new row.
+                foreach (var item in items)
                 {
-                    var row = o.Rows.FirstOrDefault(r => r.RowNo == item.RowNo);
-                    if (row == null)
+                    if (item.RowNo != 0 && !o.Rows.Any(r => r.RowNo == item.RowNo))
                         return new ReportBackDeliveryResponse { Success = false, ErrorMessage = "Raden finns inte: " + item.RowNo };
+                    if (item.RowNo == 0 && store.Article(item.ArticleNo) == null)
+                        return new ReportBackDeliveryResponse { Success = false, ErrorMessage = "Artikeln finns inte: " + item.ArticleNo };
+                }
+                foreach (var item in items)
+                {
+                    var row = o.Rows.FirstOrDefault(r => item.RowNo != 0 && r.RowNo == item.RowNo);
+                    if (row == null)
+                    {
+                        var a = store.Article(item.ArticleNo);
+                        row = new OrderRow { RowNo = o.Rows.Count == 0 ? 1 : o.Rows.Max(r => r.RowNo) + 1, ArticleNo = a.ArticleNo, Unit = a.Unit, Price = a.Price, QuantityOrdered = item.QuantityOrdered };
+                        o.Rows.Add(row);
+                    }
                     row.QuantityDelivered += item.QuantityDelivered;
+                    // What is delivered beyond the picked quantity leaves the stock now.
+                    if (row.QuantityDelivered > row.QuantityPicked && store.Article(row.ArticleNo) != null)
+                    {
+                        store.ChangeStock(store.Article(row.ArticleNo), "Delivered", row.QuantityPicked - row.QuantityDelivered, "Order " + o.OrderNo + " rad " + row.RowNo);
+                        row.QuantityPicked = row.QuantityDelivered;
+                    }
                 }
                 o.Status = OrderStatus.Delivered;
                 o.DeliveredDate = DateTime.Now;
@@ -347,8 +385,8 @@ namespace Servers
             });
             host.Post<GetOfflineArticlesRequest, GetOfflineArticlesResponse>(S, "GetOfflineArticles", req =>
             {
-                // Articles after StartFromArticle in article number order; Quantity 0 = all of them.
-                IEnumerable<Article> articles = store.Articles.OrderBy(a => a.ArticleNo, StringComparer.Ordinal);
+                // Stock goods (what an inventory counts) after StartFromArticle in article number order; Quantity 0 = all of them.
+                IEnumerable<Article> articles = store.Articles.Where(a => a.IsStockGoods).OrderBy(a => a.ArticleNo, StringComparer.Ordinal);
                 if (!string.IsNullOrEmpty(req.StartFromArticle))
                     articles = articles.Where(a => string.CompareOrdinal(a.ArticleNo, req.StartFromArticle) > 0);
                 if (req.Quantity > 0)
@@ -411,6 +449,9 @@ namespace Servers
                     return Fail(new CreateManualDeliveryOutResponse(), "Artikeln finns inte: " + req.ArticleNo);
                 if (req.Quantity <= 0)
                     return Fail(new CreateManualDeliveryOutResponse(), "Felaktigt antal");
+                string codeError = ManualDeliveryCodeError(store, req.Project, req.ProfitCentre);
+                if (codeError != null)
+                    return Fail(new CreateManualDeliveryOutResponse(), codeError);
                 var t = store.ChangeStock(a, "ManualOut", -req.Quantity, "Manuell utleverans");
                 t.Date = req.Date == default(DateTime) ? DateTime.Now : req.Date;
                 t.Account = req.Account;
@@ -429,6 +470,9 @@ namespace Servers
                     return new CreateManualDeliveryInResponse { State = OperationStateType.FAILED, ErrorMessage = "Artikeln finns inte: " + req.ArticleNo };
                 if (req.Quantity <= 0)
                     return new CreateManualDeliveryInResponse { State = OperationStateType.FAILED, ErrorMessage = "Felaktigt antal" };
+                string codeError = ManualDeliveryCodeError(store, req.Project, req.ProfitCentre);
+                if (codeError != null)
+                    return new CreateManualDeliveryInResponse { State = OperationStateType.FAILED, ErrorMessage = codeError };
                 var t = store.ChangeStock(a, "ManualIn", req.Quantity, "Manuell inleverans");
                 t.Date = req.Date == default(DateTime) ? DateTime.Now : req.Date;
                 t.Account = req.Account;
@@ -806,14 +850,14 @@ namespace Servers
                 case TLogArtikelsokFalt.ben:
                     return store.Articles.Where(a => Contains(a.Name, v) || Contains(a.Name2, v));
                 case TLogArtikelsokFalt.streckkod:
-                    return store.Articles.Where(a => a.Barcode == v);
+                    return store.Articles.Where(a => SameBarcode(a.Barcode, v));
                 case TLogArtikelsokFalt.artnr_exakt:
                     return store.Articles.Where(a => Same(a.ArticleNo, v));
                 case TLogArtikelsokFalt.artnr_galbemex:
                     return store.Articles.Where(a => StartsWith(a.ArticleNo, v));
                 case TLogArtikelsokFalt.streckkod_galbemex:
                     // A scanned code: the barcode, else an article number.
-                    var byBarcode = store.Articles.Where(a => a.Barcode == v).ToList();
+                    var byBarcode = store.Articles.Where(a => SameBarcode(a.Barcode, v)).ToList();
                     return byBarcode.Count > 0 ? byBarcode : store.Articles.Where(a => Same(a.ArticleNo, v));
                 default:
                     return store.Articles.Where(a => Same(a.ArticleNo, v) || a.Barcode == v || Contains(a.Name, v));
@@ -875,7 +919,11 @@ namespace Servers
                     var row = b.Rows.FirstOrDefault(r => r.RowNo == item.OriginalRowNo && !r.IsTextRow)
                         ?? b.Rows.FirstOrDefault(r => Same(r.ArticleNo, item.ArticleNo) && !r.IsTextRow);
                     if (row != null)
+                    {
                         row.QuantityReceived += item.QuantityDelivered;
+                        // What the note leaves as rest is what the row still expects (0 closes it).
+                        row.QuantityBackOrder = Math.Max(0, item.QuantityBackOrder);
+                    }
                 }
             }
             store.DeliveryNotes.Add(note);

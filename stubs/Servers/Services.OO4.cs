@@ -500,6 +500,8 @@ namespace Servers
                     return store.Articles.Where(a => Contains(a.Name, v) || Contains(a.Name2, v));
                 case SearchArticleFields.ArtNrOrDescription:
                     return store.Articles.Where(a => StartsWith(a.ArticleNo, v) || Contains(a.Name, v));
+                case SearchArticleFields.ArtNr:
+                    return store.Articles.Where(a => Same(a.ArticleNo, v) || a.Barcode == v);
                 default:
                     return store.Articles.Where(a => Contains(a.ArticleNo, v) || Contains(a.Name, v) || Contains(a.Barcode, v));
             }

@@ -377,10 +377,12 @@ namespace Servers
         public bool IsTextRow { get; set; }
         public double QuantityOrdered { get; set; }
         public double QuantityReceived { get; set; }
+        /// <summary>The rest (back order) the last delivery note left on the row; null before any note.</summary>
+        public double? QuantityBackOrder { get; set; }
         public string Unit { get; set; }
         public DateTime DeliveryDate { get; set; }
 
-        public double QuantityExpected => Math.Max(0, QuantityOrdered - QuantityReceived);
+        public double QuantityExpected => QuantityBackOrder ?? Math.Max(0, QuantityOrdered - QuantityReceived);
     }
 
     public class DeliveryNote

@@ -23,9 +23,10 @@ namespace OO4Service
         All = 5,
         /// <summary>Article number starts with or name contains the value.</summary>
         ArtNrOrDescription = 6,
+        /// <summary>Article number or barcode equals the value (the order screen's scan).</summary>
+        ArtNr = 7,
         ArticleNo = No,
         ArticleNumber = No,
-        ArtNr = No,
         ByBarcode = Barcode,
         ByArtDescription = Description,
     }

@@ -48,7 +48,7 @@ namespace Logistik.Activities
 
             JsonSerializerSettings settings = new JsonSerializerSettings();
             settings.MissingMemberHandling = MissingMemberHandling.Ignore;
-            data = JsonConvert.DeserializeObject<PrintDeliveryClaimRequest>(sData, settings);
+            data = JsonConvert.DeserializeObject<PrintDeliveryClaimRequest>(sData, settings) ?? new PrintDeliveryClaimRequest();
 
             InitUIFromData(data);
 

@@ -93,7 +93,7 @@ namespace Logistik.Activities
         /// </summary>
         private static List<PurchaseLineModel> GroupRows(List<PurchaseLineModel> lines)
         {
-            return lines.Where(x => !x.IsTextRow)
+            return lines.Where(x => !x.IsTextRow && !string.IsNullOrEmpty(x.ProductNo))
                 .GroupBy(x => x.ProductNo)
                 .OrderBy(g => g.Key)
                 .Select(g =>
@@ -299,8 +299,28 @@ namespace Logistik.Activities
                 Toast.MakeText(this, "Inget att rapportera", ToastLength.Short).Show();
                 return;
             }
+            // What is received short without a rest typed by the user stays on the order as rest,
+            // or not, as the delivery-note setting says (Ask: the user chooses).
+            var mode = (TDeliveryBackOrderModes)(Globals.Instance.ServerGeneralSettings.DeliveryNoteSettings?.BackOrderModes ?? 0);
+            if (mode == TDeliveryBackOrderModes.Ask && changed.Any(x => !x.RestSetByUser && x.QuantityPicked < x.ExpectedNo))
+            {
+                var builder = new AlertDialog.Builder(this);
+                builder.SetTitle("Rest");
+                builder.SetMessage("Ska det som inte levererats ligga kvar som rest på beställningen?");
+                builder.SetPositiveButton("Ja", async (s, a) => await Report(changed, true));
+                builder.SetNegativeButton("Nej", async (s, a) => await Report(changed, false));
+                dialog = builder.Create();
+                dialog.Show();
+                return;
+            }
+            await Report(changed, mode != TDeliveryBackOrderModes.NoBackOrder);
+        }
+
+        private async Task Report(List<PurchaseLineModel> changed, bool backOrder)
+        {
             alreadyworking = true;
             reportBtn.Enabled = false;
+            var spreadSubs = new List<Tuple<PurchaseLineModel, List<PurchaseLineSubModule>, List<PurchaseLineModel>>>();
             progressDialog = ProgressDialog.Show(this, "Vänligen vänta...", "Skapar inleverans...", true);
             try
             {
@@ -314,6 +334,29 @@ namespace Logistik.Activities
                 var changedProducts = changed.Select(x => x.ProductNo).ToList();
                 var toReport = distributed.Where(x => changedProducts.Contains(x.ProductNo)).ToList();
                 toReport.ForEach(x => x.ChangesMade = true);
+
+                // Batch/serial rows are kept on the article's row (its last order line); with more
+                // order lines they are spread over them, oldest order first, and the lines take
+                // their quantities from them.
+                foreach (var row in changed)
+                {
+                    var subs = SQLiteController.GetPurchaseLines_Submodule(row);
+                    var articleLines = toReport.Where(x => x.ProductNo == row.ProductNo).OrderBy(x => x.PurchaseNo).ToList();
+                    if (subs == null || !subs.Any() || articleLines.Count < 2 || !articleLines.Any(x => x.ExpectedNo > 0))
+                    {
+                        continue;
+                    }
+                    var spread = PurchaseController.DistributeAutomatically_ScannedArticle_MultiBatch_Purchases(subs, articleLines);
+                    spreadSubs.Add(Tuple.Create(row, subs, articleLines));
+                    articleLines.ForEach(x => SQLiteController.DeletePurchaseSubModules(x.PurchaseNo.ToString(), x.RowNr.ToString(), x.ProductNo));
+                    SQLiteController.SavePurchaseLines_Submodules(spread);
+                    articleLines.ForEach(x => x.QuantityPicked = 0);
+                    PurchaseController.UpdateQuantityFromSubModulesToPurchaseRows(spread, articleLines);
+                }
+                foreach (var line in toReport.Where(x => !changed.First(c => c.ProductNo == x.ProductNo).RestSetByUser))
+                {
+                    line.Rest = backOrder ? Math.Max(0, line.ExpectedNo - line.QuantityPicked) : 0;
+                }
 
                 var controller = new ApplicationController();
                 var results = new List<string>();
@@ -353,6 +396,12 @@ namespace Logistik.Activities
             {
                 progressDialog.Dismiss();
                 reportBtn.Enabled = true;
+                // The batch/serial rows go back on the article's row for the next try.
+                foreach (var spread in spreadSubs)
+                {
+                    spread.Item3.ForEach(x => SQLiteController.DeletePurchaseSubModules(x.PurchaseNo.ToString(), x.RowNr.ToString(), x.ProductNo));
+                    SQLiteController.SavePurchaseLines_Submodules(spread.Item2);
+                }
                 Log.Error("PurchaseDetails", "Report: " + ex.Message);
                 Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
             }

@@ -19,6 +19,9 @@ namespace Android.Widget
 
         IAdapter attached;
         bool dataChanged;
+        // Android's AbsListView blocks layout requests while it lays out its rows, so an adapter
+        // that calls NotifyDataSetChanged from GetView does not start another layout pass.
+        internal bool inLayout;
 
         protected AdapterView(Context context) : base(context) { }
         protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -45,6 +48,9 @@ namespace Android.Widget
 
         void OnDataChanged()
         {
+            // A change told while the rows are laid out is taken by that layout (as AbsListView
+            // clears mDataChanged at the end of layoutChildren).
+            if (inLayout) return;
             dataChanged = true;
             RequestLayout();
         }
@@ -52,7 +58,8 @@ namespace Android.Widget
         internal override void OnLayoutPass()
         {
             if (!TakeDataChanged()) return;
-            FillRows();
+            inLayout = true;
+            try { FillRows(); } finally { inLayout = false; }
         }
 
         /// <summary>Whether the adapter's data changed since the last call.</summary>
@@ -63,11 +70,15 @@ namespace Android.Widget
             return changed;
         }
 
+        IAdapter rowsMadeBy;
+
         /// <summary>Asks the adapter for the rows' views again and makes them the children.</summary>
         internal virtual void FillRows()
         {
             var adapter = RawAdapter;
-            var old = new List<View>(Children);
+            // As on Android, a new adapter gets no row views of the adapter before it to reuse.
+            var old = adapter == rowsMadeBy ? new List<View>(Children) : new List<View>();
+            rowsMadeBy = adapter;
             var rows = new List<View>();
             int n = adapter == null ? 0 : Math.Min(adapter.Count, MaxRows);
             for (int i = 0; i < n; i++)
@@ -288,7 +299,8 @@ namespace Android.Widget
             if (TakeDataChanged() || pos != filledPosition)
             {
                 filledPosition = pos;
-                FillRows();
+                inLayout = true;
+                try { FillRows(); } finally { inLayout = false; }
             }
             CheckSelectionChanged(ChildCount > 0 ? GetChildAt(0) : null);
         }

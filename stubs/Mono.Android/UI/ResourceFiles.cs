@@ -100,6 +100,8 @@ namespace Android.Views
                 }
                 names[Widget.SearchView.SearchSrcTextId] = "android:search_src_text";
                 ids["android:search_src_text"] = Widget.SearchView.SearchSrcTextId;
+                names[Widget.SearchView.SearchCloseBtnId] = "android:search_close_btn";
+                ids["android:search_close_btn"] = Widget.SearchView.SearchCloseBtnId;
             }
             namesByKind[kind] = names;
             idsByKind[kind] = ids;

@@ -11,6 +11,7 @@ namespace Android.Widget
     public class SearchView : LinearLayout
     {
         internal const int SearchSrcTextId = 16909291; // android:id/search_src_text
+        internal const int SearchCloseBtnId = 16909287; // android:id/search_close_btn
 
         readonly EditText queryField;
         bool iconified = true;
@@ -19,6 +20,10 @@ namespace Android.Widget
         {
             queryField = new EditText(context) { Id = SearchSrcTextId, ImeOptions = ImeAction.Search };
             AddView(queryField);
+            // The close button clears the query; on an empty query it folds the view back to its icon.
+            var closeButton = new ImageView(context) { Id = SearchCloseBtnId };
+            closeButton.Click += (s, e) => { if (queryField.Text.Length > 0) queryField.Text = ""; else iconified = true; };
+            AddView(closeButton);
             queryField.AfterTextChanged += (s, e) => QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, queryField.Text));
             queryField.FocusChange += (s, e) => QueryTextFocusChange?.Invoke(this, e);
         }

@@ -102,7 +102,7 @@ namespace Android.Widget
 
     public abstract class CompoundButton : Button
     {
-        bool isChecked;
+        bool isChecked, broadcasting;
 
         protected CompoundButton(Context context) : base(context) { }
         protected CompoundButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -116,10 +116,18 @@ namespace Android.Widget
             {
                 if (isChecked == value) return;
                 isChecked = value;
-                if (value && this is RadioButton && Parent is RadioGroup group)
-                    foreach (var other in group.Children)
-                        if (other != this && other is RadioButton rb) rb.Checked = false;
-                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+                // As on Android: a change made from the button's own listener is not broadcast
+                // again (no infinite recursion).
+                if (broadcasting) return;
+                broadcasting = true;
+                try
+                {
+                    if (value && this is RadioButton && Parent is RadioGroup group)
+                        foreach (var other in group.Children)
+                            if (other != this && other is RadioButton rb) rb.Checked = false;
+                    CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+                }
+                finally { broadcasting = false; }
             }
         }
 

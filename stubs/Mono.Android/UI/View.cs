@@ -183,10 +183,16 @@ namespace Android.Views
                 foreach (var v in views) v.layoutRequested = false;
             }
             foreach (var v in views)
-            {
                 v.OnLayoutPass();
-                v.LayoutChange?.Invoke(v, new LayoutChangeEventArgs(0, 0, v.Width, v.Height, 0, 0, v.Width, v.Height));
-            }
+            // As on Android, a layout request goes up to the parents, and every shown view that is
+            // laid out again hears of it (a view that is gone is not laid out).
+            var laidOut = new List<View>();
+            foreach (var v in views)
+                for (View p = v; p != null; p = p.Parent as View)
+                    if (!laidOut.Contains(p)) laidOut.Add(p);
+            foreach (var v in laidOut)
+                if (v.IsShown)
+                    v.LayoutChange?.Invoke(v, new LayoutChangeEventArgs(0, 0, v.Width, v.Height, 0, 0, v.Width, v.Height));
             return views.Length > 0;
         }
 

@@ -2,7 +2,7 @@
 // the host seam of this stand-in. It creates the [Application] class, starts activities, keeps the
 // back stack, delivers results and keeps the list of open dialogs, all on the UI thread
 // (Android.OS.Looper). Settings of the host: ANDROID_DATA_DIR (data folder, default
-// <temp>/android-host; the app's Personal folder is <data folder>/data/<package>/files), ANDROID_PACKAGE
+// <temp>/android-host; the app's Personal folder lies in <data folder>/data/<package>/files), ANDROID_PACKAGE
 // (package name, default the app assembly's name, lower case).
 using System;
 using System.Collections.Generic;
@@ -68,11 +68,23 @@ namespace Android.App
         /// <summary>The activity in front, or null when none is running.</summary>
         public static Activity Current => stack.Count == 0 ? null : stack[stack.Count - 1];
 
-        /// <summary>The dialogs showing, in the order they were shown.</summary>
-        public static IReadOnlyList<Dialog> Dialogs => dialogs.ToArray();
+        /// <summary>The dialogs showing on the screen, in the order they were shown: those of the
+        /// activity in front (a dialog of an activity below is hidden with it) and those made with a
+        /// context that is no activity.</summary>
+        public static IReadOnlyList<Dialog> Dialogs
+        {
+            get
+            {
+                lock (dialogs)
+                {
+                    var current = Current;
+                    return dialogs.Where(d => !(d.Context is Activity a) || a == current).ToArray();
+                }
+            }
+        }
 
         /// <summary>The dialog in front, or null.</summary>
-        public static Dialog CurrentDialog => dialogs.Count == 0 ? null : dialogs[dialogs.Count - 1];
+        public static Dialog CurrentDialog => Dialogs.LastOrDefault();
 
         // ---- start of the app
 
@@ -95,7 +107,8 @@ namespace Android.App
             }
             Application = application;
             Application.Context = application;
-            // On Android the Personal folder (Environment.SpecialFolder.Personal) is the app's files folder.
+            // On Android the Personal folder (Environment.SpecialFolder.Personal) is the app's files folder:
+            // HOME is set to it (.NET gives HOME/Documents).
             System.Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(AppDataDirectory, "files")).FullName);
             // .NET on Linux gives Personal as $HOME/Documents, and "" (the working folder) while that folder is missing.
             Directory.CreateDirectory(Path.Combine(AppDataDirectory, "files", "Documents"));
@@ -176,6 +189,8 @@ namespace Android.App
             }
             stack.Clear();
             dialogs.Clear();
+            externalRequests.Clear();
+            TakeExternalStarts();
         }
 
         // ---- used by the stand-in
@@ -205,6 +220,13 @@ namespace Android.App
                 Post(() => { if (caller.Resumed) caller.PerformPause(); externalRequests.Add(request); });
                 return;
             }
+            if (type == null && requestCode < 0 && intent.Action != null && ExternalActions.Contains(intent.Action))
+            {
+                // An activity of another app started without a result (e.g. the package installer
+                // for ACTION_VIEW of an .apk): the host shows the intent (TakeExternalStarts).
+                lock (externalStarts) externalStarts.Add(new Intent(intent));
+                return;
+            }
             if (type == null)
                 throw new ActivityNotFoundException("No Activity found to handle " + intent);
             Post(() => StartNow(from, intent, requestCode));
@@ -216,6 +238,19 @@ namespace Android.App
 
         /// <summary>Host setting: intent actions that another app on the device handles for a result.</summary>
         public static readonly HashSet<string> ExternalActions = new HashSet<string>();
+
+        static readonly List<Intent> externalStarts = new List<Intent>();
+
+        /// <summary>Host view: the intents handed to other apps without a result since the last call, oldest first.</summary>
+        public static IReadOnlyList<Intent> TakeExternalStarts()
+        {
+            lock (externalStarts)
+            {
+                var taken = externalStarts.ToArray();
+                externalStarts.Clear();
+                return taken;
+            }
+        }
 
         /// <summary>Host view: the requests to other apps waiting for an answer, oldest first.</summary>
         public static IReadOnlyList<ExternalRequest> ExternalRequests => externalRequests.ToArray();
@@ -356,19 +391,24 @@ namespace Android.App
                 activity.PerformDestroy();
             }
             // Windows of a destroyed activity go away with it (Android logs them as leaked).
-            dialogs.RemoveAll(d => d.Context == activity);
+            lock (dialogs)
+                dialogs.RemoveAll(d => d.Context == activity);
             BroadcastReceiver.UnregisterAll(activity);
         }
 
         internal static void DialogShown(Dialog dialog)
         {
-            dialogs.Remove(dialog);
-            dialogs.Add(dialog);
+            lock (dialogs)
+            {
+                dialogs.Remove(dialog);
+                dialogs.Add(dialog);
+            }
         }
 
         internal static void DialogGone(Dialog dialog)
         {
-            dialogs.Remove(dialog);
+            lock (dialogs)
+                dialogs.Remove(dialog);
         }
     }
 }

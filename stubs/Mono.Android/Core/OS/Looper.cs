@@ -95,7 +95,6 @@ namespace Android.OS
             var saved = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(context);
             running++;
-            if (System.Environment.GetEnvironmentVariable("ANDROID_TRACE") == "1") Console.Error.WriteLine("[looper] " + next.Method.DeclaringType + "::" + next.Method.Name);
             try { next(); }
             finally
             {

@@ -14,23 +14,10 @@ namespace Android.OS
         public Parcel() { }
         public Parcel(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public static Parcel Obtain() { return new Parcel(); }
-        public void Recycle() { values.Clear(); readPos = 0; }
-        public int DataSize() { return values.Count; }
         public void SetDataPosition(int pos) { readPos = pos; }
 
         public void WriteString(string val) { values.Add(val); }
         public string ReadString() { return (string)Next(); }
-        public void WriteInt(int val) { values.Add(val); }
-        public int ReadInt() { return (int)Next(); }
-        public void WriteLong(long val) { values.Add(val); }
-        public long ReadLong() { return (long)Next(); }
-        public void WriteDouble(double val) { values.Add(val); }
-        public double ReadDouble() { return (double)Next(); }
-        public void WriteFloat(float val) { values.Add(val); }
-        public float ReadFloat() { return (float)Next(); }
-        public void WriteByte(sbyte val) { values.Add(val); }
-        public sbyte ReadByte() { return (sbyte)Next(); }
 
         object Next()
         {
