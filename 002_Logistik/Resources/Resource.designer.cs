@@ -3325,418 +3325,421 @@ namespace Logistik
 			public const int textViewOrderEntryOrderEntryCustomerNr = 2131231740;
 
 			// aapt resource value: 0x7F0803FD
-			public const int textViewOrderId = 2131231741;
+			public const int textViewOrderEntryOrderStarScan = 2131231741;
 
 			// aapt resource value: 0x7F0803FE
-			public const int textViewTextRow = 2131231742;
+			public const int textViewOrderId = 2131231742;
 
 			// aapt resource value: 0x7F0803FF
-			public const int textviewTitle = 2131231743;
+			public const int textViewTextRow = 2131231743;
 
 			// aapt resource value: 0x7F080400
-			public const int textViewTotalQty = 2131231744;
+			public const int textviewTitle = 2131231744;
 
 			// aapt resource value: 0x7F080401
-			public const int textViewTotalRestKvant = 2131231745;
+			public const int textViewTotalQty = 2131231745;
 
 			// aapt resource value: 0x7F080402
-			public const int timeoutcontent = 2131231746;
+			public const int textViewTotalRestKvant = 2131231746;
 
 			// aapt resource value: 0x7F080403
-			public const int titelTextView = 2131231747;
+			public const int timeoutcontent = 2131231747;
 
 			// aapt resource value: 0x7F080404
-			public const int to_from_article_table_addarticleBtnGrouped = 2131231748;
+			public const int titelTextView = 2131231748;
 
 			// aapt resource value: 0x7F080405
-			public const int to_from_article_table_addarticlelayoutGrouped = 2131231749;
+			public const int to_from_article_table_addarticleBtnGrouped = 2131231749;
 
 			// aapt resource value: 0x7F080406
-			public const int to_from_article_table_artDiscountSummaTxtGrouped = 2131231750;
+			public const int to_from_article_table_addarticlelayoutGrouped = 2131231750;
 
 			// aapt resource value: 0x7F080407
-			public const int to_from_article_table_articleGroup = 2131231751;
+			public const int to_from_article_table_artDiscountSummaTxtGrouped = 2131231751;
 
 			// aapt resource value: 0x7F080408
-			public const int to_from_article_table_articleTextRowEditTexDialogtInfoTxt = 2131231752;
+			public const int to_from_article_table_articleGroup = 2131231752;
 
 			// aapt resource value: 0x7F080409
-			public const int to_from_article_table_artListGrouped = 2131231753;
+			public const int to_from_article_table_articleTextRowEditTexDialogtInfoTxt = 2131231753;
 
 			// aapt resource value: 0x7F08040A
-			public const int to_from_article_table_artNameDialogInfoTxt = 2131231754;
+			public const int to_from_article_table_artListGrouped = 2131231754;
 
 			// aapt resource value: 0x7F08040B
-			public const int to_from_article_table_artNamePopUpTxtGrouped = 2131231755;
+			public const int to_from_article_table_artNameDialogInfoTxt = 2131231755;
 
 			// aapt resource value: 0x7F08040C
-			public const int to_from_article_table_artNr_PopUpTxtGrouped = 2131231756;
+			public const int to_from_article_table_artNamePopUpTxtGrouped = 2131231756;
 
 			// aapt resource value: 0x7F08040D
-			public const int to_from_article_table_artNrDialogInfoTxt = 2131231757;
+			public const int to_from_article_table_artNr_PopUpTxtGrouped = 2131231757;
 
 			// aapt resource value: 0x7F08040E
-			public const int to_from_article_table_artOrderNrNrText = 2131231758;
+			public const int to_from_article_table_artNrDialogInfoTxt = 2131231758;
 
 			// aapt resource value: 0x7F08040F
-			public const int to_from_article_table_artPlusBtnGrouped = 2131231759;
+			public const int to_from_article_table_artOrderNrNrText = 2131231759;
 
 			// aapt resource value: 0x7F080410
-			public const int to_from_article_table_artPricePopUpTxtGrouped = 2131231760;
+			public const int to_from_article_table_artPlusBtnGrouped = 2131231760;
 
 			// aapt resource value: 0x7F080411
-			public const int to_from_article_table_artQtyPopUpMinusBtnGrouped = 2131231761;
+			public const int to_from_article_table_artPricePopUpTxtGrouped = 2131231761;
 
 			// aapt resource value: 0x7F080412
-			public const int to_from_article_table_artQtyPopUpPlusBtnGrouped = 2131231762;
+			public const int to_from_article_table_artQtyPopUpMinusBtnGrouped = 2131231762;
 
 			// aapt resource value: 0x7F080413
-			public const int to_from_article_table_artQtyPopUpTxtGrouped = 2131231763;
+			public const int to_from_article_table_artQtyPopUpPlusBtnGrouped = 2131231763;
 
 			// aapt resource value: 0x7F080414
-			public const int to_from_article_table_artQtyTotalTxtGrouped = 2131231764;
+			public const int to_from_article_table_artQtyPopUpTxtGrouped = 2131231764;
 
 			// aapt resource value: 0x7F080415
-			public const int to_from_article_table_artTextRowGrouped = 2131231765;
+			public const int to_from_article_table_artQtyTotalTxtGrouped = 2131231765;
 
 			// aapt resource value: 0x7F080416
-			public const int to_from_article_table_artTextRowLabelGrouped = 2131231766;
+			public const int to_from_article_table_artTextRowGrouped = 2131231766;
 
 			// aapt resource value: 0x7F080417
-			public const int to_from_article_table_artTiteOrderNrText = 2131231767;
+			public const int to_from_article_table_artTextRowLabelGrouped = 2131231767;
 
 			// aapt resource value: 0x7F080418
-			public const int to_from_article_table_artTotalPriceGrouped = 2131231768;
+			public const int to_from_article_table_artTiteOrderNrText = 2131231768;
 
 			// aapt resource value: 0x7F080419
-			public const int to_from_article_table_artTotalPricePopUpGrouped = 2131231769;
+			public const int to_from_article_table_artTotalPriceGrouped = 2131231769;
 
 			// aapt resource value: 0x7F08041A
-			public const int to_from_article_table_artTotalPriceValutaGrouped = 2131231770;
+			public const int to_from_article_table_artTotalPricePopUpGrouped = 2131231770;
 
 			// aapt resource value: 0x7F08041B
-			public const int to_from_article_table_artTotalQtyGrouped = 2131231771;
+			public const int to_from_article_table_artTotalPriceValutaGrouped = 2131231771;
 
 			// aapt resource value: 0x7F08041C
-			public const int to_from_article_table_artUnitPopUpTxtGrouped = 2131231772;
+			public const int to_from_article_table_artTotalQtyGrouped = 2131231772;
 
 			// aapt resource value: 0x7F08041D
-			public const int to_from_article_table_artValutaPopUpTxtGrouped = 2131231773;
+			public const int to_from_article_table_artUnitPopUpTxtGrouped = 2131231773;
 
 			// aapt resource value: 0x7F08041E
-			public const int to_from_article_table_backBtnGrouped = 2131231774;
+			public const int to_from_article_table_artValutaPopUpTxtGrouped = 2131231774;
 
 			// aapt resource value: 0x7F08041F
-			public const int to_from_article_table_cancelTextRowBtnDialog = 2131231775;
+			public const int to_from_article_table_backBtnGrouped = 2131231775;
 
 			// aapt resource value: 0x7F080420
-			public const int to_from_article_table_custinfolayoutGrouped = 2131231776;
+			public const int to_from_article_table_cancelTextRowBtnDialog = 2131231776;
 
 			// aapt resource value: 0x7F080421
-			public const int to_from_article_table_directivesListGrouped = 2131231777;
+			public const int to_from_article_table_custinfolayoutGrouped = 2131231777;
 
 			// aapt resource value: 0x7F080422
-			public const int to_from_article_table_discountPopUpTxt = 2131231778;
+			public const int to_from_article_table_directivesListGrouped = 2131231778;
 
 			// aapt resource value: 0x7F080423
-			public const int to_from_article_table_editProdLayoutGrouped = 2131231779;
+			public const int to_from_article_table_discountPopUpTxt = 2131231779;
 
 			// aapt resource value: 0x7F080424
-			public const int to_from_article_table_errorLoadingLayoutGrouped = 2131231780;
+			public const int to_from_article_table_editProdLayoutGrouped = 2131231780;
 
 			// aapt resource value: 0x7F080425
-			public const int to_from_article_table_extCustomer = 2131231781;
+			public const int to_from_article_table_errorLoadingLayoutGrouped = 2131231781;
 
 			// aapt resource value: 0x7F080426
-			public const int to_from_article_table_headBtnGrouped = 2131231782;
+			public const int to_from_article_table_extCustomer = 2131231782;
 
 			// aapt resource value: 0x7F080427
-			public const int to_from_article_table_informationTxtGrouped = 2131231783;
+			public const int to_from_article_table_headBtnGrouped = 2131231783;
 
 			// aapt resource value: 0x7F080428
-			public const int to_from_article_table_intCustomer = 2131231784;
+			public const int to_from_article_table_informationTxtGrouped = 2131231784;
 
 			// aapt resource value: 0x7F080429
-			public const int to_from_article_table_printOrder = 2131231785;
+			public const int to_from_article_table_intCustomer = 2131231785;
 
 			// aapt resource value: 0x7F08042A
-			public const int to_from_article_table_saveOrder = 2131231786;
+			public const int to_from_article_table_printOrder = 2131231786;
 
 			// aapt resource value: 0x7F08042B
-			public const int to_from_article_table_saveTextRowBtnDialog = 2131231787;
+			public const int to_from_article_table_saveOrder = 2131231787;
 
 			// aapt resource value: 0x7F08042C
-			public const int to_from_article_table_searchArticleDialog = 2131231788;
+			public const int to_from_article_table_saveTextRowBtnDialog = 2131231788;
 
 			// aapt resource value: 0x7F08042D
-			public const int to_from_article_table_searchCancelBtnDialog = 2131231789;
+			public const int to_from_article_table_searchArticleDialog = 2131231789;
 
 			// aapt resource value: 0x7F08042E
-			public const int to_from_article_table_searchQtyDialog = 2131231790;
+			public const int to_from_article_table_searchCancelBtnDialog = 2131231790;
 
 			// aapt resource value: 0x7F08042F
-			public const int to_from_article_table_searchSaveBtnDialog = 2131231791;
+			public const int to_from_article_table_searchQtyDialog = 2131231791;
 
 			// aapt resource value: 0x7F080430
-			public const int to_from_article_table_selectFavoriteCheckbox = 2131231792;
+			public const int to_from_article_table_searchSaveBtnDialog = 2131231792;
 
 			// aapt resource value: 0x7F080431
-			public const int to_from_article_table_totalArtQty_PopUpTxt = 2131231793;
+			public const int to_from_article_table_selectFavoriteCheckbox = 2131231793;
 
 			// aapt resource value: 0x7F080432
-			public const int to_from_article_table_totalArtQtyLabel = 2131231794;
+			public const int to_from_article_table_totalArtQty_PopUpTxt = 2131231794;
 
 			// aapt resource value: 0x7F080433
-			public const int to_from_article_table_totalPriceLayout = 2131231795;
+			public const int to_from_article_table_totalArtQtyLabel = 2131231795;
 
 			// aapt resource value: 0x7F080434
-			public const int to_from_article_table_viewSeperator2 = 2131231796;
+			public const int to_from_article_table_totalPriceLayout = 2131231796;
 
 			// aapt resource value: 0x7F080435
-			public const int to_from_customer_table = 2131231797;
+			public const int to_from_article_table_viewSeperator2 = 2131231797;
 
 			// aapt resource value: 0x7F080436
-			public const int toggleTextBtn = 2131231798;
+			public const int to_from_customer_table = 2131231798;
 
 			// aapt resource value: 0x7F080437
-			public const int topmenu_create_order_about = 2131231799;
+			public const int toggleTextBtn = 2131231799;
 
 			// aapt resource value: 0x7F080438
-			public const int topmenu_create_order_entertext = 2131231800;
+			public const int topmenu_create_order_about = 2131231800;
 
 			// aapt resource value: 0x7F080439
-			public const int topmenu_create_order_search_articles = 2131231801;
+			public const int topmenu_create_order_entertext = 2131231801;
 
 			// aapt resource value: 0x7F08043A
-			public const int topmenu_create_order_settings = 2131231802;
+			public const int topmenu_create_order_search_articles = 2131231802;
 
 			// aapt resource value: 0x7F08043B
-			public const int topmenu_homebutton = 2131231803;
+			public const int topmenu_create_order_settings = 2131231803;
 
 			// aapt resource value: 0x7F08043C
-			public const int topmenu_preoreview_order = 2131231804;
+			public const int topmenu_homebutton = 2131231804;
 
 			// aapt resource value: 0x7F08043D
-			public const int topmenu_sort_articles = 2131231805;
+			public const int topmenu_preoreview_order = 2131231805;
 
 			// aapt resource value: 0x7F08043E
-			public const int totalkollitxt = 2131231806;
+			public const int topmenu_sort_articles = 2131231806;
 
 			// aapt resource value: 0x7F08043F
-			public const int totalPriceLayout = 2131231807;
+			public const int totalkollitxt = 2131231807;
 
 			// aapt resource value: 0x7F080440
-			public const int tvGroupName = 2131231808;
+			public const int totalPriceLayout = 2131231808;
 
 			// aapt resource value: 0x7F080441
-			public const int tvGroupNr = 2131231809;
+			public const int tvGroupName = 2131231809;
 
 			// aapt resource value: 0x7F080442
-			public const int tvOrderLineNo = 2131231810;
+			public const int tvGroupNr = 2131231810;
 
 			// aapt resource value: 0x7F080443
-			public const int tvOrdernr = 2131231811;
+			public const int tvOrderLineNo = 2131231811;
 
 			// aapt resource value: 0x7F080444
-			public const int tvscannedNumberOfTimes = 2131231812;
+			public const int tvOrdernr = 2131231812;
 
 			// aapt resource value: 0x7F080445
-			public const int tvscannedTimes = 2131231813;
+			public const int tvscannedNumberOfTimes = 2131231813;
 
 			// aapt resource value: 0x7F080446
-			public const int txt_Appversion = 2131231814;
+			public const int tvscannedTimes = 2131231814;
 
 			// aapt resource value: 0x7F080447
-			public const int txt_artno = 2131231815;
+			public const int txt_Appversion = 2131231815;
 
 			// aapt resource value: 0x7F080448
-			public const int txt_qty = 2131231816;
+			public const int txt_artno = 2131231816;
 
 			// aapt resource value: 0x7F080449
-			public const int txt_unit = 2131231817;
+			public const int txt_qty = 2131231817;
 
 			// aapt resource value: 0x7F08044A
-			public const int txtAntalCount = 2131231818;
+			public const int txt_unit = 2131231818;
 
 			// aapt resource value: 0x7F08044B
-			public const int txtAntalOrdered = 2131231819;
+			public const int txtAntalCount = 2131231819;
 
 			// aapt resource value: 0x7F08044C
-			public const int txtAntalPlockade = 2131231820;
+			public const int txtAntalOrdered = 2131231820;
 
 			// aapt resource value: 0x7F08044D
-			public const int txtArtBenamn = 2131231821;
+			public const int txtAntalPlockade = 2131231821;
 
 			// aapt resource value: 0x7F08044E
-			public const int txtArtnr = 2131231822;
+			public const int txtArtBenamn = 2131231822;
 
 			// aapt resource value: 0x7F08044F
-			public const int txtBatchNrD = 2131231823;
+			public const int txtArtnr = 2131231823;
 
 			// aapt resource value: 0x7F080450
-			public const int txtBcc = 2131231824;
+			public const int txtBatchNrD = 2131231824;
 
 			// aapt resource value: 0x7F080451
-			public const int txtBestBeforeD = 2131231825;
+			public const int txtBcc = 2131231825;
 
 			// aapt resource value: 0x7F080452
-			public const int txtCustomerEmail = 2131231826;
+			public const int txtBestBeforeD = 2131231826;
 
 			// aapt resource value: 0x7F080453
-			public const int txtDispatcherName = 2131231827;
+			public const int txtCustomerEmail = 2131231827;
 
 			// aapt resource value: 0x7F080454
-			public const int txtEdidNVolume = 2131231828;
+			public const int txtDispatcherName = 2131231828;
 
 			// aapt resource value: 0x7F080455
-			public const int txtEditBatchNr = 2131231829;
+			public const int txtEdidNVolume = 2131231829;
 
 			// aapt resource value: 0x7F080456
-			public const int txtEditBestBefore = 2131231830;
+			public const int txtEditBatchNr = 2131231830;
 
 			// aapt resource value: 0x7F080457
-			public const int txtEditBVoulume = 2131231831;
+			public const int txtEditBestBefore = 2131231831;
 
 			// aapt resource value: 0x7F080458
-			public const int txtEditBWeight = 2131231832;
+			public const int txtEditBVoulume = 2131231832;
 
 			// aapt resource value: 0x7F080459
-			public const int txtEditFlakmeter = 2131231833;
+			public const int txtEditBWeight = 2131231833;
 
 			// aapt resource value: 0x7F08045A
-			public const int txtEditHeight = 2131231834;
+			public const int txtEditFlakmeter = 2131231834;
 
 			// aapt resource value: 0x7F08045B
-			public const int txtEditLenght = 2131231835;
+			public const int txtEditHeight = 2131231835;
 
 			// aapt resource value: 0x7F08045C
-			public const int txtEditNWeight = 2131231836;
+			public const int txtEditLenght = 2131231836;
 
 			// aapt resource value: 0x7F08045D
-			public const int txtEditpackageIdentity = 2131231837;
+			public const int txtEditNWeight = 2131231837;
 
 			// aapt resource value: 0x7F08045E
-			public const int txtEditPackageQty = 2131231838;
+			public const int txtEditpackageIdentity = 2131231838;
 
 			// aapt resource value: 0x7F08045F
-			public const int txtEditSendingDate = 2131231839;
+			public const int txtEditPackageQty = 2131231839;
 
 			// aapt resource value: 0x7F080460
-			public const int txtEditWidth = 2131231840;
+			public const int txtEditSendingDate = 2131231840;
 
 			// aapt resource value: 0x7F080461
-			public const int TxtHeadArt = 2131231841;
+			public const int txtEditWidth = 2131231841;
 
 			// aapt resource value: 0x7F080462
-			public const int TxtHeadQty = 2131231842;
+			public const int TxtHeadArt = 2131231842;
 
 			// aapt resource value: 0x7F080463
-			public const int txtHiddenTextRow = 2131231843;
+			public const int TxtHeadQty = 2131231843;
 
 			// aapt resource value: 0x7F080464
-			public const int TxtInfoArticleMove = 2131231844;
+			public const int txtHiddenTextRow = 2131231844;
 
 			// aapt resource value: 0x7F080465
-			public const int txtKolliNrsToBeMerged = 2131231845;
+			public const int TxtInfoArticleMove = 2131231845;
 
 			// aapt resource value: 0x7F080466
-			public const int txtLagerplats = 2131231846;
+			public const int txtKolliNrsToBeMerged = 2131231846;
 
 			// aapt resource value: 0x7F080467
-			public const int txtLoggedUser = 2131231847;
+			public const int txtLagerplats = 2131231847;
 
 			// aapt resource value: 0x7F080468
-			public const int txtProfitCenter = 2131231848;
+			public const int txtLoggedUser = 2131231848;
 
 			// aapt resource value: 0x7F080469
-			public const int txtProjects = 2131231849;
+			public const int txtProfitCenter = 2131231849;
 
 			// aapt resource value: 0x7F08046A
-			public const int txtSerialNrD = 2131231850;
+			public const int txtProjects = 2131231850;
 
 			// aapt resource value: 0x7F08046B
-			public const int txtServerversion = 2131231851;
+			public const int txtSerialNrD = 2131231851;
 
 			// aapt resource value: 0x7F08046C
-			public const int TxtTopQty = 2131231852;
+			public const int txtServerversion = 2131231852;
 
 			// aapt resource value: 0x7F08046D
-			public const int TxtTotalArticlesNotPicked = 2131231853;
+			public const int TxtTopQty = 2131231853;
 
 			// aapt resource value: 0x7F08046E
-			public const int TxtTotalKolli = 2131231854;
+			public const int TxtTotalArticlesNotPicked = 2131231854;
 
 			// aapt resource value: 0x7F08046F
-			public const int TxtWeightTop = 2131231855;
+			public const int TxtTotalKolli = 2131231855;
 
 			// aapt resource value: 0x7F080470
-			public const int Unit = 2131231856;
+			public const int TxtWeightTop = 2131231856;
 
 			// aapt resource value: 0x7F080471
-			public const int unit = 2131231857;
+			public const int Unit = 2131231857;
 
 			// aapt resource value: 0x7F080472
-			public const int unit_layout = 2131231858;
+			public const int unit = 2131231858;
 
 			// aapt resource value: 0x7F080473
-			public const int unit_name = 2131231859;
+			public const int unit_layout = 2131231859;
 
 			// aapt resource value: 0x7F080474
-			public const int unitLabel = 2131231860;
+			public const int unit_name = 2131231860;
 
 			// aapt resource value: 0x7F080475
-			public const int unitOh = 2131231861;
+			public const int unitLabel = 2131231861;
 
 			// aapt resource value: 0x7F080476
-			public const int unitTxt = 2131231862;
+			public const int unitOh = 2131231862;
 
 			// aapt resource value: 0x7F080477
-			public const int unitTxt1 = 2131231863;
+			public const int unitTxt = 2131231863;
 
 			// aapt resource value: 0x7F080478
-			public const int upButton = 2131231864;
+			public const int unitTxt1 = 2131231864;
 
 			// aapt resource value: 0x7F080479
-			public const int usePrinterInDeliveryModule = 2131231865;
+			public const int upButton = 2131231865;
 
 			// aapt resource value: 0x7F08047A
-			public const int user = 2131231866;
+			public const int usePrinterInDeliveryModule = 2131231866;
 
 			// aapt resource value: 0x7F08047B
-			public const int UserSettingsApp = 2131231867;
+			public const int user = 2131231867;
 
 			// aapt resource value: 0x7F08047C
-			public const int UseServersPrinterInDeliveryModuleChk = 2131231868;
+			public const int UserSettingsApp = 2131231868;
 
 			// aapt resource value: 0x7F08047D
-			public const int valueOrderno = 2131231869;
+			public const int UseServersPrinterInDeliveryModuleChk = 2131231869;
 
 			// aapt resource value: 0x7F08047E
-			public const int View2 = 2131231870;
+			public const int valueOrderno = 2131231870;
 
 			// aapt resource value: 0x7F08047F
-			public const int view2 = 2131231871;
+			public const int View2 = 2131231871;
 
 			// aapt resource value: 0x7F080480
-			public const int wayOfDelivery = 2131231872;
+			public const int view2 = 2131231872;
 
 			// aapt resource value: 0x7F080481
-			public const int WeightPerKolliBtn = 2131231873;
+			public const int wayOfDelivery = 2131231873;
 
 			// aapt resource value: 0x7F080482
-			public const int weightSplitlayout = 2131231874;
+			public const int WeightPerKolliBtn = 2131231874;
 
 			// aapt resource value: 0x7F080483
-			public const int width = 2131231875;
+			public const int weightSplitlayout = 2131231875;
 
 			// aapt resource value: 0x7F080484
-			public const int writeToKolliRowsCheck = 2131231876;
+			public const int width = 2131231876;
 
 			// aapt resource value: 0x7F080485
-			public const int writetoOrderRowsCheck = 2131231877;
+			public const int writeToKolliRowsCheck = 2131231877;
 
 			// aapt resource value: 0x7F080486
-			public const int zipCodeTxt = 2131231878;
+			public const int writetoOrderRowsCheck = 2131231878;
+
+			// aapt resource value: 0x7F080487
+			public const int zipCodeTxt = 2131231879;
 
 			private Id()
 			{

@@ -280,6 +280,9 @@ namespace Logistik
 
             };
 
+            // the camera scan (a barcode-scanner app) adds articles as the hand scanner does
+            FindViewById<TextView>(Resource.Id.textViewOrderEntryOrderStarScan).Click += textViewOrderEntryOrderStarScan_Click;
+
             // listener for article info of the selected line
             articleInfoBtn.Click += async (c, e) =>
             {
@@ -2063,6 +2066,18 @@ namespace Logistik
             catch (System.Exception ex)
             {
                 RunOnUiThread(() => Toast.MakeText(this, "Misslyckades att starta kamera / scanner: " + ex.Message, ToastLength.Long).Show());
+            }
+        }
+
+        /// <summary>
+        /// The camera scan's answer (request 0): its SCAN_RESULT goes the hand scanner's way.
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (requestCode == 0 && resultCode == Result.Ok && data != null)
+            {
+                BarcodeRead(data.GetStringExtra("SCAN_RESULT"), data.GetStringExtra("SCAN_RESULT_FORMAT"));
             }
         }
 

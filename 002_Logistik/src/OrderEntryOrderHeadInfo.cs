@@ -77,7 +77,8 @@ namespace Logistik
             sellerNames.AddRange(sellers.Select(x => x.Name));
             sellerSpinner.Adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, sellerNames);
 
-            waysOfDelivery = OOApplication.OOApplicationData.Instance.OOWayOfDelivery ?? new List<OOApplication.OOApplicationData.RegisterWayOfDelivery>();
+            // The register list starts with its own empty entry; the spinner's first entry stands for it.
+            waysOfDelivery = (OOApplication.OOApplicationData.Instance.OOWayOfDelivery ?? new List<OOApplication.OOApplicationData.RegisterWayOfDelivery>()).Where(x => !string.IsNullOrEmpty(x.Code)).ToList();
             var wayNames = new List<string>() { string.Empty };
             wayNames.AddRange(waysOfDelivery.Select(x => string.IsNullOrEmpty(x.DisplayText) ? x.Name : x.DisplayText));
             wayOfDeliverySpinner.Adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, wayNames);

@@ -792,9 +792,10 @@ namespace Servers
                 o.SendDate = req.SendDate ?? o.SendDate;
             }
 
-            var packages = (req.KolliData ?? new ReportPicklistRequestKolliItem[0]).Select(k => new Package
+            // A package sent without a number gets its place in the request (1, 2, ...).
+            var packages = (req.KolliData ?? new ReportPicklistRequestKolliItem[0]).Select((k, i) => new Package
             {
-                Number = k.Number,
+                Number = k.Number != 0 ? k.Number : i + 1,
                 Quantity = k.Quantity,
                 PackageCode = k.PackageCode,
                 PackageText = k.Packagetext,

@@ -343,8 +343,8 @@ namespace Servers
                             antal = r.QuantityOrdered,
                             levererat = r.QuantityDelivered,
                             pris = r.Price ?? 0,
-                            rabatt = r.DiscountPercent ?? 0,
-                            rabatttyp = r.DiscountPercent != null ? 0 : 3,
+                            rabatt = r.DiscountPercent ?? r.DiscountAmount ?? 0,
+                            rabatttyp = r.DiscountPercent != null ? 0 : r.DiscountAmount != null ? 1 : 3,
                             valuta = "SEK",
                             vikt = a?.Weight ?? 0,
                             varugrupp = group?.Code,
@@ -595,6 +595,7 @@ namespace Servers
                 row.Price = r.Price?.Price != null ? (double)r.Price.Price.Value : (kept?.Price ?? a?.Price);
                 row.OwnPrice = r.Price?.Price != null;
                 row.DiscountPercent = r.Price?.DiscountPercent != null ? (double)r.Price.DiscountPercent.Value : (double?)null;
+                row.DiscountAmount = r.Price?.DiscountCurrency != null ? (double)r.Price.DiscountCurrency.Value : (double?)null;
                 if (a != null && r.QtyDelivered != null && req.Delivered)
                     row.QuantityPicked = Math.Max(row.QuantityPicked, (double)r.QtyDelivered.Value);
                 next.Add(row);

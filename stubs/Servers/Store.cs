@@ -312,6 +312,8 @@ namespace Servers
         public double? Price { get; set; }
         public bool OwnPrice { get; set; }
         public double? DiscountPercent { get; set; }
+        /// <summary>A discount in money taken off the whole row (order entry's currency discount).</summary>
+        public double? DiscountAmount { get; set; }
         public string Unit { get; set; }
         public string BatchNo { get; set; }
         public string SerialNo { get; set; }
@@ -319,7 +321,7 @@ namespace Servers
         public DateTime? DeliveryDate { get; set; }
         public List<string> ExtraTexts { get; set; } = new List<string>();
 
-        public double LineAmount => QuantityOrdered * (Price ?? 0) * (1 - (DiscountPercent ?? 0) / 100);
+        public double LineAmount => QuantityOrdered * (Price ?? 0) * (1 - (DiscountPercent ?? 0) / 100) - (DiscountAmount ?? 0);
     }
 
     public class Package

@@ -26,6 +26,8 @@ namespace Logistik.Tests
 
         // Device.Start makes the test's thread the UI thread (its SynchronizationContext); given back on Dispose.
         readonly SynchronizationContext testContext = SynchronizationContext.Current;
+        // The host points HOME (the app's Personal folder) into the data folder; given back on Dispose.
+        readonly string home = Environment.GetEnvironmentVariable("HOME");
 
         public AppHarness(bool enterServer = true)
         {
@@ -34,8 +36,10 @@ namespace Logistik.Tests
             ActivityThread.Reset();
             OOApplication.OOApplicationData.Dispose();
             Globals.Instance.ServerGeneralSettings = null;
+            Globals.Instance.OrderOnline_OrderMode = Defs.OrderOnlineOrderMode.SimpleMode;
             Controllers.OrderController.Instance = null;
             Controllers.PurchaseController.Instance = null;
+            Activities.Login.currentLoggedInUser = null;
 
             DataFolder = Directory.CreateTempSubdirectory("logistik-test").FullName;
             UpdatesFolder = Directory.CreateDirectory(Path.Combine(DataFolder, "updates")).FullName;
@@ -44,6 +48,8 @@ namespace Logistik.Tests
             Server = ServerHost.Start("http://127.0.0.1:0", data, UpdatesFolder);
 
             ActivityThread.DataDirectory = DataFolder;
+            // Evaluated once per process by the app (when Defs is first touched): as a new process would.
+            Defs.AndroidBackupFilesPath = Android.OS.Environment.ExternalStorageDirectory.AbsolutePath + "/BackupLogistik";
             Device = new Device();
             try
             {
@@ -100,6 +106,7 @@ namespace Logistik.Tests
         {
             ActivityThread.Reset();
             SynchronizationContext.SetSynchronizationContext(testContext);
+            Environment.SetEnvironmentVariable("HOME", home);
             Server.Dispose();
             try { Directory.Delete(DataFolder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
         }

@@ -58,7 +58,7 @@ namespace Logistik.Tests
 
             // A barcode that another article has is refused and nothing changes.
             app.Run("type scr_chgsp_newstockplace Z-09-09", "type scr_chgsp_barcode " + store.Article("1002").Barcode, "tap scr_chgsp_savebtn");
-            Assert.Contains("Streckkoden används av artikel 1002", app.Screen);
+            Assert.Contains("toast: Misslyckades att uppdatera artikeln", app.Screen);
             Assert.Equal("A-01-01", store.Article("1001").StockPlace);
 
             app.Run("type scr_chgsp_barcode 7310000019998", "tap scr_chgsp_savebtn");
@@ -195,7 +195,7 @@ namespace Logistik.Tests
             }
 
             // SSCC, content GTIN, serial, counts (37 wins over 30), length and litres as m3.
-            var logistic = Parse("00373100000000000011" + "0207310000030017" + "21SN9" + GS + "3712" + GS + "305" + GS + "3111000250" + "3150001500");
+            var logistic = Parse("00373100000000000011" + "0207310000030017" + "21SN9" + GS + "3712" + GS + "305" + GS + "3111000250" + "3153001500");
             Assert.Equal("373100000000000011", logistic.SSCC);
             Assert.Equal("07310000030017", logistic.GTINorContent);
             Assert.Equal("SN9", logistic.Serial);

@@ -8,7 +8,8 @@ namespace Logistik.Tests
     public class OrdersTests
     {
         static string Rows(Servers.Order o) =>
-            string.Join(" | ", o.Rows.Select(r => r.IsTextRow ? r.RowNo + " text" : r.RowNo + " " + r.ArticleNo + " x" + r.QuantityOrdered + " @" + r.Price + (r.OwnPrice ? " own" : "")));
+            string.Join(" | ", o.Rows.Select(r => r.IsTextRow ? r.RowNo + " text"
+                : FormattableString.Invariant($"{r.RowNo} {r.ArticleNo} x{r.QuantityOrdered} @{r.Price}") + (r.OwnPrice ? " own" : "")));
 
         /// <summary>Main view → search orders → open the order (one hit opens it directly).</summary>
         static string OpenOrder(AppHarness app, string orderNo)
@@ -45,6 +46,28 @@ namespace Logistik.Tests
             var copy = app.Server.Store.Order(1005);
             Assert.Equal("100", copy.CustomerNo);
             Assert.Equal("1 1001 x120 @1.5 | 2 1002 x100 @0.8 | 3 text | 4 2001 x25.5 @12", Rows(copy));
+        }
+
+        [Fact]
+        public void SearchOrder_KeepsOnlyOrdersWhoseDeliveredStateIsAsTicked_AndOneHitOpensIt()
+        {
+            using var app = new AppHarness();
+            app.Server.Store.Order(1003).Status = Servers.OrderStatus.Delivered;
+            app.Start("OrderEntryMainView");
+            var screen = app.Run("tap searchOrderButton", "select orderentrySearchOrderSpinner 1", "type ooMainSearchView 100", "enter ooMainSearchView");
+            Assert.Contains("#orderNrsText TextView \"1001\"", screen);
+
+            // The field used last is chosen again.
+            app.Start("OrderEntryMainView");
+            screen = app.Run("tap searchOrderButton");
+            Assert.Contains("#orderentrySearchOrderSpinner Spinner = \"Kundnr\"", screen);
+            screen = app.Run("check orderEntry_searchOrder_chkDelivered", "type ooMainSearchView 100", "enter ooMainSearchView");
+            Assert.Contains("#orderNrsText TextView \"1003\"", screen);
+
+            app.Start("OrderEntryMainView");
+            screen = app.Run("tap searchOrderButton", "type ooMainSearchView 999", "enter ooMainSearchView");
+            Assert.Contains("[OrderEntrySearchOrders]", screen);
+            Assert.Contains("toast: Hittade ingen order", screen);
         }
 
         [Fact]
@@ -104,7 +127,7 @@ namespace Logistik.Tests
             {
                 Assert.Equal("373100000000000016", db.Table<Models.KolliModel>().Where(k => k.OrderId == id).ToList().Single().PackageIdentity);
                 Assert.Equal(new[] { "3002 10", "4001 4" },
-                    db.Table<Models.KolliRowModel>().Where(r => r.OrderId == id).ToList().Select(r => r.Articlenr + " " + (double)r.Quantity));
+                    db.Table<Models.KolliRowModel>().Where(r => r.OrderId == id).ToList().Select(r => FormattableString.Invariant($"{r.Articlenr} {(double)r.Quantity}")));
             }
         }
 
@@ -133,15 +156,17 @@ namespace Logistik.Tests
 
             app.Run("menu action_savekolli");
             Assert.Equal(new[] { "1 3002 10", "2 4001 1", "2 9002 1", "2 4001 4" },
-                Globals.Instance.ListOfArticlesPerKOlli.Select(l => l.KolliNr + " " + l.ArtNr + " " + (double)l.QuantityOrdered));
+                Globals.Instance.ListOfArticlesPerKOlli.Select(l => FormattableString.Invariant($"{l.KolliNr} {l.ArtNr} {(double)l.QuantityOrdered}")));
             // The regrouping stays in the app: the server's packages are as they were.
             Assert.Equal(2, app.Server.Store.Order(1003).Packages.Single().Lines.Count);
         }
 
         [Fact]
-        public void Packages_SplitOnlyAnArticleAloneInItsPackage_IntoFullPackagesAndARest()
+        public void Packages_AnOrderWithoutThemSaysSo_AndOnlyAnArticleAloneInItsPackageIsSplit()
         {
             using var app = new AppHarness();
+            OpenOrder(app, "1001");
+            Assert.Contains("toast: Det finns ingen kolli för order1001", app.Run("menu action_getKolliorder_createOrder"));
             OpenOrder(app, "1003");
             app.Run("menu action_getKolliorder_createOrder");
 

@@ -21,6 +21,7 @@ namespace Logistik.Tests
             Assert.Contains("toast: Inventering är inte aktiv", app.Run("dialog positive", "tap btninventory"));
 
             Assert.Contains("[Login]", app.EnterServer());
+            Assert.True(Globals.Instance.ServerGeneralSettings.GotSettings);
             var version = app.Server.MainSvc.GetServerVersion();
             app.Run("start UserSettings", "item listView 0", "tap testBtn");
             Assert.Contains($"Anslutningen lyckades. Serverversion:{version.Major}.{version.Minor}.{version.Build}.{version.Revision}", app.Screen);

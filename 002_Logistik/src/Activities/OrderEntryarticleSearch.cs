@@ -125,14 +125,40 @@ namespace Logistik.Activities
                 return;
             }
 
-            var buffer = ScannerBuffer.newInstance(BCType.NONE, Defs.Activity_Request_ScannerBuffer_Settings.OrderOnline);
-            buffer.OriginalParsedBarcode = article.Barcode;
-            var intent = new Intent(this, typeof(OrderEntryArticleInfoQuantity));
-            intent.PutExtra("articleInfo", JsonConvert.SerializeObject(article));
-            intent.PutExtra("orderId", OOApplication.OOApplicationData.Instance.OrderData.ActiveOrderId ?? -1);
-            intent.PutExtra("orderLine", string.Empty);
-            intent.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(buffer));
-            StartActivity(intent);
+            try
+            {
+                // As a scan does: the full record carries price, stock and unit, which a hit lacks;
+                // an article already on the order is edited on its line (duplicate mode 0).
+                int orderId = Convert.ToInt32((orderActionState == Defs.OrderEntryActivities.LoadOrder.ToString()
+                    ? OOApplication.OOApplicationData.Instance.LoadedGalbemexOrderData.ActiveOrderId
+                    : OOApplication.OOApplicationData.Instance.OrderData.ActiveOrderId) ?? -1);
+                var details = await ApplicationController.GetArticle(article.ArtNr);
+                details.Barcode = details.Barcode ?? article.Barcode;
+                details.Currency = details.Currency ?? OOApplication.OOApplicationData.Instance.OrderData.CurrentOOCustomer?.Currency;
+                details.Favorite = SQLiteController.SearchIfFavorite(details.ArtNr, (int)Globals.Instance.CurrentOrderTemplate) != null;
+                Models.OrderEntry.Order.OrderLine line = null;
+                if ((OOApplication.OOApplicationData.Instance.SettingsOO4.ORDER_DUPLICATE_ARTICLE_MODE ?? 0) == 0)
+                {
+                    line = SQLiteController.GetOrderLineByartNr(details.ArtNr, orderId.ToString());
+                }
+                details.Id = line != null ? line.Id : -1;
+                details.Quantity = line?.QuantityOrdered ?? 0;
+
+                var buffer = ScannerBuffer.newInstance(BCType.NONE, Defs.Activity_Request_ScannerBuffer_Settings.OrderOnline);
+                buffer.OriginalParsedBarcode = details.Barcode;
+                buffer.Items[DataType.QUANTITY].Value = SVCultureInvaraint.ToString_With_Predefinied_Decimals(OrderHelper.GetQuantity_Settings_IncreaseMode(), UnitHelper.NrOfDecimalsFromArticle(details));
+                var intent = new Intent(this, typeof(OrderEntryArticleInfoQuantity));
+                intent.PutExtra("articleInfo", JsonConvert.SerializeObject(details));
+                intent.PutExtra("orderId", orderId);
+                intent.PutExtra("orderLine", line != null ? JsonConvert.SerializeObject(line) : string.Empty);
+                intent.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(buffer));
+                StartActivity(intent);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("OrderEntryarticleSearch.ItemClick", ex.Message);
+                Toast.MakeText(this, "Misslyckades att hämta utökad artikelinformation...", ToastLength.Short).Show();
+            }
         }
 
         /// <summary>

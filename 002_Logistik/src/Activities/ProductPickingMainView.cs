@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
@@ -131,6 +132,8 @@ namespace Logistik.Activities
         {
             subModules = list ?? new List<OrderSubModule>();
             Globals.Instance.Current_Picklist_OrderLine_Logistik.SubModules = subModules;
+            // The line's picked quantity is what its sub-rows hold; the pages save the line with it.
+            Globals.Instance.Current_Picklist_OrderLine_Logistik.PickedItems = subModules.Sum(x => x.PickedItems);
         }
 
         public void SetOrderLineModelwithSubModule(OrderLineModel line, List<OrderSubModule> list)

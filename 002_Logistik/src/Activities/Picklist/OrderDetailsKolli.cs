@@ -576,7 +576,9 @@ namespace Logistik.Activities.Picklist
                 {
                     // Convert.ToInt32 throws on a non-numeric order or line number; the catch then
                     // returns the rows built so far.
-                    kolliRows.Add(new KolliRowModel() { OrderNo = Convert.ToInt32(article.Ordernr), GalbemexRowNumber = Convert.ToInt32(article.OrderLineNr), Articlenr = article.ArtNr, Articlename = article.ArtName, Batchnr = article.BatchNumber, DueDate = article.BestBefore, Quantity = article.PickedItems, Serial = article.SerialNumber, Unit = article.Unit, ArticlesScanned = article.ArticlesScanned });
+                    kolliRows.Add(new KolliRowModel() { OrderNo = Convert.ToInt32(article.Ordernr), GalbemexRowNumber = Convert.ToInt32(article.OrderLineNr), Articlenr = article.ArtNr, Articlename = article.ArtName, Batchnr = article.BatchNumber, DueDate = article.BestBefore, Quantity = article.PickedItems, Serial = article.SerialNumber, Unit = article.Unit, ArticlesScanned = article.ArticlesScanned,
+                        // The article's weight from its order row, for splitting by weight.
+                        Weight = myorders.SelectMany(o => o.OrderRows).Where(r => r.OrderNo == article.Ordernr && r.OrderLineNo.ToString() == article.OrderLineNr).Select(r => r.Weight).FirstOrDefault() });
                 }
             }
             catch (Exception ex)
@@ -2544,9 +2546,14 @@ namespace Logistik.Activities.Picklist
 
                 startProcessBtn.Click += delegate
                 {
-                    // The weight split also uses the quantity field, so a weight value entered
-                    // alone reads as zero and nothing is split.
-                    CreateKolliByQtyPerKolli(artButton, articleQtyPerKolli.Text);
+                    // By weight, the weight per kolli over the article's weight gives the quantity
+                    // per kolli.
+                    string qtyPerKolli = articleQtyPerKolli.Text;
+                    if (split == SplitArticlesBy.Weight && artButton.Weight > 0)
+                    {
+                        qtyPerKolli = (SVCultureInvaraint.ConvertToDecimalCultureInfo(articleWeightPerKolli.Text) / artButton.Weight).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                    CreateKolliByQtyPerKolli(artButton, qtyPerKolli);
                 };
 
                 cancel1.Click += delegate
@@ -2575,17 +2582,11 @@ namespace Logistik.Activities.Picklist
             {
                 return;
             }
-            // Convert.ToInt32 rounds to nearest (banker's rounding) rather than truncating, so a
-            // quotient like 3.5 becomes 4. The check below only lowers the count when the
-            // remainder exceeds 1.
-            int hele = Convert.ToInt32(helper / helper2);
+            // The number of full parcels: the quotient without its fraction.
+            int hele = (int)decimal.Truncate(helper / helper2);
             // The remainder is turned back into whole units; a value above zero adds one extra
             // parcel holding just that remainder.
             decimal hele3 = Convert.ToInt32(helper % helper2) / (decimal)100;
-            if (hele3 > 1)
-            {
-                hele--;
-            }
             // From here helper2 holds the per-parcel quantity in normal units again and is used as
             // the quantity of each new parcel.
             helper2 /= 100;
@@ -2618,7 +2619,7 @@ namespace Logistik.Activities.Picklist
                         KolliArticlesContentLayout newLayout = GetSetInneLayout();
                         newLayout.KolliNr = kolliIndex;
 
-                        KolliRowModel artBtn = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = helper2, Articlename = artButton.ArticleName, KolliNr = kolliIndex, OrderNo = artButton.OrderNo, GalbemexRowNumber = artButton.GalbemexRowNumber };
+                        KolliRowModel artBtn = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = helper2, Weight = artButton.Weight, Articlename = artButton.ArticleName, KolliNr = kolliIndex, OrderNo = artButton.OrderNo, GalbemexRowNumber = artButton.GalbemexRowNumber };
                         newbtn = GetKolliButton(artBtn);
                         articleBtn = GetArticleBtn(artBtn);
                         newbtn.kolliHead = PopulateValuesFromDefaultKolli(Globals.Instance.ServerGeneralSettings.KolliDefaultSettings, null, true);
@@ -2643,7 +2644,7 @@ namespace Logistik.Activities.Picklist
 
                     KolliArticlesContentLayout newLayout = GetSetInneLayout();
                     newLayout.KolliNr = kolliIndex;
-                    KolliRowModel artBtn = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = hele3, Articlename = artButton.ArticleName, KolliNr = kolliIndex, OrderNo = artButton.OrderNo, GalbemexRowNumber = artButton.GalbemexRowNumber };
+                    KolliRowModel artBtn = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = hele3, Weight = artButton.Weight, Articlename = artButton.ArticleName, KolliNr = kolliIndex, OrderNo = artButton.OrderNo, GalbemexRowNumber = artButton.GalbemexRowNumber };
                     newbtn = GetKolliButton(artBtn);
                     articleBtn = GetArticleBtn(artBtn);
 
