@@ -2824,922 +2824,925 @@ namespace Logistik
 			public const int scr_orderdetails_list = 2131231573;
 
 			// aapt resource value: 0x7F080356
-			public const int scr_orderdetails_sortbtn = 2131231574;
+			public const int scr_orderdetails_newrowbtn = 2131231574;
 
 			// aapt resource value: 0x7F080357
-			public const int scr_picking_pager = 2131231575;
+			public const int scr_orderdetails_sortbtn = 2131231575;
 
 			// aapt resource value: 0x7F080358
-			public const int scr_purchdet_deliverynotenr = 2131231576;
+			public const int scr_picking_pager = 2131231576;
 
 			// aapt resource value: 0x7F080359
-			public const int scr_purchdet_head = 2131231577;
+			public const int scr_purchdet_deliverynotenr = 2131231577;
 
 			// aapt resource value: 0x7F08035A
-			public const int scr_purchdet_list = 2131231578;
+			public const int scr_purchdet_head = 2131231578;
 
 			// aapt resource value: 0x7F08035B
-			public const int scr_purchdet_reportbtn = 2131231579;
+			public const int scr_purchdet_list = 2131231579;
 
 			// aapt resource value: 0x7F08035C
-			public const int scr_purchdet_supplier = 2131231580;
+			public const int scr_purchdet_reportbtn = 2131231580;
 
 			// aapt resource value: 0x7F08035D
-			public const int scr_userabout_device = 2131231581;
+			public const int scr_purchdet_supplier = 2131231581;
 
 			// aapt resource value: 0x7F08035E
-			public const int scr_userabout_email = 2131231582;
+			public const int scr_userabout_device = 2131231582;
 
 			// aapt resource value: 0x7F08035F
-			public const int scr_userabout_lastlogin = 2131231583;
+			public const int scr_userabout_email = 2131231583;
 
 			// aapt resource value: 0x7F080360
-			public const int scr_userabout_reference = 2131231584;
+			public const int scr_userabout_lastlogin = 2131231584;
 
 			// aapt resource value: 0x7F080361
-			public const int scr_userabout_seller = 2131231585;
+			public const int scr_userabout_reference = 2131231585;
 
 			// aapt resource value: 0x7F080362
-			public const int scr_userabout_username = 2131231586;
+			public const int scr_userabout_seller = 2131231586;
 
 			// aapt resource value: 0x7F080363
-			public const int search_article = 2131231587;
+			public const int scr_userabout_username = 2131231587;
 
 			// aapt resource value: 0x7F080364
-			public const int search_orderArticles_ordersmenu = 2131231588;
+			public const int search_article = 2131231588;
 
 			// aapt resource value: 0x7F080365
-			public const int search_view = 2131231589;
+			public const int search_orderArticles_ordersmenu = 2131231589;
 
 			// aapt resource value: 0x7F080366
-			public const int search_view_t_project = 2131231590;
+			public const int search_view = 2131231590;
 
 			// aapt resource value: 0x7F080367
-			public const int search_with_customer_listview = 2131231591;
+			public const int search_view_t_project = 2131231591;
 
 			// aapt resource value: 0x7F080368
-			public const int searchArticelButton = 2131231592;
+			public const int search_with_customer_listview = 2131231592;
 
 			// aapt resource value: 0x7F080369
-			public const int searcharticle = 2131231593;
+			public const int searchArticelButton = 2131231593;
 
 			// aapt resource value: 0x7F08036A
-			public const int searcharticlebtn = 2131231594;
+			public const int searcharticle = 2131231594;
 
 			// aapt resource value: 0x7F08036B
-			public const int SearchArticleSpinner = 2131231595;
+			public const int searcharticlebtn = 2131231595;
 
 			// aapt resource value: 0x7F08036C
-			public const int searchArticleSpinner = 2131231596;
+			public const int SearchArticleSpinner = 2131231596;
 
 			// aapt resource value: 0x7F08036D
-			public const int searcharticleText = 2131231597;
+			public const int searchArticleSpinner = 2131231597;
 
 			// aapt resource value: 0x7F08036E
-			public const int searchArtItemArtNrEdit = 2131231598;
+			public const int searcharticleText = 2131231598;
 
 			// aapt resource value: 0x7F08036F
-			public const int searchArtItemDescriptionEdit = 2131231599;
+			public const int searchArtItemArtNrEdit = 2131231599;
 
 			// aapt resource value: 0x7F080370
-			public const int searchbtn = 2131231600;
+			public const int searchArtItemDescriptionEdit = 2131231600;
 
 			// aapt resource value: 0x7F080371
-			public const int SearchFilter = 2131231601;
+			public const int searchbtn = 2131231601;
 
 			// aapt resource value: 0x7F080372
-			public const int searchOrderButton = 2131231602;
+			public const int SearchFilter = 2131231602;
 
 			// aapt resource value: 0x7F080373
-			public const int searchOrderSpinner = 2131231603;
+			public const int searchOrderButton = 2131231603;
 
 			// aapt resource value: 0x7F080374
-			public const int searchsaveorder = 2131231604;
+			public const int searchOrderSpinner = 2131231604;
 
 			// aapt resource value: 0x7F080375
-			public const int searchSpinnerCancel = 2131231605;
+			public const int searchsaveorder = 2131231605;
 
 			// aapt resource value: 0x7F080376
-			public const int searchSpinnerOk = 2131231606;
+			public const int searchSpinnerCancel = 2131231606;
 
 			// aapt resource value: 0x7F080377
-			public const int searchValueTxt = 2131231607;
+			public const int searchSpinnerOk = 2131231607;
 
 			// aapt resource value: 0x7F080378
-			public const int searchView = 2131231608;
+			public const int searchValueTxt = 2131231608;
 
 			// aapt resource value: 0x7F080379
-			public const int SearchViewCustomer = 2131231609;
+			public const int searchView = 2131231609;
 
 			// aapt resource value: 0x7F08037A
-			public const int searchviewlayout = 2131231610;
+			public const int SearchViewCustomer = 2131231610;
 
 			// aapt resource value: 0x7F08037B
-			public const int select = 2131231611;
+			public const int searchviewlayout = 2131231611;
 
 			// aapt resource value: 0x7F08037C
-			public const int selectAll = 2131231612;
+			public const int select = 2131231612;
 
 			// aapt resource value: 0x7F08037D
-			public const int SelectedCheckBox = 2131231613;
+			public const int selectAll = 2131231613;
 
 			// aapt resource value: 0x7F08037E
-			public const int selectMultiple = 2131231614;
+			public const int SelectedCheckBox = 2131231614;
 
 			// aapt resource value: 0x7F08037F
-			public const int sendDeliveryBtn = 2131231615;
+			public const int selectMultiple = 2131231615;
 
 			// aapt resource value: 0x7F080380
-			public const int sendingDate = 2131231616;
+			public const int sendDeliveryBtn = 2131231616;
 
 			// aapt resource value: 0x7F080381
-			public const int sendingDateRowLayout = 2131231617;
+			public const int sendingDate = 2131231617;
 
 			// aapt resource value: 0x7F080382
-			public const int serialNoPicklist = 2131231618;
+			public const int sendingDateRowLayout = 2131231618;
 
 			// aapt resource value: 0x7F080383
-			public const int serialnrLayout = 2131231619;
+			public const int serialNoPicklist = 2131231619;
 
 			// aapt resource value: 0x7F080384
-			public const int serialnrTxt = 2131231620;
+			public const int serialnrLayout = 2131231620;
 
 			// aapt resource value: 0x7F080385
-			public const int setItAsFavorite = 2131231621;
+			public const int serialnrTxt = 2131231621;
 
 			// aapt resource value: 0x7F080386
-			public const int setItAsRest = 2131231622;
+			public const int setItAsFavorite = 2131231622;
 
 			// aapt resource value: 0x7F080387
-			public const int Settings = 2131231623;
+			public const int setItAsRest = 2131231623;
 
 			// aapt resource value: 0x7F080388
-			public const int settings = 2131231624;
+			public const int Settings = 2131231624;
 
 			// aapt resource value: 0x7F080389
-			public const int settingsMenu = 2131231625;
+			public const int settings = 2131231625;
 
 			// aapt resource value: 0x7F08038A
-			public const int signaturelayout = 2131231626;
+			public const int settingsMenu = 2131231626;
 
 			// aapt resource value: 0x7F08038B
-			public const int signatureSave = 2131231627;
+			public const int signaturelayout = 2131231627;
 
 			// aapt resource value: 0x7F08038C
-			public const int simpleLayout = 2131231628;
+			public const int signatureSave = 2131231628;
 
 			// aapt resource value: 0x7F08038D
-			public const int sortButton = 2131231629;
+			public const int simpleLayout = 2131231629;
 
 			// aapt resource value: 0x7F08038E
-			public const int sortByArtnr_chk = 2131231630;
+			public const int sortButton = 2131231630;
 
 			// aapt resource value: 0x7F08038F
-			public const int sortByArtnrLast_chk = 2131231631;
+			public const int sortByArtnr_chk = 2131231631;
 
 			// aapt resource value: 0x7F080390
-			public const int sortByLastPicked_chk = 2131231632;
+			public const int sortByArtnrLast_chk = 2131231632;
 
 			// aapt resource value: 0x7F080391
-			public const int sortByStockPlace_chk = 2131231633;
+			public const int sortByLastPicked_chk = 2131231633;
 
 			// aapt resource value: 0x7F080392
-			public const int sortByStockPlaceLast_chk = 2131231634;
+			public const int sortByStockPlace_chk = 2131231634;
 
 			// aapt resource value: 0x7F080393
-			public const int sortyByArtnrDescending_chk = 2131231635;
+			public const int sortByStockPlaceLast_chk = 2131231635;
 
 			// aapt resource value: 0x7F080394
-			public const int spinner = 2131231636;
+			public const int sortyByArtnrDescending_chk = 2131231636;
 
 			// aapt resource value: 0x7F080395
-			public const int Spinner_CancelButton = 2131231637;
+			public const int spinner = 2131231637;
 
 			// aapt resource value: 0x7F080396
-			public const int Spinner_OKButton = 2131231638;
+			public const int Spinner_CancelButton = 2131231638;
 
 			// aapt resource value: 0x7F080397
-			public const int spinnerCancel = 2131231639;
+			public const int Spinner_OKButton = 2131231639;
 
 			// aapt resource value: 0x7F080398
-			public const int spinnerDeliveryNote = 2131231640;
+			public const int spinnerCancel = 2131231640;
 
 			// aapt resource value: 0x7F080399
-			public const int spinnerDispatchers = 2131231641;
+			public const int spinnerDeliveryNote = 2131231641;
 
 			// aapt resource value: 0x7F08039A
-			public const int spinnerMoveArtToKolli = 2131231642;
+			public const int spinnerDispatchers = 2131231642;
 
 			// aapt resource value: 0x7F08039B
-			public const int spinnerOk = 2131231643;
+			public const int spinnerMoveArtToKolli = 2131231643;
 
 			// aapt resource value: 0x7F08039C
-			public const int spinnerOrderAckPrinter = 2131231644;
+			public const int spinnerOk = 2131231644;
 
 			// aapt resource value: 0x7F08039D
-			public const int spinnerOrderSearch = 2131231645;
+			public const int spinnerOrderAckPrinter = 2131231645;
 
 			// aapt resource value: 0x7F08039E
-			public const int spinnerPackageType = 2131231646;
+			public const int spinnerOrderSearch = 2131231646;
 
 			// aapt resource value: 0x7F08039F
-			public const int spinnerPicklist = 2131231647;
+			public const int spinnerPackageType = 2131231647;
 
 			// aapt resource value: 0x7F0803A0
-			public const int SpinnerSearchView = 2131231648;
+			public const int spinnerPicklist = 2131231648;
 
 			// aapt resource value: 0x7F0803A1
-			public const int spinnerSearchView = 2131231649;
+			public const int SpinnerSearchView = 2131231649;
 
 			// aapt resource value: 0x7F0803A2
-			public const int spinnerSort = 2131231650;
+			public const int spinnerSearchView = 2131231650;
 
 			// aapt resource value: 0x7F0803A3
-			public const int spinnersortLayout = 2131231651;
+			public const int spinnerSort = 2131231651;
 
 			// aapt resource value: 0x7F0803A4
-			public const int spinnerText = 2131231652;
+			public const int spinnersortLayout = 2131231652;
 
 			// aapt resource value: 0x7F0803A5
-			public const int spinnerUserAddresses = 2131231653;
+			public const int spinnerText = 2131231653;
 
 			// aapt resource value: 0x7F0803A6
-			public const int spinnerWayOfDelivery = 2131231654;
+			public const int spinnerUserAddresses = 2131231654;
 
 			// aapt resource value: 0x7F0803A7
-			public const int split1Layout = 2131231655;
+			public const int spinnerWayOfDelivery = 2131231655;
 
 			// aapt resource value: 0x7F0803A8
-			public const int split2Layout = 2131231656;
+			public const int split1Layout = 2131231656;
 
 			// aapt resource value: 0x7F0803A9
-			public const int splitArticleBtn = 2131231657;
+			public const int split2Layout = 2131231657;
 
 			// aapt resource value: 0x7F0803AA
-			public const int splitArticleByWeightBtn = 2131231658;
+			public const int splitArticleBtn = 2131231658;
 
 			// aapt resource value: 0x7F0803AB
-			public const int splitCancel = 2131231659;
+			public const int splitArticleByWeightBtn = 2131231659;
 
 			// aapt resource value: 0x7F0803AC
-			public const int splitLayout = 2131231660;
+			public const int splitCancel = 2131231660;
 
 			// aapt resource value: 0x7F0803AD
-			public const int splitLayoutWeight = 2131231661;
+			public const int splitLayout = 2131231661;
 
 			// aapt resource value: 0x7F0803AE
 			public const int orderentry_packing_order_listview_content = 2131231662;
 
 			// aapt resource value: 0x7F0803AF
-			public const int splitOk = 2131231663;
+			public const int splitLayoutWeight = 2131231663;
 
 			// aapt resource value: 0x7F0803B0
-			public const int SSCCPickList = 2131231664;
+			public const int splitOk = 2131231664;
 
 			// aapt resource value: 0x7F0803B1
-			public const int start_my_stocktake_txt_artnr_value = 2131231665;
+			public const int SSCCPickList = 2131231665;
 
 			// aapt resource value: 0x7F0803B2
-			public const int start_my_stocktake_txt_product_name_value = 2131231666;
+			public const int start_my_stocktake_txt_artnr_value = 2131231666;
 
 			// aapt resource value: 0x7F0803B3
-			public const int start_my_stocktake_txt_stock_place_value = 2131231667;
+			public const int start_my_stocktake_txt_product_name_value = 2131231667;
 
 			// aapt resource value: 0x7F0803B4
-			public const int start_return_prepackinfo_return_purches_txt_date_value = 2131231668;
+			public const int start_my_stocktake_txt_stock_place_value = 2131231668;
 
 			// aapt resource value: 0x7F0803B5
-			public const int start_return_prepackinfo_return_purches_txt_id_value = 2131231669;
+			public const int start_return_prepackinfo_return_purches_txt_date_value = 2131231669;
 
 			// aapt resource value: 0x7F0803B6
-			public const int start_return_prepackinfo_return_purches_txt_supplier_name_value = 2131231670;
+			public const int start_return_prepackinfo_return_purches_txt_id_value = 2131231670;
 
 			// aapt resource value: 0x7F0803B7
-			public const int start_return_prepackinfo_return_purches_txt_supplier_nr_value = 2131231671;
+			public const int start_return_prepackinfo_return_purches_txt_supplier_name_value = 2131231671;
 
 			// aapt resource value: 0x7F0803B8
-			public const int start_warehouse_cancel_btn = 2131231672;
+			public const int start_return_prepackinfo_return_purches_txt_supplier_nr_value = 2131231672;
 
 			// aapt resource value: 0x7F0803B9
-			public const int start_warehouse_save_btn = 2131231673;
+			public const int start_warehouse_cancel_btn = 2131231673;
 
 			// aapt resource value: 0x7F0803BA
-			public const int start_warehouse_txt_artnr_value = 2131231674;
+			public const int start_warehouse_save_btn = 2131231674;
 
 			// aapt resource value: 0x7F0803BB
-			public const int start_warehouse_txt_description_value = 2131231675;
+			public const int start_warehouse_txt_artnr_value = 2131231675;
 
 			// aapt resource value: 0x7F0803BC
-			public const int start_warehouse_txt_ordered_qty_value = 2131231676;
+			public const int start_warehouse_txt_description_value = 2131231676;
 
 			// aapt resource value: 0x7F0803BD
-			public const int start_warehouse_txt_quantity_value = 2131231677;
+			public const int start_warehouse_txt_ordered_qty_value = 2131231677;
 
 			// aapt resource value: 0x7F0803BE
-			public const int start_warehouse_txt_unit_value = 2131231678;
+			public const int start_warehouse_txt_quantity_value = 2131231678;
 
 			// aapt resource value: 0x7F0803BF
-			public const int startprocessBtn = 2131231679;
+			public const int start_warehouse_txt_unit_value = 2131231679;
 
 			// aapt resource value: 0x7F0803C0
-			public const int StockPlace = 2131231680;
+			public const int startprocessBtn = 2131231680;
 
 			// aapt resource value: 0x7F0803C1
-			public const int stockPlace = 2131231681;
+			public const int StockPlace = 2131231681;
 
 			// aapt resource value: 0x7F0803C2
-			public const int stockplaceDialogTxt = 2131231682;
+			public const int stockPlace = 2131231682;
 
 			// aapt resource value: 0x7F0803C3
-			public const int stockPlaceLayout = 2131231683;
+			public const int stockplaceDialogTxt = 2131231683;
 
 			// aapt resource value: 0x7F0803C4
-			public const int stockPlaceTxt = 2131231684;
+			public const int stockPlaceLayout = 2131231684;
 
 			// aapt resource value: 0x7F0803C5
-			public const int stockPlaceTxt1 = 2131231685;
+			public const int stockPlaceTxt = 2131231685;
 
 			// aapt resource value: 0x7F0803C6
-			public const int subMainListView = 2131231686;
+			public const int stockPlaceTxt1 = 2131231686;
 
 			// aapt resource value: 0x7F0803C7
-			public const int subModuImg = 2131231687;
+			public const int subMainListView = 2131231687;
 
 			// aapt resource value: 0x7F0803C8
-			public const int subModuImg1 = 2131231688;
+			public const int subModuImg = 2131231688;
 
 			// aapt resource value: 0x7F0803C9
-			public const int subModuleImage = 2131231689;
+			public const int subModuImg1 = 2131231689;
 
 			// aapt resource value: 0x7F0803CA
-			public const int subModuleImage1 = 2131231690;
+			public const int subModuleImage = 2131231690;
 
 			// aapt resource value: 0x7F0803CB
-			public const int suffix_txt = 2131231691;
+			public const int subModuleImage1 = 2131231691;
 
 			// aapt resource value: 0x7F0803CC
-			public const int supplierDetailsSupplieNrTxtView = 2131231692;
+			public const int suffix_txt = 2131231692;
 
 			// aapt resource value: 0x7F0803CD
-			public const int supplierDetailsSupplierNameTxtView = 2131231693;
+			public const int supplierDetailsSupplieNrTxtView = 2131231693;
 
 			// aapt resource value: 0x7F0803CE
-			public const int tablerow_deliveryWay = 2131231694;
+			public const int supplierDetailsSupplierNameTxtView = 2131231694;
 
 			// aapt resource value: 0x7F0803CF
-			public const int tablerow_dispatcher = 2131231695;
+			public const int tablerow_deliveryWay = 2131231695;
 
 			// aapt resource value: 0x7F0803D0
-			public const int tablerow_SendingDate = 2131231696;
+			public const int tablerow_dispatcher = 2131231696;
 
 			// aapt resource value: 0x7F0803D1
-			public const int tableRowBatch = 2131231697;
+			public const int tablerow_SendingDate = 2131231697;
 
 			// aapt resource value: 0x7F0803D2
-			public const int tableRowBestBefore = 2131231698;
+			public const int tableRowBatch = 2131231698;
 
 			// aapt resource value: 0x7F0803D3
-			public const int tableRowSerial = 2131231699;
+			public const int tableRowBestBefore = 2131231699;
 
 			// aapt resource value: 0x7F0803D4
-			public const int takeSignature = 2131231700;
+			public const int tableRowSerial = 2131231700;
 
 			// aapt resource value: 0x7F0803D5
-			public const int tel1Txt = 2131231701;
+			public const int takeSignature = 2131231701;
 
 			// aapt resource value: 0x7F0803D6
-			public const int tel2Txt = 2131231702;
+			public const int tel1Txt = 2131231702;
 
 			// aapt resource value: 0x7F0803D7
-			public const int templistView = 2131231703;
+			public const int tel2Txt = 2131231703;
 
 			// aapt resource value: 0x7F0803D8
-			public const int testBtn = 2131231704;
+			public const int templistView = 2131231704;
 
 			// aapt resource value: 0x7F0803D9
-			public const int text1 = 2131231705;
+			public const int testBtn = 2131231705;
 
 			// aapt resource value: 0x7F0803DA
-			public const int text2 = 2131231706;
+			public const int text1 = 2131231706;
 
 			// aapt resource value: 0x7F0803DB
-			public const int text3 = 2131231707;
+			public const int text2 = 2131231707;
 
 			// aapt resource value: 0x7F0803DC
-			public const int text4 = 2131231708;
+			public const int text3 = 2131231708;
 
 			// aapt resource value: 0x7F0803DD
-			public const int text5 = 2131231709;
+			public const int text4 = 2131231709;
 
 			// aapt resource value: 0x7F0803DE
-			public const int textDeviceManufacturer = 2131231710;
+			public const int text5 = 2131231710;
 
 			// aapt resource value: 0x7F0803DF
-			public const int textDeviceModel = 2131231711;
+			public const int textDeviceManufacturer = 2131231711;
 
 			// aapt resource value: 0x7F0803E0
-			public const int TextInfoArticle = 2131231712;
+			public const int textDeviceModel = 2131231712;
 
 			// aapt resource value: 0x7F0803E1
-			public const int textrow = 2131231713;
+			public const int TextInfoArticle = 2131231713;
 
 			// aapt resource value: 0x7F0803E2
-			public const int TextRowlayout = 2131231714;
+			public const int textrow = 2131231714;
 
 			// aapt resource value: 0x7F0803E3
-			public const int textRowLayout = 2131231715;
+			public const int TextRowlayout = 2131231715;
 
 			// aapt resource value: 0x7F0803E4
-			public const int textRowsLayout = 2131231716;
+			public const int textRowLayout = 2131231716;
 
 			// aapt resource value: 0x7F0803E5
-			public const int textRowTxt = 2131231717;
+			public const int textRowsLayout = 2131231717;
 
 			// aapt resource value: 0x7F0803E6
-			public const int textView1 = 2131231718;
+			public const int textRowTxt = 2131231718;
 
 			// aapt resource value: 0x7F0803E7
-			public const int textView13 = 2131231719;
+			public const int textView1 = 2131231719;
 
 			// aapt resource value: 0x7F0803E8
-			public const int textView2 = 2131231720;
+			public const int textView13 = 2131231720;
 
 			// aapt resource value: 0x7F0803E9
-			public const int textView3 = 2131231721;
+			public const int textView2 = 2131231721;
 
 			// aapt resource value: 0x7F0803EA
-			public const int textview3 = 2131231722;
+			public const int textView3 = 2131231722;
 
 			// aapt resource value: 0x7F0803EB
-			public const int textView4 = 2131231723;
+			public const int textview3 = 2131231723;
 
 			// aapt resource value: 0x7F0803EC
-			public const int textView5 = 2131231724;
+			public const int textView4 = 2131231724;
 
 			// aapt resource value: 0x7F0803ED
-			public const int textView8 = 2131231725;
+			public const int textView5 = 2131231725;
 
 			// aapt resource value: 0x7F0803EE
-			public const int textView_customer_nr_Label = 2131231726;
+			public const int textView8 = 2131231726;
 
 			// aapt resource value: 0x7F0803EF
-			public const int textview_packing_portrait_artlist_prodinfo_art_nr_txt_label = 2131231727;
+			public const int textView_customer_nr_Label = 2131231727;
 
 			// aapt resource value: 0x7F0803F0
-			public const int textViewAmount = 2131231728;
+			public const int textview_packing_portrait_artlist_prodinfo_art_nr_txt_label = 2131231728;
 
 			// aapt resource value: 0x7F0803F1
-			public const int textViewLineArtName = 2131231729;
+			public const int textViewAmount = 2131231729;
 
 			// aapt resource value: 0x7F0803F2
-			public const int textViewLineArtName1 = 2131231730;
+			public const int textViewLineArtName = 2131231730;
 
 			// aapt resource value: 0x7F0803F3
-			public const int textViewLineArtNo = 2131231731;
+			public const int textViewLineArtName1 = 2131231731;
 
 			// aapt resource value: 0x7F0803F4
-			public const int textViewLineArtNo1 = 2131231732;
+			public const int textViewLineArtNo = 2131231732;
 
 			// aapt resource value: 0x7F0803F5
-			public const int textViewLineArtQty = 2131231733;
+			public const int textViewLineArtNo1 = 2131231733;
 
 			// aapt resource value: 0x7F0803F6
-			public const int textViewLineArtQty1 = 2131231734;
+			public const int textViewLineArtQty = 2131231734;
 
 			// aapt resource value: 0x7F0803F7
-			public const int textViewLinePicked = 2131231735;
+			public const int textViewLineArtQty1 = 2131231735;
 
 			// aapt resource value: 0x7F0803F8
-			public const int textViewLinePicked1 = 2131231736;
+			public const int textViewLinePicked = 2131231736;
 
 			// aapt resource value: 0x7F0803F9
-			public const int textViewLineStockPlace = 2131231737;
+			public const int textViewLinePicked1 = 2131231737;
 
 			// aapt resource value: 0x7F0803FA
-			public const int textViewLineStockPlace1 = 2131231738;
+			public const int textViewLineStockPlace = 2131231738;
 
 			// aapt resource value: 0x7F0803FB
-			public const int textViewOrderEntryOrderEntryCustomerName = 2131231739;
+			public const int textViewLineStockPlace1 = 2131231739;
 
 			// aapt resource value: 0x7F0803FC
-			public const int textViewOrderEntryOrderEntryCustomerNr = 2131231740;
+			public const int textViewOrderEntryOrderEntryCustomerName = 2131231740;
 
 			// aapt resource value: 0x7F0803FD
-			public const int textViewOrderEntryOrderStarScan = 2131231741;
+			public const int textViewOrderEntryOrderEntryCustomerNr = 2131231741;
 
 			// aapt resource value: 0x7F0803FE
-			public const int textViewOrderId = 2131231742;
+			public const int textViewOrderEntryOrderStarScan = 2131231742;
 
 			// aapt resource value: 0x7F0803FF
-			public const int textViewTextRow = 2131231743;
+			public const int textViewOrderId = 2131231743;
 
 			// aapt resource value: 0x7F080400
-			public const int textviewTitle = 2131231744;
+			public const int textViewTextRow = 2131231744;
 
 			// aapt resource value: 0x7F080401
-			public const int textViewTotalQty = 2131231745;
+			public const int textviewTitle = 2131231745;
 
 			// aapt resource value: 0x7F080402
-			public const int textViewTotalRestKvant = 2131231746;
+			public const int textViewTotalQty = 2131231746;
 
 			// aapt resource value: 0x7F080403
-			public const int timeoutcontent = 2131231747;
+			public const int textViewTotalRestKvant = 2131231747;
 
 			// aapt resource value: 0x7F080404
-			public const int titelTextView = 2131231748;
+			public const int timeoutcontent = 2131231748;
 
 			// aapt resource value: 0x7F080405
-			public const int to_from_article_table_addarticleBtnGrouped = 2131231749;
+			public const int titelTextView = 2131231749;
 
 			// aapt resource value: 0x7F080406
-			public const int to_from_article_table_addarticlelayoutGrouped = 2131231750;
+			public const int to_from_article_table_addarticleBtnGrouped = 2131231750;
 
 			// aapt resource value: 0x7F080407
-			public const int to_from_article_table_artDiscountSummaTxtGrouped = 2131231751;
+			public const int to_from_article_table_addarticlelayoutGrouped = 2131231751;
 
 			// aapt resource value: 0x7F080408
-			public const int to_from_article_table_articleGroup = 2131231752;
+			public const int to_from_article_table_artDiscountSummaTxtGrouped = 2131231752;
 
 			// aapt resource value: 0x7F080409
-			public const int to_from_article_table_articleTextRowEditTexDialogtInfoTxt = 2131231753;
+			public const int to_from_article_table_articleGroup = 2131231753;
 
 			// aapt resource value: 0x7F08040A
-			public const int to_from_article_table_artListGrouped = 2131231754;
+			public const int to_from_article_table_articleTextRowEditTexDialogtInfoTxt = 2131231754;
 
 			// aapt resource value: 0x7F08040B
-			public const int to_from_article_table_artNameDialogInfoTxt = 2131231755;
+			public const int to_from_article_table_artListGrouped = 2131231755;
 
 			// aapt resource value: 0x7F08040C
-			public const int to_from_article_table_artNamePopUpTxtGrouped = 2131231756;
+			public const int to_from_article_table_artNameDialogInfoTxt = 2131231756;
 
 			// aapt resource value: 0x7F08040D
-			public const int to_from_article_table_artNr_PopUpTxtGrouped = 2131231757;
+			public const int to_from_article_table_artNamePopUpTxtGrouped = 2131231757;
 
 			// aapt resource value: 0x7F08040E
-			public const int to_from_article_table_artNrDialogInfoTxt = 2131231758;
+			public const int to_from_article_table_artNr_PopUpTxtGrouped = 2131231758;
 
 			// aapt resource value: 0x7F08040F
-			public const int to_from_article_table_artOrderNrNrText = 2131231759;
+			public const int to_from_article_table_artNrDialogInfoTxt = 2131231759;
 
 			// aapt resource value: 0x7F080410
-			public const int to_from_article_table_artPlusBtnGrouped = 2131231760;
+			public const int to_from_article_table_artOrderNrNrText = 2131231760;
 
 			// aapt resource value: 0x7F080411
-			public const int to_from_article_table_artPricePopUpTxtGrouped = 2131231761;
+			public const int to_from_article_table_artPlusBtnGrouped = 2131231761;
 
 			// aapt resource value: 0x7F080412
-			public const int to_from_article_table_artQtyPopUpMinusBtnGrouped = 2131231762;
+			public const int to_from_article_table_artPricePopUpTxtGrouped = 2131231762;
 
 			// aapt resource value: 0x7F080413
-			public const int to_from_article_table_artQtyPopUpPlusBtnGrouped = 2131231763;
+			public const int to_from_article_table_artQtyPopUpMinusBtnGrouped = 2131231763;
 
 			// aapt resource value: 0x7F080414
-			public const int to_from_article_table_artQtyPopUpTxtGrouped = 2131231764;
+			public const int to_from_article_table_artQtyPopUpPlusBtnGrouped = 2131231764;
 
 			// aapt resource value: 0x7F080415
-			public const int to_from_article_table_artQtyTotalTxtGrouped = 2131231765;
+			public const int to_from_article_table_artQtyPopUpTxtGrouped = 2131231765;
 
 			// aapt resource value: 0x7F080416
-			public const int to_from_article_table_artTextRowGrouped = 2131231766;
+			public const int to_from_article_table_artQtyTotalTxtGrouped = 2131231766;
 
 			// aapt resource value: 0x7F080417
-			public const int to_from_article_table_artTextRowLabelGrouped = 2131231767;
+			public const int to_from_article_table_artTextRowGrouped = 2131231767;
 
 			// aapt resource value: 0x7F080418
-			public const int to_from_article_table_artTiteOrderNrText = 2131231768;
+			public const int to_from_article_table_artTextRowLabelGrouped = 2131231768;
 
 			// aapt resource value: 0x7F080419
-			public const int to_from_article_table_artTotalPriceGrouped = 2131231769;
+			public const int to_from_article_table_artTiteOrderNrText = 2131231769;
 
 			// aapt resource value: 0x7F08041A
-			public const int to_from_article_table_artTotalPricePopUpGrouped = 2131231770;
+			public const int to_from_article_table_artTotalPriceGrouped = 2131231770;
 
 			// aapt resource value: 0x7F08041B
-			public const int to_from_article_table_artTotalPriceValutaGrouped = 2131231771;
+			public const int to_from_article_table_artTotalPricePopUpGrouped = 2131231771;
 
 			// aapt resource value: 0x7F08041C
-			public const int to_from_article_table_artTotalQtyGrouped = 2131231772;
+			public const int to_from_article_table_artTotalPriceValutaGrouped = 2131231772;
 
 			// aapt resource value: 0x7F08041D
-			public const int to_from_article_table_artUnitPopUpTxtGrouped = 2131231773;
+			public const int to_from_article_table_artTotalQtyGrouped = 2131231773;
 
 			// aapt resource value: 0x7F08041E
-			public const int to_from_article_table_artValutaPopUpTxtGrouped = 2131231774;
+			public const int to_from_article_table_artUnitPopUpTxtGrouped = 2131231774;
 
 			// aapt resource value: 0x7F08041F
-			public const int to_from_article_table_backBtnGrouped = 2131231775;
+			public const int to_from_article_table_artValutaPopUpTxtGrouped = 2131231775;
 
 			// aapt resource value: 0x7F080420
-			public const int to_from_article_table_cancelTextRowBtnDialog = 2131231776;
+			public const int to_from_article_table_backBtnGrouped = 2131231776;
 
 			// aapt resource value: 0x7F080421
-			public const int to_from_article_table_custinfolayoutGrouped = 2131231777;
+			public const int to_from_article_table_cancelTextRowBtnDialog = 2131231777;
 
 			// aapt resource value: 0x7F080422
-			public const int to_from_article_table_directivesListGrouped = 2131231778;
+			public const int to_from_article_table_custinfolayoutGrouped = 2131231778;
 
 			// aapt resource value: 0x7F080423
-			public const int to_from_article_table_discountPopUpTxt = 2131231779;
+			public const int to_from_article_table_directivesListGrouped = 2131231779;
 
 			// aapt resource value: 0x7F080424
-			public const int to_from_article_table_editProdLayoutGrouped = 2131231780;
+			public const int to_from_article_table_discountPopUpTxt = 2131231780;
 
 			// aapt resource value: 0x7F080425
-			public const int to_from_article_table_errorLoadingLayoutGrouped = 2131231781;
+			public const int to_from_article_table_editProdLayoutGrouped = 2131231781;
 
 			// aapt resource value: 0x7F080426
-			public const int to_from_article_table_extCustomer = 2131231782;
+			public const int to_from_article_table_errorLoadingLayoutGrouped = 2131231782;
 
 			// aapt resource value: 0x7F080427
-			public const int to_from_article_table_headBtnGrouped = 2131231783;
+			public const int to_from_article_table_extCustomer = 2131231783;
 
 			// aapt resource value: 0x7F080428
-			public const int to_from_article_table_informationTxtGrouped = 2131231784;
+			public const int to_from_article_table_headBtnGrouped = 2131231784;
 
 			// aapt resource value: 0x7F080429
-			public const int to_from_article_table_intCustomer = 2131231785;
+			public const int to_from_article_table_informationTxtGrouped = 2131231785;
 
 			// aapt resource value: 0x7F08042A
-			public const int to_from_article_table_printOrder = 2131231786;
+			public const int to_from_article_table_intCustomer = 2131231786;
 
 			// aapt resource value: 0x7F08042B
-			public const int to_from_article_table_saveOrder = 2131231787;
+			public const int to_from_article_table_printOrder = 2131231787;
 
 			// aapt resource value: 0x7F08042C
-			public const int to_from_article_table_saveTextRowBtnDialog = 2131231788;
+			public const int to_from_article_table_saveOrder = 2131231788;
 
 			// aapt resource value: 0x7F08042D
-			public const int to_from_article_table_searchArticleDialog = 2131231789;
+			public const int to_from_article_table_saveTextRowBtnDialog = 2131231789;
 
 			// aapt resource value: 0x7F08042E
-			public const int to_from_article_table_searchCancelBtnDialog = 2131231790;
+			public const int to_from_article_table_searchArticleDialog = 2131231790;
 
 			// aapt resource value: 0x7F08042F
-			public const int to_from_article_table_searchQtyDialog = 2131231791;
+			public const int to_from_article_table_searchCancelBtnDialog = 2131231791;
 
 			// aapt resource value: 0x7F080430
-			public const int to_from_article_table_searchSaveBtnDialog = 2131231792;
+			public const int to_from_article_table_searchQtyDialog = 2131231792;
 
 			// aapt resource value: 0x7F080431
-			public const int to_from_article_table_selectFavoriteCheckbox = 2131231793;
+			public const int to_from_article_table_searchSaveBtnDialog = 2131231793;
 
 			// aapt resource value: 0x7F080432
-			public const int to_from_article_table_totalArtQty_PopUpTxt = 2131231794;
+			public const int to_from_article_table_selectFavoriteCheckbox = 2131231794;
 
 			// aapt resource value: 0x7F080433
-			public const int to_from_article_table_totalArtQtyLabel = 2131231795;
+			public const int to_from_article_table_totalArtQty_PopUpTxt = 2131231795;
 
 			// aapt resource value: 0x7F080434
-			public const int to_from_article_table_totalPriceLayout = 2131231796;
+			public const int to_from_article_table_totalArtQtyLabel = 2131231796;
 
 			// aapt resource value: 0x7F080435
-			public const int to_from_article_table_viewSeperator2 = 2131231797;
+			public const int to_from_article_table_totalPriceLayout = 2131231797;
 
 			// aapt resource value: 0x7F080436
-			public const int to_from_customer_table = 2131231798;
+			public const int to_from_article_table_viewSeperator2 = 2131231798;
 
 			// aapt resource value: 0x7F080437
-			public const int toggleTextBtn = 2131231799;
+			public const int to_from_customer_table = 2131231799;
 
 			// aapt resource value: 0x7F080438
-			public const int topmenu_create_order_about = 2131231800;
+			public const int toggleTextBtn = 2131231800;
 
 			// aapt resource value: 0x7F080439
-			public const int topmenu_create_order_entertext = 2131231801;
+			public const int topmenu_create_order_about = 2131231801;
 
 			// aapt resource value: 0x7F08043A
-			public const int topmenu_create_order_search_articles = 2131231802;
+			public const int topmenu_create_order_entertext = 2131231802;
 
 			// aapt resource value: 0x7F08043B
-			public const int topmenu_create_order_settings = 2131231803;
+			public const int topmenu_create_order_search_articles = 2131231803;
 
 			// aapt resource value: 0x7F08043C
-			public const int topmenu_homebutton = 2131231804;
+			public const int topmenu_create_order_settings = 2131231804;
 
 			// aapt resource value: 0x7F08043D
-			public const int topmenu_preoreview_order = 2131231805;
+			public const int topmenu_homebutton = 2131231805;
 
 			// aapt resource value: 0x7F08043E
-			public const int topmenu_sort_articles = 2131231806;
+			public const int topmenu_preoreview_order = 2131231806;
 
 			// aapt resource value: 0x7F08043F
-			public const int totalkollitxt = 2131231807;
+			public const int topmenu_sort_articles = 2131231807;
 
 			// aapt resource value: 0x7F080440
-			public const int totalPriceLayout = 2131231808;
+			public const int totalkollitxt = 2131231808;
 
 			// aapt resource value: 0x7F080441
-			public const int tvGroupName = 2131231809;
+			public const int totalPriceLayout = 2131231809;
 
 			// aapt resource value: 0x7F080442
-			public const int tvGroupNr = 2131231810;
+			public const int tvGroupName = 2131231810;
 
 			// aapt resource value: 0x7F080443
-			public const int tvOrderLineNo = 2131231811;
+			public const int tvGroupNr = 2131231811;
 
 			// aapt resource value: 0x7F080444
-			public const int tvOrdernr = 2131231812;
+			public const int tvOrderLineNo = 2131231812;
 
 			// aapt resource value: 0x7F080445
-			public const int tvscannedNumberOfTimes = 2131231813;
+			public const int tvOrdernr = 2131231813;
 
 			// aapt resource value: 0x7F080446
-			public const int tvscannedTimes = 2131231814;
+			public const int tvscannedNumberOfTimes = 2131231814;
 
 			// aapt resource value: 0x7F080447
-			public const int txt_Appversion = 2131231815;
+			public const int tvscannedTimes = 2131231815;
 
 			// aapt resource value: 0x7F080448
-			public const int txt_artno = 2131231816;
+			public const int txt_Appversion = 2131231816;
 
 			// aapt resource value: 0x7F080449
-			public const int txt_qty = 2131231817;
+			public const int txt_artno = 2131231817;
 
 			// aapt resource value: 0x7F08044A
-			public const int txt_unit = 2131231818;
+			public const int txt_qty = 2131231818;
 
 			// aapt resource value: 0x7F08044B
-			public const int txtAntalCount = 2131231819;
+			public const int txt_unit = 2131231819;
 
 			// aapt resource value: 0x7F08044C
-			public const int txtAntalOrdered = 2131231820;
+			public const int txtAntalCount = 2131231820;
 
 			// aapt resource value: 0x7F08044D
-			public const int txtAntalPlockade = 2131231821;
+			public const int txtAntalOrdered = 2131231821;
 
 			// aapt resource value: 0x7F08044E
-			public const int txtArtBenamn = 2131231822;
+			public const int txtAntalPlockade = 2131231822;
 
 			// aapt resource value: 0x7F08044F
-			public const int txtArtnr = 2131231823;
+			public const int txtArtBenamn = 2131231823;
 
 			// aapt resource value: 0x7F080450
-			public const int txtBatchNrD = 2131231824;
+			public const int txtArtnr = 2131231824;
 
 			// aapt resource value: 0x7F080451
-			public const int txtBcc = 2131231825;
+			public const int txtBatchNrD = 2131231825;
 
 			// aapt resource value: 0x7F080452
-			public const int txtBestBeforeD = 2131231826;
+			public const int txtBcc = 2131231826;
 
 			// aapt resource value: 0x7F080453
-			public const int txtCustomerEmail = 2131231827;
+			public const int txtBestBeforeD = 2131231827;
 
 			// aapt resource value: 0x7F080454
-			public const int txtDispatcherName = 2131231828;
+			public const int txtCustomerEmail = 2131231828;
 
 			// aapt resource value: 0x7F080455
-			public const int txtEdidNVolume = 2131231829;
+			public const int txtDispatcherName = 2131231829;
 
 			// aapt resource value: 0x7F080456
-			public const int txtEditBatchNr = 2131231830;
+			public const int txtEdidNVolume = 2131231830;
 
 			// aapt resource value: 0x7F080457
-			public const int txtEditBestBefore = 2131231831;
+			public const int txtEditBatchNr = 2131231831;
 
 			// aapt resource value: 0x7F080458
-			public const int txtEditBVoulume = 2131231832;
+			public const int txtEditBestBefore = 2131231832;
 
 			// aapt resource value: 0x7F080459
-			public const int txtEditBWeight = 2131231833;
+			public const int txtEditBVoulume = 2131231833;
 
 			// aapt resource value: 0x7F08045A
-			public const int txtEditFlakmeter = 2131231834;
+			public const int txtEditBWeight = 2131231834;
 
 			// aapt resource value: 0x7F08045B
-			public const int txtEditHeight = 2131231835;
+			public const int txtEditFlakmeter = 2131231835;
 
 			// aapt resource value: 0x7F08045C
-			public const int txtEditLenght = 2131231836;
+			public const int txtEditHeight = 2131231836;
 
 			// aapt resource value: 0x7F08045D
-			public const int txtEditNWeight = 2131231837;
+			public const int txtEditLenght = 2131231837;
 
 			// aapt resource value: 0x7F08045E
-			public const int txtEditpackageIdentity = 2131231838;
+			public const int txtEditNWeight = 2131231838;
 
 			// aapt resource value: 0x7F08045F
-			public const int txtEditPackageQty = 2131231839;
+			public const int txtEditpackageIdentity = 2131231839;
 
 			// aapt resource value: 0x7F080460
-			public const int txtEditSendingDate = 2131231840;
+			public const int txtEditPackageQty = 2131231840;
 
 			// aapt resource value: 0x7F080461
-			public const int txtEditWidth = 2131231841;
+			public const int txtEditSendingDate = 2131231841;
 
 			// aapt resource value: 0x7F080462
-			public const int TxtHeadArt = 2131231842;
+			public const int txtEditWidth = 2131231842;
 
 			// aapt resource value: 0x7F080463
-			public const int TxtHeadQty = 2131231843;
+			public const int TxtHeadArt = 2131231843;
 
 			// aapt resource value: 0x7F080464
-			public const int txtHiddenTextRow = 2131231844;
+			public const int TxtHeadQty = 2131231844;
 
 			// aapt resource value: 0x7F080465
-			public const int TxtInfoArticleMove = 2131231845;
+			public const int txtHiddenTextRow = 2131231845;
 
 			// aapt resource value: 0x7F080466
-			public const int txtKolliNrsToBeMerged = 2131231846;
+			public const int TxtInfoArticleMove = 2131231846;
 
 			// aapt resource value: 0x7F080467
-			public const int txtLagerplats = 2131231847;
+			public const int txtKolliNrsToBeMerged = 2131231847;
 
 			// aapt resource value: 0x7F080468
-			public const int txtLoggedUser = 2131231848;
+			public const int txtLagerplats = 2131231848;
 
 			// aapt resource value: 0x7F080469
-			public const int txtProfitCenter = 2131231849;
+			public const int txtLoggedUser = 2131231849;
 
 			// aapt resource value: 0x7F08046A
-			public const int txtProjects = 2131231850;
+			public const int txtProfitCenter = 2131231850;
 
 			// aapt resource value: 0x7F08046B
-			public const int txtSerialNrD = 2131231851;
+			public const int txtProjects = 2131231851;
 
 			// aapt resource value: 0x7F08046C
-			public const int txtServerversion = 2131231852;
+			public const int txtSerialNrD = 2131231852;
 
 			// aapt resource value: 0x7F08046D
-			public const int TxtTopQty = 2131231853;
+			public const int txtServerversion = 2131231853;
 
 			// aapt resource value: 0x7F08046E
-			public const int TxtTotalArticlesNotPicked = 2131231854;
+			public const int TxtTopQty = 2131231854;
 
 			// aapt resource value: 0x7F08046F
-			public const int TxtTotalKolli = 2131231855;
+			public const int TxtTotalArticlesNotPicked = 2131231855;
 
 			// aapt resource value: 0x7F080470
-			public const int TxtWeightTop = 2131231856;
+			public const int TxtTotalKolli = 2131231856;
 
 			// aapt resource value: 0x7F080471
-			public const int Unit = 2131231857;
+			public const int TxtWeightTop = 2131231857;
 
 			// aapt resource value: 0x7F080472
-			public const int unit = 2131231858;
+			public const int Unit = 2131231858;
 
 			// aapt resource value: 0x7F080473
-			public const int unit_layout = 2131231859;
+			public const int unit = 2131231859;
 
 			// aapt resource value: 0x7F080474
-			public const int unit_name = 2131231860;
+			public const int unit_layout = 2131231860;
 
 			// aapt resource value: 0x7F080475
-			public const int unitLabel = 2131231861;
+			public const int unit_name = 2131231861;
 
 			// aapt resource value: 0x7F080476
-			public const int unitOh = 2131231862;
+			public const int unitLabel = 2131231862;
 
 			// aapt resource value: 0x7F080477
-			public const int unitTxt = 2131231863;
+			public const int unitOh = 2131231863;
 
 			// aapt resource value: 0x7F080478
-			public const int unitTxt1 = 2131231864;
+			public const int unitTxt = 2131231864;
 
 			// aapt resource value: 0x7F080479
-			public const int upButton = 2131231865;
+			public const int unitTxt1 = 2131231865;
 
 			// aapt resource value: 0x7F08047A
-			public const int usePrinterInDeliveryModule = 2131231866;
+			public const int upButton = 2131231866;
 
 			// aapt resource value: 0x7F08047B
-			public const int user = 2131231867;
+			public const int usePrinterInDeliveryModule = 2131231867;
 
 			// aapt resource value: 0x7F08047C
-			public const int UserSettingsApp = 2131231868;
+			public const int user = 2131231868;
 
 			// aapt resource value: 0x7F08047D
-			public const int UseServersPrinterInDeliveryModuleChk = 2131231869;
+			public const int UserSettingsApp = 2131231869;
 
 			// aapt resource value: 0x7F08047E
-			public const int valueOrderno = 2131231870;
+			public const int UseServersPrinterInDeliveryModuleChk = 2131231870;
 
 			// aapt resource value: 0x7F08047F
-			public const int View2 = 2131231871;
+			public const int valueOrderno = 2131231871;
 
 			// aapt resource value: 0x7F080480
-			public const int view2 = 2131231872;
+			public const int View2 = 2131231872;
 
 			// aapt resource value: 0x7F080481
-			public const int wayOfDelivery = 2131231873;
+			public const int view2 = 2131231873;
 
 			// aapt resource value: 0x7F080482
-			public const int WeightPerKolliBtn = 2131231874;
+			public const int wayOfDelivery = 2131231874;
 
 			// aapt resource value: 0x7F080483
-			public const int weightSplitlayout = 2131231875;
+			public const int WeightPerKolliBtn = 2131231875;
 
 			// aapt resource value: 0x7F080484
-			public const int width = 2131231876;
+			public const int weightSplitlayout = 2131231876;
 
 			// aapt resource value: 0x7F080485
-			public const int writeToKolliRowsCheck = 2131231877;
+			public const int width = 2131231877;
 
 			// aapt resource value: 0x7F080486
-			public const int writetoOrderRowsCheck = 2131231878;
+			public const int writeToKolliRowsCheck = 2131231878;
 
 			// aapt resource value: 0x7F080487
-			public const int zipCodeTxt = 2131231879;
+			public const int writetoOrderRowsCheck = 2131231879;
+
+			// aapt resource value: 0x7F080488
+			public const int zipCodeTxt = 2131231880;
 
 			private Id()
 			{

@@ -39,7 +39,7 @@ namespace Logistik
         List<OrderLineModel> rows;
         ListView listView;
         TextView headTxt, customerTxt;
-        Button sortBtn, finishBtn;
+        Button sortBtn, finishBtn, newRowBtn;
         ISharedPreferences _prefs;
         Dialog dialog;
         int lastOpenedRow = -1;
@@ -59,6 +59,9 @@ namespace Logistik
             listView = FindViewById<ListView>(Resource.Id.scr_orderdetails_list);
             sortBtn = FindViewById<Button>(Resource.Id.scr_orderdetails_sortbtn);
             finishBtn = FindViewById<Button>(Resource.Id.scr_orderdetails_finishbtn);
+            newRowBtn = FindViewById<Button>(Resource.Id.scr_orderdetails_newrowbtn);
+            // Articles that are not on the order can be added when the server allows new rows.
+            newRowBtn.Visibility = Globals.Instance.ServerGeneralSettings.ServerSettings?.orderallownewrows == TGenericFeatureMode.Enabled ? ViewStates.Visible : ViewStates.Gone;
 
             orders = Globals.Instance.CurrentPickedOrdersGalbemex ?? new List<OrderModel>();
             orders = orders.Where(o => o != null).ToList();
@@ -78,6 +81,7 @@ namespace Logistik
             listView.ItemClick += ListView_ItemClick;
             sortBtn.Click += SortBtn_Click;
             finishBtn.Click += FinishBtn_Click;
+            newRowBtn.Click += NewRowBtn_Click;
             OnBarcode += OrderDetails_OnBarcode;
         }
 
@@ -328,6 +332,54 @@ namespace Logistik
                 }
             }
             return -1;
+        }
+
+        private void NewRowBtn_Click(object sender, EventArgs e)
+        {
+            var intent = new Intent(this, typeof(SearchArticleLogistik));
+            intent.PutExtra("requestCode", (int)Defs.ActivitiesIntentRequest.Picklist_NewItem);
+            StartActivityForResult(intent, (int)Defs.ActivitiesIntentRequest.Picklist_NewItem);
+        }
+
+        /// <summary>
+        /// The article searched and counted in SearchArticleLogistik ("articleInfo", JSON list of
+        /// articles with the quantity) becomes a new, picked row of the first order. It has no row
+        /// number yet; the server adds the row when it is reported. The rows are read again on
+        /// resume.
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (requestCode != (int)Defs.ActivitiesIntentRequest.Picklist_NewItem || resultCode != Result.Ok || !orders.Any())
+            {
+                return;
+            }
+            string articleInfo = data?.GetStringExtra("articleInfo");
+            if (string.IsNullOrEmpty(articleInfo))
+            {
+                return;
+            }
+            var order = orders.First();
+            foreach (var item in JsonConvert.DeserializeObject<List<Models.OrderEntry.View.Article>>(articleInfo))
+            {
+                var line = new OrderLineModel()
+                {
+                    OrderNo = order.OrderNo,
+                    ProductNo = item.ArtNr,
+                    ProductName = item.Description,
+                    BarCode = item.Barcode,
+                    StockPlace = item.StockPlace,
+                    Unit = item.Unit,
+                    QuantityOrdered = Convert.ToDouble(item.Quantity),
+                    QtyOrderedOriginal = item.Quantity,
+                    QtyDeliveredOriginal = item.Quantity,
+                    PickedItems = item.Quantity,
+                    ChangesMade = true
+                };
+                order.OrderRows.Add(line);
+                SQLiteController.AddNewOrderLineSqlite(line);
+            }
+            OOApplication.OOApplicationData.Instance.OrderPickData.AutoUpdateOrderList = true;
         }
 
         private void SortBtn_Click(object sender, EventArgs e)

@@ -324,10 +324,10 @@ namespace Servers
                         levererad = o.Status == OrderStatus.Delivered,
                         fakturerad = o.Invoiced,
                         makulerad = o.Status == OrderStatus.Cancelled,
-                        ordererkannande = printed.Any(d => d.Kind == "OrderAck"),
-                        plocklista = printed.Any(d => d.Kind == "PickList"),
-                        foljesedel = printed.Any(d => d.Kind == "DeliveryNote"),
-                        extradokument = printed.Any(d => d.Kind == "ExtraDocument")
+                        ordererkannande = o.DocumentFlags.Contains("OrderAck") || printed.Any(d => d.Kind == "OrderAck"),
+                        plocklista = o.DocumentFlags.Contains("PickList") || printed.Any(d => d.Kind == "PickList"),
+                        foljesedel = o.DocumentFlags.Contains("DeliveryNote") || printed.Any(d => d.Kind == "DeliveryNote"),
+                        extradokument = o.DocumentFlags.Contains("ExtraDocument") || printed.Any(d => d.Kind == "ExtraDocument")
                     },
                     Rows = o.Rows.Select(r =>
                     {
@@ -627,15 +627,8 @@ namespace Servers
             else if (o.Status == OrderStatus.Cancelled)
                 o.Status = OrderStatus.ToPick;
 
-            // The documents asked for with the order are kept as records.
-            if (req.OrderAck)
-                store.PrintedDocuments.Add(new PrintedDocument { Date = DateTime.Now, Kind = "OrderAck", DocumentNo = o.OrderNo, Printed = true, Copies = 1 });
-            if (req.Picklist)
-                store.PrintedDocuments.Add(new PrintedDocument { Date = DateTime.Now, Kind = "PickList", DocumentNo = o.OrderNo, Printed = true, Copies = 1 });
-            if (req.DeliveryNote)
-                store.PrintedDocuments.Add(new PrintedDocument { Date = DateTime.Now, Kind = "DeliveryNote", DocumentNo = o.OrderNo, Printed = true, Copies = 1 });
-            if (req.ExtraDocument)
-                store.PrintedDocuments.Add(new PrintedDocument { Date = DateTime.Now, Kind = "ExtraDocument", DocumentNo = o.OrderNo, Printed = true, Copies = 1 });
+            // The head's document flags stay flags; a document is recorded only when a print call prints or mails it.
+            o.DocumentFlags = new[] { req.OrderAck ? "OrderAck" : null, req.Picklist ? "PickList" : null, req.DeliveryNote ? "DeliveryNote" : null, req.ExtraDocument ? "ExtraDocument" : null }.Where(k => k != null).ToList();
             return null;
         }
 

@@ -294,6 +294,8 @@ namespace Servers
         public List<string> Footer { get; set; } = new List<string>();
         public List<OrderRow> Rows { get; set; } = new List<OrderRow>();
         public List<Package> Packages { get; set; } = new List<Package>();
+        /// <summary>Document flags of the head as CreateOrder/UpdateOrder set them (OrderAck, PickList, DeliveryNote, ExtraDocument).</summary>
+        public List<string> DocumentFlags { get; set; } = new List<string>();
 
         public double Total => Rows.Where(r => !r.IsTextRow).Sum(r => r.LineAmount);
     }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Threading.Tasks;
 using Logistik.Controllers;
 using Logistik.Models;
 using Servers;
@@ -83,6 +84,29 @@ namespace Logistik.Tests
             Assert.Contains("\"4010\"", screen);
             screen = app.Run("back", "type deliveryInProductCreateDateTextView 2023-05-05", "dialog negative", "tap DeliveryInSelectAccountButton");
             Assert.Contains("toast: Inget konto finns för angivet år", screen);
+        }
+
+        [Fact]
+        public void DeliveryIn_Gs1ScanFillsOnlyTheRowsTheServerAsksFor()
+        {
+            using var app = new AppHarness();
+            var asked = app.Server.Store.LogistikSettings["ManualDeliveryIn"];
+            asked["UseBatchNr"] = 1;
+            // A GS1 label carries the GTIN with a valid check digit.
+            app.Server.Store.Article("1002").Barcode = "7310000010026";
+            // The Logistik settings as Loading keeps them when the licence lets the module in.
+            Globals.Instance.ServerGeneralSettings.LogistikSettings = Task.Run(() => WS.SettingsHelper.GetLogistikSettings()).Result;
+
+            app.Start("DeliveryIn");
+            var screen = app.Run("scan 01073100000100261725123110LOT7");
+            Assert.Contains("#deliveryInProductNoTextView TextView \"1002\"", screen);
+            Assert.Contains("#deliveryIn_emp_batchnr EditText \"LOT7\"", screen);
+            Assert.DoesNotContain("#deliveryIn_rowBestBefore", screen);
+            Assert.DoesNotContain("#deliveryIn_rowSerialNr", screen);
+
+            app.Run("type deliveryInProductQuantityTextView 4", "tap SaveBtn");
+            var t = app.Server.Store.StockTransactions.Single(x => x.Kind == "ManualIn");
+            Assert.Equal(("1002", 4.0, "LOT7"), (t.ArticleNo, t.Quantity, t.BatchNo));
         }
 
         // ---------------------------------------------------------------- 14.2 manual delivery out

@@ -93,8 +93,9 @@ namespace Logistik.Tests
             Assert.Equal("1001:5,2001:3:10,Leverans bakvägen",
                 string.Join(",", order.Rows.Select(r => r.IsTextRow ? r.Text : r.ArticleNo + ":" + r.QuantityOrdered + (r.DiscountPercent != null ? ":" + r.DiscountPercent : ""))));
             Assert.Equal(("Anna", "PO-77", "BL", "HÄMT"), (order.OurReference, order.YourOrderNo, order.Seller, order.WayOfDelivery));
-            Assert.Contains(store.PrintedDocuments, d => d.DocumentNo == 1005 && d.Kind == "OrderAck" && d.Printer == "Lager1");
-            Assert.Contains(store.PrintedDocuments, d => d.DocumentNo == 1005 && d.Kind == "PickList" && d.Emailed && d.MailTo == "lager@bygg.example");
+            // Each document once, as it went out: the flags sent with the order are no print.
+            Assert.Equal(new[] { "OrderAck printed Lager1", "PickList mailed lager@bygg.example" }, store.PrintedDocuments.Where(d => d.DocumentNo == 1005)
+                .Select(d => d.Kind + (d.Printed ? " printed " + d.Printer : "") + (d.Emailed ? " mailed " + d.MailTo : "")).OrderBy(s => s));
             Assert.Equal("inkop@bygg.example", store.Customer("100").Email);
         }
 

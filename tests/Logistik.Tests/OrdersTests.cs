@@ -99,7 +99,8 @@ namespace Logistik.Tests
             var screen = app.Run("menu action_createOrder_copy_order", "check CheckBox", "dialog positive", "tap orderEntry_create_order_saveOrder_btn");
             Assert.Contains("#ordermessage TextView \"Skapade order 1005\"", screen);
             Assert.Equal("101", app.Server.Store.Order(1005).CustomerNo);
-            Assert.StartsWith("1 3001 x2.5 @95 own | 2 4001 x3", Rows(app.Server.Store.Order(1005)));
+            // Row 2 is 149 with 10 % off: the kept price is its net price.
+            Assert.Equal("1 3001 x2.5 @95 own | 2 4001 x3 @134.1 own | 3 9001 x2 @650 own", Rows(app.Server.Store.Order(1005)));
 
             app.Run("tap closeInfoBtn");
             OpenOrder(app, "1002");

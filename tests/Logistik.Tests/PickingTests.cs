@@ -184,7 +184,12 @@ namespace Logistik.Tests
             using var app = Open();
             app.Start("OrderList");
             app.Run("scan 1005", "item scr_orderdetails_list 0", "type PickValue 5", "tap SaveBtn");
-            var screen = app.Run("tap scr_orderdetails_finishbtn");
+            // An article that is not on the order is added as a new row (the server allows new rows).
+            var screen = app.Run("tap scr_orderdetails_newrowbtn", "type myInput 3002", "enter myInput",
+                "type ArtInfoOrderEntryQuantityOrdered 2", "tap ArtInfoOrderEntry_SaveChanges");
+            Assert.Equal("1002,3002", Rows(screen));
+            Assert.Equal("5,2,00", Picked(screen));
+            screen = app.Run("tap scr_orderdetails_finishbtn");
             Assert.Contains("[KolliActivity]", screen);
             Assert.Contains("#packageType Spinner = \"Kartong 60x40x40\"", screen);
 
@@ -194,7 +199,8 @@ namespace Logistik.Tests
             Assert.Contains("toast: Lyckades att \u0081återrapportera order 1005", screen);
 
             var order = app.Server.Store.Order(1005);
-            Assert.Equal((OrderStatus.ToDeliver, 5d, (string)null), (order.Status, order.Rows[0].QuantityPicked, order.LockedBy));
+            Assert.Equal((OrderStatus.ToDeliver, (string)null), (order.Status, order.LockedBy));
+            Assert.Equal("1 1002 5/5,2 3002 2/2", string.Join(",", order.Rows.Select(r => $"{r.RowNo} {r.ArticleNo} {r.QuantityPicked}/{r.QuantityOrdered}")));
             Assert.Equal("1 KRT 2.5,2 PALL 30", string.Join(",", order.Packages.Select(p =>
                 FormattableString.Invariant($"{p.Quantity} {p.PackageCode} {p.GrossWeight}"))));
             using var db = SQLiteController.GetLogistikDbConn();

@@ -70,6 +70,15 @@ namespace Logistik.Tests
         }
 
         [Fact]
+        public void RestoreWithoutBackupKeepsTheDatabase()
+        {
+            using var app = new AppHarness();
+            Assert.Contains("toast: Try to import data after permission is granted!",
+                app.Run("start UserSettings", "item listView 0", "menu mImportFromOtherSourceLogistikBtn"));
+            Assert.Contains("of: http://127.0.0.1:", app.Run("back", "start UserSettings", "item listView 0"));
+        }
+
+        [Fact]
         public void InventoryModeChangeClearsTheOtherModesHistory()
         {
             using var app = new AppHarness();

@@ -109,6 +109,7 @@ namespace Logistik.Controllers
                         // Keeping the copied price is recorded as a NewPrice discount type so the
                         // old price is treated as an explicit override.
                         row.DiscountType = Logistik.Helpers.OrderHelper.DiscountModel.DiscountType.NewPrice;
+                        row.Price = row.CalculatedPrice ?? row.Price;
                     }
 
                     order.OrderLines.Add(Logistik.Models.OrderEntry.Order.OrderLine.CreateFrom(row));
@@ -148,7 +149,7 @@ namespace Logistik.Controllers
                 {
                     // Sets NewPrice on the caller's source lines directly, before they are passed
                     // to the copy below.
-                    ordToCopy.OrderToCopy.OrderLines.ForEach(x => { x.DiscountType = Logistik.Helpers.OrderHelper.DiscountModel.DiscountType.NewPrice; });
+                    ordToCopy.OrderToCopy.OrderLines.ForEach(x => { x.DiscountType = Logistik.Helpers.OrderHelper.DiscountModel.DiscountType.NewPrice; x.Price = x.CalculatedPrice ?? x.Price; });
                 }
 
                 

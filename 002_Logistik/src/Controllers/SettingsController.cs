@@ -70,8 +70,7 @@ namespace Logistik.Controllers
                 {
                     if (object.Equals(destinationFileName, sourceFilename))
                         return;
-                    File.Delete(destinationFileName);
-                    File.Copy(sourceFilename, destinationFileName);
+                    File.Copy(sourceFilename, destinationFileName, true);
                 }
             }
             catch (System.Exception ex)
