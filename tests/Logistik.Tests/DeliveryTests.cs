@@ -135,7 +135,7 @@ namespace Logistik.Tests
         // ---------------------------------------------------------------- 14.3 refused input
 
         [Fact]
-        public void EmptyQuantityOrUnknownProjectOrProfitCentre_SendsNothing()
+        public void EmptyQuantityOrUnknownProjectOrProfitCentre_StoresNothing()
         {
             using var app = new AppHarness();
             app.Start("DeliveryOut");
@@ -190,9 +190,10 @@ namespace Logistik.Tests
                 app.Start("DeliverySignatureSearchOrdersList");
                 var screen = app.Run("item search_with_customer_listview 0");
                 Assert.Contains("#orderNoText TextView \"1003\"", screen);
-                // Row 4001 (4 picked): one more delivered; 1001 scanned as an extra article.
+                // Row 4001 (4 picked): one more delivered; 1001 scanned and 2001 searched as extra articles.
                 app.Run("item orderLines 1", "type ArtInfoOrderEntryQuantityOrdered 1", "tap ArtInfoOrderEntry_SaveChanges",
                     "scan 7310000010018", "type ArtInfoOrderEntryQuantityOrdered 2", "tap ArtInfoOrderEntry_SaveChanges",
+                    "menu search_article", "type myInput 2001", "enter myInput", "type ArtInfoOrderEntryQuantityOrdered 3", "tap ArtInfoOrderEntry_SaveChanges",
                     "tap takeSignature", "draw 10,10 50,40 90,20", "menu signatureSave",
                     "tap emailSettings", "check chkSendmail", "type txtCustomerEmail erik@byggmontage.example", "tap btnSaveSendMail");
                 screen = app.Run("tap sendDeliveryBtn", "dialog positive");
@@ -200,9 +201,9 @@ namespace Logistik.Tests
                 Assert.Contains("Ordern är levererad\n  E-post skickat OK\n  Orderkvitto skrevs ut", screen);
                 var order = app.Server.Store.Order(1003);
                 Assert.Equal("Delivered", order.Status);
-                Assert.Equal(new[] { ("3002", 10.0), ("4001", 5.0), ("9002", 1.0), ("1001", 2.0) },
+                Assert.Equal(new[] { ("3002", 10.0), ("4001", 5.0), ("9002", 1.0), ("1001", 2.0), ("2001", 3.0) },
                     order.Rows.Select(r => (r.ArticleNo, r.QuantityDelivered)).ToArray());
-                Assert.Equal((59, 498), (Stock(app, "4001"), Stock(app, "1001")));
+                Assert.Equal((59, 498, 247.5), (Stock(app, "4001"), Stock(app, "1001"), Stock(app, "2001")));
                 Assert.NotEmpty(Convert.FromBase64String(app.Server.Store.Signatures.Single(s => s.OrderNo == 1003).Base64));
                 Assert.Contains(app.Server.Store.PrintedDocuments, d => d.DocumentNo == 1003 && d.Emailed && d.MailTo == "erik@byggmontage.example");
                 var receipt = File.ReadAllText(Path.Combine(app.DataFolder, "printers", "Kvitto1.txt"));
@@ -249,10 +250,17 @@ namespace Logistik.Tests
             Assert.Contains("toast: Det finns ingen signatur sparad på enheten...", screen);
             screen = app.Run("dialog negative", "back");
             Assert.Contains("Vill du lämna aktiviteten?", screen);
-            screen = app.Run("dialog negative");
+            screen = app.Run("dialog positive", "item orderLines 1", "type ArtInfoOrderEntryQuantityOrdered 2", "tap ArtInfoOrderEntry_SaveChanges", "back", "dialog negative");
             Assert.Contains("[DeliverySignatureSearchOrdersList]", screen);
             Assert.Equal("ToDeliver", app.Server.Store.Order(1003).Status);
             Assert.Empty(app.Server.Store.Signatures);
+
+            // The changed rows are kept on the handheld: continue with them, or start over.
+            screen = app.Run("item search_with_customer_listview 0");
+            Assert.Contains("Order har redan behandlats tidigare av handdator. Fortsätt eller börja om?", screen);
+            Assert.Contains("#txtArtnr TextView \"4001\" | #txtLagerplats TextView \"\" | #txtAntalPlockade TextView \"\" | #txtAntalOrdered TextView \"6\"", app.Run("dialog positive"));
+            app.Run("back", "dialog negative", "item search_with_customer_listview 0");
+            Assert.Contains("#txtArtnr TextView \"4001\" | #txtLagerplats TextView \"\" | #txtAntalPlockade TextView \"\" | #txtAntalOrdered TextView \"4\"", app.Run("dialog negative"));
         }
 
         [Fact]
