@@ -4092,139 +4092,136 @@ namespace Logistik
 			public const int scr_articleinformation = 2131296368;
 
 			// aapt resource value: 0x7F090071
-			public const int scr_deliveryin = 2131296369;
+			public const int scr_orderdetails = 2131296369;
 
 			// aapt resource value: 0x7F090072
-			public const int scr_orderdetails = 2131296370;
+			public const int scr_orderentryarticlesearch = 2131296370;
 
 			// aapt resource value: 0x7F090073
-			public const int scr_orderentryarticlesearch = 2131296371;
+			public const int scr_orderentryorderheadinfo = 2131296371;
 
 			// aapt resource value: 0x7F090074
-			public const int scr_orderentryorderheadinfo = 2131296372;
+			public const int scr_productpickingmainview = 2131296372;
 
 			// aapt resource value: 0x7F090075
-			public const int scr_productpickingmainview = 2131296373;
+			public const int scr_purchasedetails = 2131296373;
 
 			// aapt resource value: 0x7F090076
-			public const int scr_purchasedetails = 2131296374;
+			public const int scr_userabout = 2131296374;
 
 			// aapt resource value: 0x7F090077
-			public const int scr_userabout = 2131296375;
+			public const int search_spinnerdialog = 2131296375;
 
 			// aapt resource value: 0x7F090078
-			public const int search_spinnerdialog = 2131296376;
+			public const int search_with_custumer = 2131296376;
 
 			// aapt resource value: 0x7F090079
-			public const int search_with_custumer = 2131296377;
+			public const int SearchArticleDialog = 2131296377;
 
 			// aapt resource value: 0x7F09007A
-			public const int SearchArticleDialog = 2131296378;
+			public const int SearchArticleInfoQuantityOrderEntry = 2131296378;
 
 			// aapt resource value: 0x7F09007B
-			public const int SearchArticleInfoQuantityOrderEntry = 2131296379;
+			public const int SearchSuppliers = 2131296379;
 
 			// aapt resource value: 0x7F09007C
-			public const int SearchSuppliers = 2131296380;
+			public const int server_settings = 2131296380;
 
 			// aapt resource value: 0x7F09007D
-			public const int server_settings = 2131296381;
+			public const int serverSettingsGalbemex = 2131296381;
 
 			// aapt resource value: 0x7F09007E
-			public const int serverSettingsGalbemex = 2131296382;
+			public const int signature = 2131296382;
 
 			// aapt resource value: 0x7F09007F
-			public const int signature = 2131296383;
+			public const int simplespinneritem = 2131296383;
 
 			// aapt resource value: 0x7F090080
-			public const int simplespinneritem = 2131296384;
+			public const int sorting_overview_article_holder = 2131296384;
 
 			// aapt resource value: 0x7F090081
-			public const int sorting_overview_article_holder = 2131296385;
+			public const int SortPickListSettingsPage = 2131296385;
 
 			// aapt resource value: 0x7F090082
-			public const int SortPickListSettingsPage = 2131296386;
+			public const int spinner_dropdown_item = 2131296386;
 
 			// aapt resource value: 0x7F090083
-			public const int spinner_dropdown_item = 2131296387;
+			public const int spinner_item = 2131296387;
 
 			// aapt resource value: 0x7F090084
-			public const int spinner_item = 2131296388;
+			public const int spinner_item_collapsed = 2131296388;
 
 			// aapt resource value: 0x7F090085
-			public const int spinner_item_collapsed = 2131296389;
+			public const int spinner_item_dropdown = 2131296389;
 
 			// aapt resource value: 0x7F090086
-			public const int spinner_item_dropdown = 2131296390;
+			public const int spinner_style_for_diaglogmodel = 2131296390;
 
 			// aapt resource value: 0x7F090087
-			public const int spinner_style_for_diaglogmodel = 2131296391;
+			public const int spinnerdialog = 2131296391;
 
 			// aapt resource value: 0x7F090088
-			public const int spinnerdialog = 2131296392;
+			public const int spinnerdropdown = 2131296392;
 
 			// aapt resource value: 0x7F090089
-			public const int spinnerdropdown = 2131296393;
+			public const int spinnerDropDownCitemLayout = 2131296393;
 
 			// aapt resource value: 0x7F09008A
-			public const int spinnerDropDownCitemLayout = 2131296394;
+			public const int spinneritemdropdown = 2131296394;
 
 			// aapt resource value: 0x7F09008B
-			public const int spinneritemdropdown = 2131296395;
+			public const int spinneritemlayout = 2131296395;
 
 			// aapt resource value: 0x7F09008C
-			public const int spinneritemlayout = 2131296396;
+			public const int SpinnerItemsTextView = 2131296396;
 
 			// aapt resource value: 0x7F09008D
-			public const int SpinnerItemsTextView = 2131296397;
+			public const int spinnerLayout = 2131296397;
 
 			// aapt resource value: 0x7F09008E
-			public const int spinnerLayout = 2131296398;
+			public const int spinnerresource = 2131296398;
 
 			// aapt resource value: 0x7F09008F
-			public const int spinnerresource = 2131296399;
+			public const int SpinnerSearchView = 2131296399;
 
 			// aapt resource value: 0x7F090090
-			public const int SpinnerSearchView = 2131296400;
+			public const int spinnerStyle = 2131296400;
 
 			// aapt resource value: 0x7F090091
-			public const int spinnerStyle = 2131296401;
+			public const int start_picklist_order_line_edit_sv_item = 2131296401;
 
 			// aapt resource value: 0x7F090092
-			public const int start_picklist_order_line_edit_sv_item = 2131296402;
+			public const int start_picklist_order_line_sv_item = 2131296402;
 
 			// aapt resource value: 0x7F090093
-			public const int start_picklist_order_line_sv_item = 2131296403;
+			public const int SubMainPickingView1 = 2131296403;
 
 			// aapt resource value: 0x7F090094
-			public const int SubMainPickingView1 = 2131296404;
+			public const int support_simple_spinner_dropdown_item = 2131296404;
 
 			// aapt resource value: 0x7F090095
-			public const int support_simple_spinner_dropdown_item = 2131296405;
+			public const int support_simple_spinner_item = 2131296405;
 
 			// aapt resource value: 0x7F090096
-			public const int support_simple_spinner_item = 2131296406;
+			public const int to_from_article_row_with_buttons = 2131296406;
 
 			// aapt resource value: 0x7F090097
-			public const int to_from_article_row_with_buttons = 2131296407;
+			public const int to_from_article_table_article_dialog = 2131296407;
 
 			// aapt resource value: 0x7F090098
-			public const int to_from_article_table_article_dialog = 2131296408;
+			public const int to_from_article_table_article_info_dialog = 2131296408;
 
 			// aapt resource value: 0x7F090099
-			public const int to_from_article_table_article_info_dialog = 2131296409;
+			public const int to_from_article_table_grouped_article_table_row = 2131296409;
 
 			// aapt resource value: 0x7F09009A
-			public const int to_from_article_table_grouped_article_table_row = 2131296410;
+			public const int to_from_articletable_grouped = 2131296410;
 
 			// aapt resource value: 0x7F09009B
-			public const int to_from_articletable_grouped = 2131296411;
+			public const int userSettings = 2131296411;
 
 			// aapt resource value: 0x7F09009C
-			public const int userSettings = 2131296412;
-
-			// aapt resource value: 0x7F09009D
-			public const int your_card_view = 2131296413;
+			public const int your_card_view = 2131296412;
 
 			private Layout()
 			{

@@ -77,9 +77,8 @@ namespace Logistik.Tests
         {
             using var app = new AppHarness(enterServer: false);
             var store = app.Server.Store;
-            // A GS1 label carries the GTIN with a valid check digit, and a loose-weight article has
+            // A GS1 label carries the GTIN ("0" + the article's EAN-13), and a loose-weight article has
             // the in-store code "20AAAAA00000"; kg articles take the net weight (AI 310n) as quantity.
-            store.Article("3001").Barcode = "7310000030017";
             store.Articles.Add(new Article { ArticleNo = "3003", Name = "Vägsalt lösvikt", Barcode = "203003000000", Unit = "kg", Stock = 12.5, StockPlace = "C-03-01", IsStockGoods = true });
             var aiCodes = (JObject)store.LogistikSettings["AiCodes"];
             aiCodes["MappedRowField"] = 1;
@@ -281,10 +280,10 @@ namespace Logistik.Tests
             var now = DateTime.Now;
             SQLiteController.SaveOfflineInventoryProductsSqlite(new List<InventoryOfflineModel>
             {
-                Row("1001", "Skruv M6x20", "7310000010018", now),
+                Row("1001", "Skruv M6x20", "7310000010019", now),
                 Row("1002", "Mutter M6", "1001", now),
                 Row("10020", "Mutterbricka", "", now),
-                Row("2001", "Kabel 3x1,5", "7310000020017", now),
+                Row("2001", "Kabel 3x1,5", "7310000020018", now),
             });
             Assert.False(sqlite.VerifyInventoryLastOfflineSync());
 
@@ -292,7 +291,7 @@ namespace Logistik.Tests
                 string.Join(",", sqlite.GetProductsInventoryOfflineMode(value, field).Select(p => p.ProdNo).OrderBy(n => n));
             // A barcode first; a code that is no barcode is taken as an exact article number.
             Assert.Equal("1002", Found("1001", TLogArtikelsokFalt.streckkod));
-            Assert.Equal("2001", Found("7310000020017", TLogArtikelsokFalt.streckkod));
+            Assert.Equal("2001", Found("7310000020018", TLogArtikelsokFalt.streckkod));
             Assert.Equal("2001", Found("2001", TLogArtikelsokFalt.streckkod));
             Assert.Equal("", Found("200", TLogArtikelsokFalt.streckkod));
             // Number and name search by prefix.
@@ -306,9 +305,9 @@ namespace Logistik.Tests
             var counted = sqlite.GetProductsInventoryOfflineMode("1002", TLogArtikelsokFalt.artnr_fuzzy).Single(p => p.ProdNo == "1002").OfflineAlreadyInventoried;
             Assert.Equal(12.5m, decimal.Parse(counted.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
 
-            SQLiteController.SaveOfflineInventoryProductsSqlite(new List<InventoryOfflineModel> { Row("1001", "Skruv M6x20", "7310000010018", now.AddHours(-2).AddMinutes(-1)) });
+            SQLiteController.SaveOfflineInventoryProductsSqlite(new List<InventoryOfflineModel> { Row("1001", "Skruv M6x20", "7310000010019", now.AddHours(-2).AddMinutes(-1)) });
             Assert.True(sqlite.VerifyInventoryLastOfflineSync());
-            SQLiteController.SaveOfflineInventoryProductsSqlite(new List<InventoryOfflineModel> { Row("1001", "Skruv M6x20", "7310000010018", now.AddHours(-1).AddMinutes(-59)) });
+            SQLiteController.SaveOfflineInventoryProductsSqlite(new List<InventoryOfflineModel> { Row("1001", "Skruv M6x20", "7310000010019", now.AddHours(-1).AddMinutes(-59)) });
             Assert.False(sqlite.VerifyInventoryLastOfflineSync());
         }
     }

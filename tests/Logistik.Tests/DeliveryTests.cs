@@ -92,8 +92,6 @@ namespace Logistik.Tests
             using var app = new AppHarness();
             var asked = app.Server.Store.LogistikSettings["ManualDeliveryIn"];
             asked["UseBatchNr"] = 1;
-            // A GS1 label carries the GTIN with a valid check digit.
-            app.Server.Store.Article("1002").Barcode = "7310000010026";
             // The Logistik settings as Loading keeps them when the licence lets the module in.
             Globals.Instance.ServerGeneralSettings.LogistikSettings = Task.Run(() => WS.SettingsHelper.GetLogistikSettings()).Result;
 
@@ -192,7 +190,7 @@ namespace Logistik.Tests
                 Assert.Contains("#orderNoText TextView \"1003\"", screen);
                 // Row 4001 (4 picked): one more delivered; 1001 scanned and 2001 searched as extra articles.
                 app.Run("item orderLines 1", "type ArtInfoOrderEntryQuantityOrdered 1", "tap ArtInfoOrderEntry_SaveChanges",
-                    "scan 7310000010018", "type ArtInfoOrderEntryQuantityOrdered 2", "tap ArtInfoOrderEntry_SaveChanges",
+                    "scan 7310000010019", "type ArtInfoOrderEntryQuantityOrdered 2", "tap ArtInfoOrderEntry_SaveChanges",
                     "menu search_article", "type myInput 2001", "enter myInput", "type ArtInfoOrderEntryQuantityOrdered 3", "tap ArtInfoOrderEntry_SaveChanges",
                     "tap takeSignature", "draw 10,10 50,40 90,20", "menu signatureSave",
                     "tap emailSettings", "check chkSendmail", "type txtCustomerEmail erik@byggmontage.example", "tap btnSaveSendMail");

@@ -65,9 +65,9 @@ namespace Logistik.Tests
             Assert.Contains("#edit_customer_name TextView \"Bygg & Montage AB\"", screen);
 
             // A scan adds the server's increase quantity; the camera scan (another app) does the same.
-            app.Run("scan 7310000010018", "tap textViewOrderEntryOrderStarScan");
+            app.Run("scan 7310000010019", "tap textViewOrderEntryOrderStarScan");
             Assert.Contains("waiting for another app: com.google.zxing.client.android.SCAN", app.Screen);
-            screen = app.Run("scan 7310000090027");
+            screen = app.Run("scan 7310000090028");
             Assert.Equal("1001:5:7,50,9002:5:750,00", Rows(screen));
             // Frakt set back to 0: it stays on the screen but is not sent.
             app.Run("item listView 1", "type orderentry_create_order_previewarticle_qty_Txt 0");
@@ -176,13 +176,13 @@ namespace Logistik.Tests
             using (var app = Open(IncreaseMode(1)))
             {
                 NewOrder(app, "Bygg");
-                var screen = app.Run("scan 7310000010018", "scan 7310000010018");
+                var screen = app.Run("scan 7310000010019", "scan 7310000010019");
                 Assert.Equal("1001:2:3,00", Rows(screen));
             }
             using (var app = Open(IncreaseMode(0)))
             {
                 NewOrder(app, "Bygg");
-                var screen = app.Run("scan 7310000010018");
+                var screen = app.Run("scan 7310000010019");
                 Assert.Equal("1001:0:0,00", Rows(screen));
                 var orders = app.Server.Store.Orders.Count;
                 screen = app.Run("tap orderEntry_create_order_saveOrder_btn");
@@ -196,7 +196,7 @@ namespace Logistik.Tests
         {
             using var app = Open(IncreaseMode(1));
             NewOrder(app, "Bygg");
-            app.Run("scan 7310000010018");
+            app.Run("scan 7310000010019");
             var store = app.Server.Store;
             var article = store.Article("1001");
             store.Articles.Remove(article);

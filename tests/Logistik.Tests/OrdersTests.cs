@@ -126,7 +126,7 @@ namespace Logistik.Tests
             int id = OOApplication.OOApplicationData.Instance.OrderData.ActiveOrderId.Value;
             using (var db = Controllers.SQLiteController.GetLogistikDbConn())
             {
-                Assert.Equal("373100000000000016", db.Table<Models.KolliModel>().Where(k => k.OrderId == id).ToList().Single().PackageIdentity);
+                Assert.Equal("373100000000000011", db.Table<Models.KolliModel>().Where(k => k.OrderId == id).ToList().Single().PackageIdentity);
                 Assert.Equal(new[] { "3002 10", "4001 4" },
                     db.Table<Models.KolliRowModel>().Where(r => r.OrderId == id).ToList().Select(r => FormattableString.Invariant($"{r.Articlenr} {(double)r.Quantity}")));
             }

@@ -145,7 +145,7 @@ namespace Logistik.Tests
             Assert.Contains("toast: Plockat mer än beställt.", screen);
 
             // Each scan adds one to what is about to be saved.
-            screen = app.Run("item scr_orderdetails_list 0", "scan 7310000010025", "scan 7310000010025");
+            screen = app.Run("item scr_orderdetails_list 0", "scan 7310000010026", "scan 7310000010026");
             Assert.Contains("#PickValue EditText \"2\"", screen);
             screen = app.Run("tap DeletePickedBtn", "back");
             Assert.Equal("0", Picked(screen));

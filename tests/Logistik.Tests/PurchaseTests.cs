@@ -25,7 +25,7 @@ namespace Logistik.Tests
             using var app = new AppHarness();
             app.Start("Purchase");
             app.Run("item purchaseitemsListView 0", "tap nextbtn", "item scr_purchdet_list 0", "type antal 300", "tap rapportera",
-                "scan 7310000010025", "type antal 600", "tap rapportera", "type scr_purchdet_deliverynotenr FS-77");
+                "scan 7310000010026", "type antal 600", "tap rapportera", "type scr_purchdet_deliverynotenr FS-77");
             var screen = app.Run("tap scr_purchdet_reportbtn");
 
             Assert.Contains("[PurchaseDetails]", screen);
@@ -151,7 +151,7 @@ namespace Logistik.Tests
             using var app = new AppHarness();
             app.Start("SearchSupliers", "CreateType=NewPurchase");
             var screen = app.Run("select SpinnerSearchView 1", "type search_view L200", "enter search_view",
-                "scan 7310000020017", "type antal 5", "tap rapportera", "scan 7310000020017", "type antal 3", "tap rapportera");
+                "scan 7310000020018", "type antal 5", "tap rapportera", "scan 7310000020018", "type antal 3", "tap rapportera");
             Assert.Contains("#text1 TextView \"2001\" | #text2 TextView \"8,0\"", screen);
             screen = app.Run("tap SavePuchasetBtn");
 
@@ -166,7 +166,7 @@ namespace Logistik.Tests
         {
             using var app = new AppHarness();
             app.Start("SearchSupliers", "CreateType=NewPurchase");
-            var screen = app.Run("tap CreatePurchaseBtn", "scan 7310000020017", "type antal 4", "tap rapportera",
+            var screen = app.Run("tap CreatePurchaseBtn", "scan 7310000020018", "type antal 4", "tap rapportera",
                 "menu actionSearchProduct", "type myInput 1001", "enter myInput", "type ArtInfoOrderEntryQuantityOrdered 6", "tap ArtInfoOrderEntry_SaveChanges",
                 "menu actionSearchProduct", "type myInput 1001", "enter myInput", "type ArtInfoOrderEntryQuantityOrdered 2", "tap ArtInfoOrderEntry_SaveChanges",
                 "tap SavePuchasetBtn");
@@ -185,7 +185,7 @@ namespace Logistik.Tests
             using var app = new AppHarness();
             app.Start("SearchSupliers", "CreateType=DispatchNote");
             var screen = app.Run("select SpinnerSearchView 0", "type search_view Kemi", "enter search_view",
-                "type deliveryNoteNrTxt FS-900", "scan 7310000030023", "type antal 12,5", "tap rapportera", "tap SavePuchasetBtn");
+                "type deliveryNoteNrTxt FS-900", "scan 7310000030024", "type antal 12,5", "tap rapportera", "tap SavePuchasetBtn");
 
             Assert.Contains("toast: Fick följesedelsnr 7001", screen);
             var note = app.Server.Store.DeliveryNotes.Single();

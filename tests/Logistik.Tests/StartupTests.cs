@@ -83,7 +83,7 @@ namespace Logistik.Tests
         {
             using var app = new AppHarness();
             app.Start("Inventory");
-            app.Run("scan 7310000010018", "type InventoryProduct_quantityTxt 480", "tap InventoryProduct_ButtonSend");
+            app.Run("scan 7310000010019", "type InventoryProduct_quantityTxt 480", "tap InventoryProduct_ButtonSend");
             Assert.Contains("#historyListView ListView (1 rows)", app.Screen);
             Assert.Equal(480, app.Server.Store.Article("1001").Stock);
 

@@ -58,6 +58,13 @@ namespace Logistik.Activities
 		Button spinnerOk;
 		Button spinnerCancel;
 
+		// The points where the manual delivery in screen (DeliveryIn) differs from this one.
+		protected virtual TBarcodeTypesAllowed DeliveryBarcodeTypes { get { return Globals.Instance.ServerGeneralSettings.ServerSettings.manual_delivery_out_settings.BarcodeTypesAllowed; } }
+		protected virtual List<ProductDeliveryModel> GetHistory(SQLiteController db) { return db.GetDeliveryOutHistory(); }
+		protected virtual void DeleteStoredHistory() { SQLiteController.DeleteDeliveryOutHistory(); }
+		protected virtual string HistoryTitle { get { return "Tidigare utleveranser"; } }
+		protected virtual Type ProductActivityType { get { return typeof(DeliveryOutProduct); } }
+
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -96,14 +103,14 @@ namespace Logistik.Activities
                     //barcode types from server settings
                     if (BarcodeHelper.EANParserVerifyBarcode(e.Barcode, out EANParser eanParser)) //EAN barcode is possible //EAN item barcode check
 					{
-                        if (Globals.Instance.ServerGeneralSettings.ServerSettings != null && Globals.Instance.ServerGeneralSettings.ServerSettings.manual_delivery_out_settings.BarcodeTypesAllowed.EANEnabled)
+                        if (Globals.Instance.ServerGeneralSettings.ServerSettings != null && DeliveryBarcodeTypes.EANEnabled)
                             search = BarcodeHelper.EAN_Read_Create_SearchQuery(eanParser, Barcode, Defs.Activity_Request_ScannerBuffer_Settings.Logistik);
                         else
                             search = BarcodeHelper.SimpleBarcodes_Read_CreateSearchQuery(e, Defs.Activity_Request_ScannerBuffer_Settings.Logistik);
                     }
                     else if (BarcodeHelper.AiParserVerifyBarcode(e, out AiParser aiParser)) //GS1 barcode is possible
                     {
-                        if (Globals.Instance.ServerGeneralSettings.ServerSettings != null && Globals.Instance.ServerGeneralSettings.ServerSettings.manual_delivery_out_settings.BarcodeTypesAllowed.AiCodeEnabled)
+                        if (Globals.Instance.ServerGeneralSettings.ServerSettings != null && DeliveryBarcodeTypes.AiCodeEnabled)
                             search = BarcodeHelper.GS1_Read_Create_SearchQuery(e, aiParser, Defs.Activity_Request_ScannerBuffer_Settings.Logistik);
                         else
                             search = BarcodeHelper.SimpleBarcodes_Read_CreateSearchQuery(e, Defs.Activity_Request_ScannerBuffer_Settings.Logistik);
@@ -361,12 +368,12 @@ namespace Logistik.Activities
 				_items = new List<HistoryAdapterModel>();
 				SQLiteController db = new SQLiteController();
 				HistoryProds = new List<ProductDeliveryModel>();
-				HistoryProds = db.GetDeliveryOutHistory();
+				HistoryProds = GetHistory(db);
 
 				// With an empty history the list, heading and divider are left untouched.
 				if (HistoryProds.Count > 0)
 				{
-					textHistory.Text = "Tidigare utleveranser";
+					textHistory.Text = HistoryTitle;
 					textHistory.SetTextSize(Android.Util.ComplexUnitType.Sp, 16);
                     view2.SetBackgroundColor(Color.White);
 
@@ -480,7 +487,7 @@ namespace Logistik.Activities
 			{
 				// The list is cleared only when the delete does not throw. On failure the message
 				// is shown as a toast.
-				SQLiteController.DeleteDeliveryOutHistory();
+				DeleteStoredHistory();
 				ResetListView();
 			}
 			catch (Exception ex)
@@ -573,7 +580,7 @@ namespace Logistik.Activities
 						}
 					}
 
-					var itent = new Intent(this, typeof(DeliveryOutProduct));
+					var itent = new Intent(this, ProductActivityType);
 					// Dates are serialized in the Microsoft date format, which the receiving
 					// screen must read the same way.
 					var settings = new JsonSerializerSettings() { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat };
