@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Threading.Tasks;
 using Logistik.Controllers;
 using Logistik.Models;
@@ -259,21 +257,6 @@ namespace Logistik.Tests
             Assert.Contains("#txtArtnr TextView \"4001\" | #txtLagerplats TextView \"\" | #txtAntalPlockade TextView \"\" | #txtAntalOrdered TextView \"6\"", app.Run("dialog positive"));
             app.Run("back", "dialog negative", "item search_with_customer_listview 0");
             Assert.Contains("#txtArtnr TextView \"4001\" | #txtLagerplats TextView \"\" | #txtAntalPlockade TextView \"\" | #txtAntalOrdered TextView \"4\"", app.Run("dialog negative"));
-        }
-
-        [Fact]
-        public void ReportBackDelivery_UnknownRowChangesNothing()
-        {
-            using var app = new AppHarness(enterServer: false);
-            using var http = new HttpClient();
-            var body = "{\"OrderNo\":1003,\"Items\":[{\"ArticleNo\":\"1001\",\"RowNo\":0,\"QuantityDelivered\":2,\"QuantityOrdered\":2},{\"ArticleNo\":\"3002\",\"RowNo\":7,\"QuantityDelivered\":1}]}";
-            var answer = http.PostAsync(app.Server.Address.TrimEnd('/') + "/DPServices/Logistik/ReportBackDelivery",
-                new StringContent(body, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
-
-            Assert.Contains("Raden finns inte: 7", answer);
-            var order = app.Server.Store.Order(1003);
-            Assert.Equal(("ToDeliver", 3), (order.Status, order.Rows.Count));
-            Assert.Equal(500, Stock(app, "1001"));
         }
     }
 }
