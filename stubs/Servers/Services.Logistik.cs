@@ -21,30 +21,6 @@ namespace Servers
         static bool SameBarcode(string stored, string scanned) => stored == scanned
             || (!string.IsNullOrEmpty(stored) && !string.IsNullOrEmpty(scanned) && stored.All(char.IsDigit) && scanned.All(char.IsDigit) && stored.TrimStart('0') == scanned.TrimStart('0'));
 
-        static GenericAddress ToGeneric(Address a) => a == null ? new GenericAddress() : new GenericAddress
-        {
-            Name = a.Name,
-            Address1 = a.Address1,
-            Address2 = a.Address2,
-            ZipCode = a.ZipCode,
-            City = a.City,
-            Country = a.Country,
-            CountryCode = a.CountryCode,
-            GS1Loc = a.GS1Loc
-        };
-
-        static Address FromGeneric(GenericAddress a) => a == null ? new Address() : new Address
-        {
-            Name = a.Name,
-            Address1 = a.Address1,
-            Address2 = a.Address2,
-            ZipCode = a.ZipCode,
-            City = a.City,
-            Country = a.Country,
-            CountryCode = a.CountryCode,
-            GS1Loc = a.GS1Loc
-        };
-
         static T Fail<T>(T response, string message) where T : ResponseBase
         {
             response.State = (int)ErrorCodes.Error;
@@ -52,14 +28,42 @@ namespace Servers
             return response;
         }
 
-        // A manual delivery in/out books on the store's own projects and profit centres only; empty means none.
-        static string ManualDeliveryCodeError(Store store, string project, string profitCentre)
+        // A manual delivery in/out books a known article, a quantity above 0, and on the store's own projects and
+        // profit centres only (empty means none); null when it may be booked.
+        static string ManualDeliveryError(Store store, Article a, string articleNo, double quantity, string project, string profitCentre)
         {
+            if (a == null)
+                return "Artikeln finns inte: " + articleNo;
+            if (quantity <= 0)
+                return "Felaktigt antal";
             if (!string.IsNullOrWhiteSpace(project) && !store.Projects.Any(p => p.Active && Same(p.Code, project)))
                 return "Ogiltigt projekt: " + project;
             if (!string.IsNullOrWhiteSpace(profitCentre) && !store.ProfitCentres.Any(p => Same(p.Code, profitCentre)))
                 return "Ogiltig resultatenhet: " + profitCentre;
             return null;
+        }
+
+        /// <summary>Keeps what a manual delivery in/out says on its stock transaction (no date = now).</summary>
+        static void KeepManualDetails(StockTransaction t, DateTime date, string account, string project, string profitCentre, string comment, string batchNo, string serialNo, DateTime? bestBefore)
+        {
+            t.Date = date == default(DateTime) ? DateTime.Now : date;
+            t.Account = account;
+            t.Project = project;
+            t.ProfitCentre = profitCentre;
+            t.Comment = comment;
+            t.BatchNo = batchNo;
+            t.SerialNo = serialNo;
+            t.BestBefore = bestBefore;
+        }
+
+        /// <summary>GetOrdersForPick/GetOrdersForDelivery searching all fields: part of the order number, the customer number, part of the customer name or the dispatcher.</summary>
+        static bool OrderMatchesAny(Order o, string v) => o.OrderNo.ToString().Contains(v) || Same(o.CustomerNo, v) || Contains(o.CustomerName, v) || Same(o.Dispatcher, v);
+
+        /// <summary>The error when another article has the barcode already; null when it is free.</summary>
+        static string BarcodeTaken(Store store, Article a, string barcode)
+        {
+            var other = store.ArticleByBarcode(barcode);
+            return other != null && other != a ? "Streckkoden används av artikel " + other.ArticleNo : null;
         }
 
         static void RegisterLogistik(ServerHost host)
@@ -83,7 +87,7 @@ namespace Servers
             });
             host.Post<GetPackageTypesRequest, GetPackageTypesResponse>(S, "GetPackageTypes", req => new GetPackageTypesResponse
             {
-                Items = store.PackageTypes.Select(p => new GetPackageTypesResponseItem { Code = p.Code, Description = p.Description, Text = p.Text }).ToArray()
+                Items = store.PackageTypes.ToArray()
             });
             host.Post<GetDispatchersRequest, GetDispatchersResponse>(S, "GetDispatchers", req => new GetDispatchersResponse
             {
@@ -100,19 +104,12 @@ namespace Servers
             });
             host.Post<GetProjectsRequest, GetProjectsResponse>(S, "GetProjects", req => new GetProjectsResponse
             {
-                Items = store.Projects.Where(p => !req.ActiveOnly || p.Active).Select(p => new GetProjectsResponseItem
-                {
-                    Active = p.Active,
-                    Code = p.Code,
-                    Name = p.Name,
-                    StartDate = p.StartDate,
-                    EndDate = p.EndDate
-                }).ToList()
+                Items = store.Projects.Where(p => !req.ActiveOnly || p.Active).ToList()
             });
             host.Post<GetAccountsRequest, GetAccountsResponse>(S, "GetAccounts", req => new GetAccountsResponse
             {
-                AccountYears = store.AccountYears.Select(y => new GetAccountsResponseAccountYear { YearId = y.YearId, StartDate = y.StartDate, EndDate = y.EndDate, Locked = y.Locked }).ToArray(),
-                Accounts = store.Accounts.Select(a => new GetAccountsResponseAccount { Id = a.Id, Text = a.Text, Active = a.Active, YearId = a.YearId }).ToArray()
+                AccountYears = store.AccountYears.ToArray(),
+                Accounts = store.Accounts.ToArray()
             });
             host.Post<GetCustomerRequest, GetCustomerResponse>(S, "GetCustomer", req =>
             {
@@ -132,7 +129,7 @@ namespace Servers
                     switch ((TSearchOrderForPick)req.SearchField)
                     {
                         case TSearchOrderForPick.All:
-                            orders = orders.Where(o => o.OrderNo.ToString().Contains(v) || Same(o.CustomerNo, v) || Contains(o.CustomerName, v) || Same(o.Dispatcher, v));
+                            orders = orders.Where(o => OrderMatchesAny(o, v));
                             break;
                         case TSearchOrderForPick.Dispatcher: orders = orders.Where(o => Same(o.Dispatcher, v)); break;
                         case TSearchOrderForPick.Orderno: orders = orders.Where(o => o.OrderNo.ToString() == v); break;
@@ -188,8 +185,8 @@ namespace Servers
                     Total = o.Total,
                     Header = o.Header.ToArray(),
                     Footer = o.Footer.ToArray(),
-                    InvoiceAddress = ToGeneric(o.InvoiceAddress),
-                    DeliveryAddress = ToGeneric(o.DeliveryAddress),
+                    InvoiceAddress = Copy(o.InvoiceAddress),
+                    DeliveryAddress = Copy(o.DeliveryAddress),
                     Items = o.Rows.Select(r => PicklistItem(store, o, r)).ToArray()
                 };
             });
@@ -249,7 +246,7 @@ namespace Servers
                     if ((GetOrdersForDeliverySearchField)req.SearchField == GetOrdersForDeliverySearchField.OrderNo)
                         orders = orders.Where(o => o.OrderNo.ToString() == v);
                     else
-                        orders = orders.Where(o => o.OrderNo.ToString().Contains(v) || Same(o.CustomerNo, v) || Contains(o.CustomerName, v) || Same(o.Dispatcher, v));
+                        orders = orders.Where(o => OrderMatchesAny(o, v));
                 }
                 return new GetOrdersForDeliveryResponse
                 {
@@ -326,11 +323,7 @@ namespace Servers
                 {
                     var row = o.Rows.FirstOrDefault(r => item.RowNo != 0 && r.RowNo == item.RowNo);
                     if (row == null)
-                    {
-                        var a = store.Article(item.ArticleNo);
-                        row = new OrderRow { RowNo = o.Rows.Count == 0 ? 1 : o.Rows.Max(r => r.RowNo) + 1, ArticleNo = a.ArticleNo, Unit = a.Unit, Price = a.Price, QuantityOrdered = item.QuantityOrdered };
-                        o.Rows.Add(row);
-                    }
+                        row = AddRow(o, store.Article(item.ArticleNo), item.QuantityOrdered);
                     row.QuantityDelivered += item.QuantityDelivered;
                     // What is delivered beyond the picked quantity leaves the stock now.
                     if (row.QuantityDelivered > row.QuantityPicked && store.Article(row.ArticleNo) != null)
@@ -420,9 +413,9 @@ namespace Servers
                     return Fail(new SetArticleStockplaceResponse(), "Artikeln finns inte: " + req.ArticleNo);
                 if (!string.IsNullOrEmpty(req.Barcode))
                 {
-                    var other = store.ArticleByBarcode(req.Barcode);
-                    if (other != null && other != a)
-                        return Fail(new SetArticleStockplaceResponse(), "Streckkoden används av artikel " + other.ArticleNo);
+                    string taken = BarcodeTaken(store, a, req.Barcode);
+                    if (taken != null)
+                        return Fail(new SetArticleStockplaceResponse(), taken);
                     a.Barcode = req.Barcode;
                 }
                 if (req.Stockplace != null)
@@ -434,9 +427,9 @@ namespace Servers
                 var a = store.Article(req.ArticleNo);
                 if (a == null)
                     return Fail(new SetArticleBarcodeResponse(), "Artikeln finns inte: " + req.ArticleNo);
-                var other = store.ArticleByBarcode(req.Barcode);
-                if (other != null && other != a)
-                    return Fail(new SetArticleBarcodeResponse(), "Streckkoden används av artikel " + other.ArticleNo);
+                string taken = BarcodeTaken(store, a, req.Barcode);
+                if (taken != null)
+                    return Fail(new SetArticleBarcodeResponse(), taken);
                 a.Barcode = req.Barcode;
                 return new SetArticleBarcodeResponse();
             });
@@ -445,44 +438,22 @@ namespace Servers
             host.Post<CreateManualDeliveryOutRequest, CreateManualDeliveryOutResponse>(S, "CreateManualDeliveryOut", req =>
             {
                 var a = store.Article(req.ArticleNo);
-                if (a == null)
-                    return Fail(new CreateManualDeliveryOutResponse(), "Artikeln finns inte: " + req.ArticleNo);
-                if (req.Quantity <= 0)
-                    return Fail(new CreateManualDeliveryOutResponse(), "Felaktigt antal");
-                string codeError = ManualDeliveryCodeError(store, req.Project, req.ProfitCentre);
-                if (codeError != null)
-                    return Fail(new CreateManualDeliveryOutResponse(), codeError);
+                string error = ManualDeliveryError(store, a, req.ArticleNo, req.Quantity, req.Project, req.ProfitCentre);
+                if (error != null)
+                    return Fail(new CreateManualDeliveryOutResponse(), error);
                 var t = store.ChangeStock(a, "ManualOut", -req.Quantity, "Manuell utleverans");
-                t.Date = req.Date == default(DateTime) ? DateTime.Now : req.Date;
-                t.Account = req.Account;
-                t.Project = req.Project;
-                t.ProfitCentre = req.ProfitCentre;
-                t.Comment = req.Comment;
-                t.BatchNo = req.BatchNo;
-                t.SerialNo = req.SerialNo;
-                t.BestBefore = req.BestBefore;
+                KeepManualDetails(t, req.Date, req.Account, req.Project, req.ProfitCentre, req.Comment, req.BatchNo, req.SerialNo, req.BestBefore);
                 return new CreateManualDeliveryOutResponse();
             });
             host.Post<CreateManualDeliveryInRequest, CreateManualDeliveryInResponse>(S, "CreateManualDeliveryIn", req =>
             {
                 var a = store.Article(req.ArticleNo);
-                if (a == null)
-                    return new CreateManualDeliveryInResponse { State = OperationStateType.FAILED, ErrorMessage = "Artikeln finns inte: " + req.ArticleNo };
-                if (req.Quantity <= 0)
-                    return new CreateManualDeliveryInResponse { State = OperationStateType.FAILED, ErrorMessage = "Felaktigt antal" };
-                string codeError = ManualDeliveryCodeError(store, req.Project, req.ProfitCentre);
-                if (codeError != null)
-                    return new CreateManualDeliveryInResponse { State = OperationStateType.FAILED, ErrorMessage = codeError };
+                string error = ManualDeliveryError(store, a, req.ArticleNo, req.Quantity, req.Project, req.ProfitCentre);
+                if (error != null)
+                    return new CreateManualDeliveryInResponse { State = OperationStateType.FAILED, ErrorMessage = error };
                 var t = store.ChangeStock(a, "ManualIn", req.Quantity, "Manuell inleverans");
-                t.Date = req.Date == default(DateTime) ? DateTime.Now : req.Date;
-                t.Account = req.Account;
-                t.Project = req.Project;
-                t.ProfitCentre = req.ProfitCentre;
-                t.Comment = req.Comment;
+                KeepManualDetails(t, req.Date, req.Account, req.Project, req.ProfitCentre, req.Comment, req.BatchNo, req.SerialNo, req.BestBefore);
                 t.Price = req.Price;
-                t.BatchNo = req.BatchNo;
-                t.SerialNo = req.SerialNo;
-                t.BestBefore = req.BestBefore;
                 if (req.Price > 0)
                     a.PurchasePrice = req.Price;
                 if (req.ShippingPrice > 0)
@@ -504,7 +475,7 @@ namespace Servers
                 }
                 return new SearchSupplierResponse
                 {
-                    Items = suppliers.Select(s => new SearchSupplierResponseItem { SupplierNo = s.SupplierNo, SupplierName = s.Name, Address = ToGeneric(s.Address) }).ToArray()
+                    Items = suppliers.Select(s => new SearchSupplierResponseItem { SupplierNo = s.SupplierNo, SupplierName = s.Name, Address = Copy(s.Address) }).ToArray()
                 };
             });
             host.Post<GetBookingsRequest, GetBookingsResponse>(S, "GetBookings", req =>
@@ -551,8 +522,8 @@ namespace Servers
                     OurReference = b.OurReference,
                     ContractNo = b.ContractNo,
                     IsDeliveryAddressChanged = b.IsDeliveryAddressChanged,
-                    InvoiceAddress = ToGeneric(b.InvoiceAddress),
-                    DeliveryAddress = ToGeneric(b.DeliveryAddress),
+                    InvoiceAddress = Copy(b.InvoiceAddress),
+                    DeliveryAddress = Copy(b.DeliveryAddress),
                     Items = b.Rows.Select(r =>
                     {
                         var a = store.Article(r.ArticleNo);
@@ -620,8 +591,8 @@ namespace Servers
                         OurReference = req.OurReference,
                         YourReference = group.Key == req.SupplierNo ? req.YourReference : supplier.YourReference,
                         IsDeliveryAddressChanged = req.DeliveryAddressModified,
-                        InvoiceAddress = FromGeneric(req.InvoiceAddress),
-                        DeliveryAddress = FromGeneric(req.DeliveryAddress)
+                        InvoiceAddress = Copy(req.InvoiceAddress),
+                        DeliveryAddress = Copy(req.DeliveryAddress)
                     };
                     int rowNo = 1;
                     foreach (var item in group.Value)
@@ -697,9 +668,13 @@ namespace Servers
             if (row != null)
                 return row;
             var a = store.Article(articleNo);
-            if (a == null)
-                return null;
-            row = new OrderRow
+            return a == null ? null : AddRow(o, a, quantity);
+        }
+
+        /// <summary>Adds a row for an article that is not on the order (picked or delivered in addition).</summary>
+        static OrderRow AddRow(Order o, Article a, double quantity)
+        {
+            var row = new OrderRow
             {
                 RowNo = o.Rows.Count == 0 ? 1 : o.Rows.Max(r => r.RowNo) + 1,
                 ArticleNo = a.ArticleNo,
@@ -760,8 +735,7 @@ namespace Servers
                 foreach (var item in items)
                 {
                     var o = store.Order(item.OrderNo == 0 ? req.DocumentNo : item.OrderNo);
-                    var existing = item.RowNo > 0 ? o.Rows.FirstOrDefault(r => r.RowNo == item.RowNo && !r.IsTextRow) : null;
-                    var row = existing ?? PickRow(store, o, 0, item.ArticleNo, item.Quantity);
+                    var row = PickRow(store, o, item.RowNo, item.ArticleNo, item.Quantity);
                     if (row == null)
                         return new ReportPicklistResponse { State = ErrorCodes.Error, ErrorMessage = "Artikeln finns inte: " + item.ArticleNo };
                     row.PickedNow = item.Mode == (int)ReportPicklistRowRequestModes.Edit ? item.Quantity : row.PickedNow + item.Quantity;

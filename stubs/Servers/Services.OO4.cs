@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using OO4Service;
+using Address = LogistikService.GenericAddress;
 
 namespace Servers
 {
@@ -19,6 +20,7 @@ namespace Servers
             return response;
         }
 
+        /// <summary>A copy of an address (a new empty one for none), for the store and the answers alike.</summary>
         static Address Copy(Address a) => a == null ? new Address() : new Address
         {
             Name = a.Name,
@@ -77,42 +79,18 @@ namespace Servers
             // ---- articles ----
             host.Post<SearchArticleRequestOO, SearchArticleResponseOO>(S, "Searcharticle", req => new SearchArticleResponseOO
             {
-                Items = SearchArticlesOO(store, (SearchArticleFields)req.SearchField, req.SearchValue).Select(a => new SearchArticleResponseItem
-                {
-                    Nr = a.ArticleNo,
-                    Name = a.Name,
-                    ExtraName = a.Name2,
-                    Unit = a.Unit,
-                    Barcode = a.Barcode,
-                    Remark1 = a.Remark1,
-                    Remark2 = a.Remark2,
-                    StockPlace = a.StockPlace,
-                    Available = a.IsStockGoods ? (decimal)(a.Stock - a.Reserved) : (decimal?)null,
-                    QuantityInStock = a.IsStockGoods ? (decimal)a.Stock : (decimal?)null,
-                    NrOfDecimals = store.Decimals(a)
-                }).ToArray()
+                Items = SearchArticlesOO(store, (SearchArticleFields)req.SearchField, req.SearchValue).Select(a => ToArticleItem(store, a)).ToArray()
             });
             host.Post<GetArticleRequest, GetArticleResponse>(S, "Getarticle", req =>
             {
                 var a = store.Article(req.Nr);
                 if (a == null)
                     return Fail4(new GetArticleResponse(), "Artikeln finns inte: " + req.Nr);
-                return new GetArticleResponse
-                {
-                    Nr = a.ArticleNo,
-                    Name = a.Name,
-                    ExtraName = a.Name2,
-                    Unit = a.Unit,
-                    Barcode = a.Barcode,
-                    Remark1 = a.Remark1,
-                    Remark2 = a.Remark2,
-                    StockPlace = a.StockPlace,
-                    Price = req.IncludePrice == 1 ? (decimal)a.Price : (decimal?)null,
-                    Available = a.IsStockGoods ? (decimal)(a.Stock - a.Reserved) : (decimal?)null,
-                    QuantityInStock = a.IsStockGoods ? (decimal)a.Stock : (decimal?)null,
-                    Weight = Dec(a.Weight),
-                    NrOfDecimals = store.Decimals(a)
-                };
+                // Getarticle answers what Searcharticle answers of the article, with the price and weight.
+                var res = Newtonsoft.Json.Linq.JObject.FromObject(ToArticleItem(store, a)).ToObject<GetArticleResponse>();
+                res.Price = req.IncludePrice == 1 ? (decimal)a.Price : (decimal?)null;
+                res.Weight = Dec(a.Weight);
+                return res;
             });
             host.Post<GetArticlesAndArticleGroupsRequest, GetArticlesAndArticleGroupsResponse>(S, "GetArticlesAndGroups", req => new GetArticlesAndArticleGroupsResponse
             {
@@ -427,7 +405,7 @@ namespace Servers
                 store.Favorites.Add(new FavoritesTemplate
                 {
                     Template = req.favoritesTemplate,
-                    Items = (req.FavoritesItems ?? new List<FavoritesItem>()).Select(i => new Favorite { ArtNr = i.ArtNr, ArtName = i.ArtName, SortId = i.SortId }).ToList()
+                    Items = (req.FavoritesItems ?? new List<FavoritesItem>()).Select(i => new FavoritesItem { ArtNr = i.ArtNr, ArtName = i.ArtName, SortId = i.SortId }).ToList()
                 });
                 return new SaveFavoritesResponse { FileSavedSuccesfully = true };
             });
@@ -437,8 +415,7 @@ namespace Servers
                 return new GetFavoritesResponse
                 {
                     templateNr = req.favoritesTemplate,
-                    FavoriteItems = (t?.Items ?? new List<Favorite>()).OrderBy(i => i.SortId)
-                        .Select(i => new FavoritesItem { ArtNr = i.ArtNr, ArtName = i.ArtName, SortId = i.SortId }).ToArray()
+                    FavoriteItems = (t?.Items ?? new List<FavoritesItem>()).OrderBy(i => i.SortId).ToArray()
                 };
             });
 
@@ -448,6 +425,21 @@ namespace Servers
             host.Post<PrintPicklistRequest, PrintDocumentResponse>(S, "PrintPickList", req => PrintDocument(store, "PickList", req.DocumentNo ?? 0, req.PrintDocument, req.PrinterName, req.SendEmail, req.MailTo, req.Bcc, new PrintDocumentResponse()));
             host.Post<PrintDeliveryClaimRequest, PrintDeliveryClaimResponse>(S, "PrintDeliveryClaim", req => PrintDocument(store, "DeliveryClaim", req.DocumentNo, req.PrintDocument, req.PrinterName, req.SendEmail, req.MailTo, req.Bcc, new PrintDeliveryClaimResponse()));
         }
+
+        static SearchArticleResponseItem ToArticleItem(Store store, Article a) => new SearchArticleResponseItem
+        {
+            Nr = a.ArticleNo,
+            Name = a.Name,
+            ExtraName = a.Name2,
+            Unit = a.Unit,
+            Barcode = a.Barcode,
+            Remark1 = a.Remark1,
+            Remark2 = a.Remark2,
+            StockPlace = a.StockPlace,
+            Available = a.IsStockGoods ? (decimal)(a.Stock - a.Reserved) : (decimal?)null,
+            QuantityInStock = a.IsStockGoods ? (decimal)a.Stock : (decimal?)null,
+            NrOfDecimals = store.Decimals(a)
+        };
 
         static CustomerData ToCustomerData(Customer c)
         {

@@ -6,6 +6,9 @@ using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+// Addresses, package types, projects, accounts and favourites are kept in the services' own types (the same fields).
+using LogistikService;
+using Address = LogistikService.GenericAddress;
 
 namespace Servers
 {
@@ -25,11 +28,11 @@ namespace Servers
         public List<Register> Registers { get; set; } = new List<Register>();
         public List<CodeName> Dispatchers { get; set; } = new List<CodeName>();
         public List<CodeName> WaysOfDelivery { get; set; } = new List<CodeName>();
-        public List<PackageType> PackageTypes { get; set; } = new List<PackageType>();
-        public List<Project> Projects { get; set; } = new List<Project>();
+        public List<GetPackageTypesResponseItem> PackageTypes { get; set; } = new List<GetPackageTypesResponseItem>();
+        public List<GetProjectsResponseItem> Projects { get; set; } = new List<GetProjectsResponseItem>();
         public List<CodeName> ProfitCentres { get; set; } = new List<CodeName>();
-        public List<AccountYear> AccountYears { get; set; } = new List<AccountYear>();
-        public List<Account> Accounts { get; set; } = new List<Account>();
+        public List<GetAccountsResponseAccountYear> AccountYears { get; set; } = new List<GetAccountsResponseAccountYear>();
+        public List<GetAccountsResponseAccount> Accounts { get; set; } = new List<GetAccountsResponseAccount>();
         public List<FavoritesTemplate> Favorites { get; set; } = new List<FavoritesTemplate>();
         public List<string> Printers { get; set; } = new List<string>();
         public List<PrintTemplate> PrintTemplates { get; set; } = new List<PrintTemplate>();
@@ -197,18 +200,6 @@ namespace Servers
         public string Code { get; set; }
         public string Description { get; set; }
         public List<string> Articles { get; set; } = new List<string>();
-    }
-
-    public class Address
-    {
-        public string Name { get; set; }
-        public string Address1 { get; set; }
-        public string Address2 { get; set; }
-        public string ZipCode { get; set; }
-        public string City { get; set; }
-        public string Country { get; set; }
-        public string CountryCode { get; set; }
-        public string GS1Loc { get; set; }
     }
 
     public class Supplier
@@ -419,49 +410,10 @@ namespace Servers
         public DateTime? BestBefore { get; set; }
     }
 
-    public class PackageType
-    {
-        public string Code { get; set; }
-        public string Description { get; set; }
-        public string Text { get; set; }
-    }
-
-    public class Project
-    {
-        public string Code { get; set; }
-        public string Name { get; set; }
-        public bool Active { get; set; }
-        public DateTime? StartDate { get; set; }
-        public DateTime? EndDate { get; set; }
-    }
-
-    public class AccountYear
-    {
-        public int YearId { get; set; }
-        public DateTime StartDate { get; set; }
-        public DateTime EndDate { get; set; }
-        public bool Locked { get; set; }
-    }
-
-    public class Account
-    {
-        public string Id { get; set; }
-        public string Text { get; set; }
-        public bool Active { get; set; }
-        public int YearId { get; set; }
-    }
-
     public class FavoritesTemplate
     {
         public int Template { get; set; }
-        public List<Favorite> Items { get; set; } = new List<Favorite>();
-    }
-
-    public class Favorite
-    {
-        public string ArtNr { get; set; }
-        public string ArtName { get; set; }
-        public int SortId { get; set; }
+        public List<OO4Service.FavoritesItem> Items { get; set; } = new List<OO4Service.FavoritesItem>();
     }
 
     public class PrintTemplate
