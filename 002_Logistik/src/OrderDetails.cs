@@ -299,6 +299,10 @@ namespace Logistik
                     AiCode aiOut = aiParser.GetAiCode();
                     search.buffer.Items[DataType.QUANTITY].Value = SVCultureInvaraint.ToString_With_Predefinied_Decimals(OrderHelper.Set_GS1_Quantity_By_Settings(aiOut, line), UnitHelper.NrOfDecimalsFromArticle(line));
                 }
+                else if (search.buffer != null && search.buffer.BCType != BCType.EAN_WEIGHT)
+                {
+                    search.buffer.Items[DataType.QUANTITY].Value = OrderHelper.Get_SimpleCodes_Quantity_By_Settings_OrderPicking(line);
+                }
                 OpenRow(position, search.buffer, barcode);
             }
             catch (Exception ex)

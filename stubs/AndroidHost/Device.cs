@@ -77,7 +77,7 @@ namespace AndroidHost
 
         public const string Help =
             "tap ID | longtap ID | type ID TEXT | enter ID | check ID | select ID POS | item ID POS | longitem ID POS |\n" +
-            "menu ID | dialog positive|negative|neutral|item N | scan BARCODE | draw X1,Y1 X2,Y2 ... | back |\n" +
+            "menu ID | tab N | dialog positive|negative|neutral|item N | scan BARCODE | draw X1,Y1 X2,Y2 ... | back |\n" +
             "start ACTIVITY [KEY=VALUE|KEY:int=VALUE|KEY:bool=VALUE ...] | screen | quit\n" +
             "ID is an android:id name (e.g. btnLogin, android:text1); ID[N] is its N-th match on the screen;\n" +
             "a view without an id is named by its type (e.g. CheckBox, ArticleButton[1]).";
@@ -150,6 +150,9 @@ namespace AndroidHost
                 }
                 case "menu":
                     Menu(rest);
+                    return;
+                case "tab":
+                    Tab(rest);
                     return;
                 case "dialog":
                     DialogCommand(rest);
@@ -240,6 +243,16 @@ namespace AndroidHost
                 item = new Android.Views.MenuItem { ItemId = Android.Resource.Id.Home, Title = "Up" };
             if (item == null) throw new CommandException("no menu item " + name);
             activity.OnMenuItemSelected(0, item);
+        }
+
+        void Tab(string rest)
+        {
+            var bar = CurrentActivity?.ActionBar;
+            if (CurrentDialog != null) throw new CommandException("a dialog is in front");
+            if (bar == null || bar.NavigationMode != ActionBarNavigationMode.Tabs || bar.TabCount == 0) throw new CommandException("no tabs on this screen");
+            if (!int.TryParse(rest, out var n)) throw new CommandException("tab N");
+            if (n < 0 || n >= bar.TabCount) throw new CommandException("tab " + n + " is outside 0.." + (bar.TabCount - 1));
+            bar.GetTabAt(n).Select();
         }
 
         static IEnumerable<Android.Views.MenuItem> FlatItems(Android.Views.Menu menu)
@@ -486,6 +499,10 @@ namespace AndroidHost
                     var line = string.Join(" | ", items);
                     if (line.Length > 0) sb.AppendLine("menu: " + line);
                 }
+                var bar = activity.ActionBar;
+                if (bar != null && bar.NavigationMode == ActionBarNavigationMode.Tabs && bar.TabCount > 0)
+                    sb.AppendLine("tabs: " + string.Join(" | ", Enumerable.Range(0, bar.TabCount)
+                        .Select(i => "[" + i + "] \"" + bar.GetTabAt(i).Text + "\"" + (i == bar.SelectedNavigationIndex ? " (selected)" : ""))));
                 PrintTree(sb, activity.ContentView, 0);
                 foreach (var r in ActivityThread.ExternalRequests)
                     sb.AppendLine("-- waiting for another app: " + r.Intent.Action + " (scan a barcode, or back) --");

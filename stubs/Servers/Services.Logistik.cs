@@ -108,7 +108,9 @@ namespace Servers
             });
             host.Post<GetAccountsRequest, GetAccountsResponse>(S, "GetAccounts", req => new GetAccountsResponse
             {
-                AccountYears = store.AccountYears.ToArray(),
+                // The store's latest year, when open, runs on to the end of the year the server runs in.
+                AccountYears = store.AccountYears.Select(y => !y.Locked && y.EndDate == store.AccountYears.Max(x => x.EndDate) && y.EndDate < DateTime.Today
+                    ? new GetAccountsResponseAccountYear { YearId = y.YearId, StartDate = y.StartDate, EndDate = new DateTime(DateTime.Today.Year, 12, 31) } : y).ToArray(),
                 Accounts = store.Accounts.ToArray()
             });
             host.Post<GetCustomerRequest, GetCustomerResponse>(S, "GetCustomer", req =>
@@ -264,8 +266,9 @@ namespace Servers
             });
             host.Post<GetDeliveryOrderRequest, GetDeliveryOrderResponse>(S, "GetDeliveryOrder", req =>
             {
+                // An order not yet delivered opens for delivery, picked or not (order entry opens a new order there).
                 var o = store.Order(req.OrderNo);
-                if (o == null || o.Status != OrderStatus.ToDeliver)
+                if (o == null || (o.Status != OrderStatus.ToDeliver && o.Status != OrderStatus.ToPick))
                     return Fail(new GetDeliveryOrderResponse(), "Ordern finns inte till leverans: " + req.OrderNo);
                 var customer = store.Customer(o.CustomerNo);
                 return new GetDeliveryOrderResponse
@@ -308,7 +311,7 @@ namespace Servers
             host.Post<ReportBackDeliveryRequest, ReportBackDeliveryResponse>(S, "ReportBackDelivery", req =>
             {
                 var o = store.Order(req.OrderNo);
-                if (o == null || o.Status != OrderStatus.ToDeliver)
+                if (o == null || (o.Status != OrderStatus.ToDeliver && o.Status != OrderStatus.ToPick))
                     return new ReportBackDeliveryResponse { Success = false, ErrorMessage = "Ordern finns inte till leverans: " + req.OrderNo };
                 var items = req.Items ?? new ReportBackDeliveryRequestItem[0];
                 // Row number 0 is an article added on the handheld (scanned or searched): it becomes a new row.
@@ -369,7 +372,7 @@ namespace Servers
                     InvFlg = a.InvFlg,
                     InvDat = a.InvDate,
                     InvDatOld = a.InvDateOld,
-                    Disposable = a.IsStockGoods ? a.Stock - a.Reserved : (double?)null,
+                    Disposable = a.IsStockGoods ? a.Stock - store.Reserved(a) : (double?)null,
                     QuantityInStock = a.IsStockGoods ? a.Stock : (double?)null,
                     CalculatedPurchasePrice = a.PurchasePrice,
                     CalculatedCargo = a.Cargo,

@@ -436,7 +436,7 @@ namespace Servers
             Remark1 = a.Remark1,
             Remark2 = a.Remark2,
             StockPlace = a.StockPlace,
-            Available = a.IsStockGoods ? (decimal)(a.Stock - a.Reserved) : (decimal?)null,
+            Available = a.IsStockGoods ? (decimal)(a.Stock - store.Reserved(a)) : (decimal?)null,
             QuantityInStock = a.IsStockGoods ? (decimal)a.Stock : (decimal?)null,
             NrOfDecimals = store.Decimals(a)
         };

@@ -73,6 +73,10 @@ namespace Servers
         public Unit Unit(string code) =>
             string.IsNullOrEmpty(code) ? null : Units.FirstOrDefault(u => string.Equals(u.Code, code, StringComparison.OrdinalIgnoreCase));
 
+        /// <summary>What the open orders' rows still hold of the article's stock: ordered, not yet taken out (picking takes the stock).</summary>
+        public double Reserved(Article a) => Orders.Where(o => o.Status == OrderStatus.ToPick || o.Status == OrderStatus.ToDeliver)
+            .SelectMany(o => o.Rows).Where(r => !r.IsTextRow && string.Equals(r.ArticleNo, a.ArticleNo, StringComparison.OrdinalIgnoreCase)).Sum(r => Math.Max(0, r.QuantityOrdered - r.QuantityPicked));
+
         public int Decimals(Article a) => a?.Decimals ?? Unit(a?.Unit)?.Decimals ?? 0;
 
         public Supplier Supplier(string supplierNo) =>
@@ -177,7 +181,6 @@ namespace Servers
         /// <summary>Decimals of quantities; null = the unit's.</summary>
         public int? Decimals { get; set; }
         public double Stock { get; set; }
-        public double Reserved { get; set; }
         public string StockPlace { get; set; }
         public bool IsStockGoods { get; set; }
         public string Remark1 { get; set; }

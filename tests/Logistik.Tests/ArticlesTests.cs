@@ -35,6 +35,7 @@ namespace Logistik.Tests
             Assert.Contains("\"Artnr: 1002\"", app.Screen);
             Assert.Contains("\"Lagerplats: " + nut.StockPlace + "\"", app.Screen);
             Assert.Contains("\"I lager: " + nut.Stock + "\"", app.Screen);
+            Assert.Contains("\"Disponibelt: " + (nut.Stock - 100) + "\"", app.Screen); // order 1001 holds 100
 
             // Benämning: one hit opens the card at once.
             app.Run("back", "menu btnSearchArticle", "select SearchArticleSpinner 1", "type inputSearch Kabel", "tap Spinner_OKButton");
@@ -92,9 +93,9 @@ namespace Logistik.Tests
 
             app.Run("tap searcharticle", "type dialogText 2001", "tap spinnerOk");
             Assert.Contains("#InventoryProduct_ArtnameTxt TextView \"Kabel 3x1,5\"", app.Screen);
-            // Empty and unreadable quantities are refused and nothing is sent.
+            // An empty quantity is passed over and an unreadable one is refused; nothing is sent.
             app.Run("tap InventoryProduct_ButtonSend");
-            Assert.Contains("toast: Fel format, eller inget antal angivet", app.Screen);
+            Assert.DoesNotContain(store.StockTransactions, t => t.Kind == "Inventory");
             app.Run("type InventoryProduct_quantityTxt 12x", "tap InventoryProduct_ButtonSend");
             Assert.Contains("toast: Fel format, eller inget antal angivet: 12x", app.Screen);
             Assert.Empty(store.StockTransactions.Where(t => t.Kind == "Inventory"));

@@ -80,6 +80,8 @@ namespace Logistik.Tests
             screen = app.Run("back", "type deliveryInProductCreateDateTextView 2024-12-31", "dialog negative", "tap DeliveryInSelectAccountButton");
             Assert.Contains("#lvq ListView (1 rows)", screen);
             Assert.Contains("\"4010\"", screen);
+            // Today: the open year runs on to the year the server runs in.
+            Assert.Contains("#lvq ListView (4 rows)", app.Run("back", "type deliveryInProductCreateDateTextView " + DateTime.Today.ToString("yyyy-MM-dd"), "dialog negative", "tap DeliveryInSelectAccountButton"));
             screen = app.Run("back", "type deliveryInProductCreateDateTextView 2023-05-05", "dialog negative", "tap DeliveryInSelectAccountButton");
             Assert.Contains("toast: Inget konto finns för angivet år", screen);
         }

@@ -57,6 +57,7 @@ namespace Logistik.Tests
         public void CreateOrder_ScannedSearchedAndCameraRows_HeadContactsAndDocuments_ReachTheServer()
         {
             using var app = Open(IncreaseMode(2, 5));
+            app.Run("start OrderEntrySettings", "check openDeliveryModuleChk", "tap savemodeBtn");
             app.Start("OrderEntryMainView");
             // By customer number (the filter shows when the search view is opened); one hit opens the order.
             var screen = app.Run("tap createOrder", "tap android:search_close_btn", "tap SearchViewCustomer", "select SearchFilter 1",
@@ -97,6 +98,7 @@ namespace Logistik.Tests
             Assert.Equal(new[] { "OrderAck printed Lager1", "PickList mailed lager@bygg.example" }, store.PrintedDocuments.Where(d => d.DocumentNo == 1005)
                 .Select(d => d.Kind + (d.Printed ? " printed " + d.Printer : "") + (d.Emailed ? " mailed " + d.MailTo : "")).OrderBy(s => s));
             Assert.Equal("inkop@bygg.example", store.Customer("100").Email);
+            Assert.Contains("#orderNoText TextView \"1005\"", app.Run("tap closeInfoBtn")); // the delivery module, as set
         }
 
         // ---------------------------------------------------------------- job 2

@@ -167,8 +167,10 @@ namespace Logistik.Tests
             Assert.Equal("6,0,0,0", Picked(screen));
             using (var db = SQLiteController.GetLogistikDbConn())
                 Assert.Equal("B1 3,B2 2,B1 1", string.Join(",", db.Table<OrderSubModule>().ToList().Select(x => x.BatchNumber + " " + x.PickedItems)));
+            Assert.Equal("4 B1,2 B2", string.Join(",", Regex.Matches(app.Run("item scr_orderdetails_list 0", "tab 2"),
+                "#pickedItemsPickList TextView \"(\\d+)\".*#batchNoPickList TextView \"(\\w+)\"").Select(m => m.Groups[1] + " " + m.Groups[2])));
 
-            screen = app.Run("tap scr_orderdetails_finishbtn", "tap saveButton");
+            screen = app.Run("back", "tap scr_orderdetails_finishbtn", "tap saveButton");
             Assert.Contains("toast: Lyckades att \u0081återrapportera order 1001", screen);
             var order = app.Server.Store.Order(1001);
             Assert.Equal((OrderStatus.ToDeliver, 6d), (order.Status, order.Rows[0].QuantityPicked));
@@ -214,8 +216,8 @@ namespace Logistik.Tests
             using var app = Open();
             Picklist(app, "writeToKolliRowsCheck");
             app.Start("OrderList");
-            app.Run("item customRecyclerView 1", "item scr_orderdetails_list 0", "type orderPickingNewQTY 100", "tap saveBtn",
-                "item scr_orderdetails_list 1", "type orderPickingNewQTY 50", "tap saveBtn");
+            Assert.Contains("#orderPickingNewQTY EditText \"100\"", app.Run("item customRecyclerView 1", "scan 7310000010019"));
+            app.Run("tap saveBtn", "item scr_orderdetails_list 1", "type orderPickingNewQTY 50", "tap saveBtn");
             var screen = app.Run("tap scr_orderdetails_finishbtn");
             Assert.Contains("[OrderDetailsKolli]", screen);
             Assert.Contains("#TxtTotalKolli TextView \"1\"", screen);
@@ -238,6 +240,7 @@ namespace Logistik.Tests
             var order = app.Server.Store.Order(1001);
             Assert.Equal((OrderStatus.ToDeliver, 100d, 50d), (order.Status, order.Rows[0].QuantityPicked, order.Rows[1].QuantityPicked));
             Assert.Equal(7, order.Packages.Count);
+            Assert.All(order.Packages, p => Assert.Equal("KRT", p.PackageCode));
             Assert.Equal("1001:10,1001:10,1001:10,1001:10,1001:20,1001:40,1002:50".Split(',').OrderBy(x => x),
                 order.Packages.SelectMany(p => p.Lines).Select(l => l.ArticleNo + ":" + l.Quantity).OrderBy(x => x));
         }

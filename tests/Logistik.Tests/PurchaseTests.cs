@@ -24,7 +24,8 @@ namespace Logistik.Tests
         {
             using var app = new AppHarness();
             app.Start("Purchase");
-            app.Run("item purchaseitemsListView 0", "tap nextbtn", "item scr_purchdet_list 0", "type antal 300", "tap rapportera",
+            Assert.DoesNotContain("TextView \"5002\"", app.Run("item purchaseitemsListView 0"));
+            app.Run("tap nextbtn", "item scr_purchdet_list 0", "type antal 300", "tap rapportera",
                 "scan 7310000010026", "type antal 600", "tap rapportera", "type scr_purchdet_deliverynotenr FS-77");
             var screen = app.Run("tap scr_purchdet_reportbtn");
 
@@ -150,6 +151,7 @@ namespace Logistik.Tests
         {
             using var app = new AppHarness();
             app.Start("SearchSupliers", "CreateType=NewPurchase");
+            Assert.Contains("toast: Fann ingen leverantör Finnsinte", app.Run("type search_view Finnsinte", "enter search_view"));
             var screen = app.Run("select SpinnerSearchView 1", "type search_view L200", "enter search_view",
                 "scan 7310000020018", "type antal 5", "tap rapportera", "scan 7310000020018", "type antal 3", "tap rapportera");
             Assert.Contains("#text1 TextView \"2001\" | #text2 TextView \"8,0\"", screen);

@@ -55,17 +55,19 @@ namespace Logistik.Tests
         {
             using var app = new AppHarness();
             app.Run("start PicklistSettings", "check openDeliveryModuleChk", "tap modalbtn");
-            Assert.Contains("toast: Din data är sparad", app.Run("start UserSettings", "item listView 0", "menu mBackuptBtn"));
+            Assert.Contains("toast: Din data är sparad", app.Run("start UserSettings", "item listView 0", "tap checkBoxTimeout", "type timeoutcontent 45", "back",
+                "start UserSettings", "item listView 0", "menu mBackuptBtn"));
             var backup = Path.Combine(app.DataFolder, "external", "BackupLogistik");
             Assert.True(File.Exists(Path.Combine(backup, "Logistik.db")) && File.Exists(Path.Combine(backup, "LogistikPreferences.xml")));
 
             app.Run("tap openLogitikaddressesBtn", "tap addserver_btn", "type nameserver_txt andra", "tap saveserver_btn");
             Assert.Contains(" / andra", app.Screen);
-            app.Run("back", "start PicklistSettings", "check openDeliveryModuleChk", "tap modalbtn");
+            app.Run("type timeoutcontent 30", "back", "start PicklistSettings", "check openDeliveryModuleChk", "tap modalbtn");
 
             app.Run("start UserSettings", "item listView 0", "menu mImportFromOtherSourceLogistikBtn");
             Assert.Contains("[MainActivity]", app.Screen);
             Assert.DoesNotContain("andra", app.Run("menu btnSettings", "item listView 0"));
+            Assert.Contains("#timeoutcontent EditText \"45\"", app.Screen);
             Assert.Contains("#openDeliveryModuleChk CheckBox [x]", app.Run("start PicklistSettings"));
         }
 
@@ -160,6 +162,8 @@ namespace Logistik.Tests
                 var output = File.ReadAllText(Directory.GetFiles(app.DataFolder, "Kontor.txt", SearchOption.AllDirectories).Single());
                 Assert.Contains("=== connected", output);
                 Assert.Contains("=== disconnected ===", output);
+                app.Run("select printerSpinner 0", "tap saveBtn");
+                Assert.Equal("Lager1", Controllers.SQLiteController.GetPrinters().Single(p => p.DefaultPrinter).PrinterName);
             }
             finally
             {

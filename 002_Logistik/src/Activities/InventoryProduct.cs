@@ -547,11 +547,7 @@ namespace Logistik.Activities
                         }
                     }
                 else
-                {
-                    nr_of_clicks = 0;
-                    // An empty field gets the same message as an unreadable one; nothing is sent.
-                    this.RunOnUiThread(() => { Toast.MakeText(this, "Fel format, eller inget antal angivet: " + quantityInv.Text, ToastLength.Short).Show(); });
-                }
+                    nr_of_clicks = 0;               
             }
             catch (Exception ex)
             {

@@ -343,9 +343,8 @@ namespace Logistik.Controllers
                             }
                         });
                     }
-                    // No matching suppliers gives null, not an empty list.
-                    return suppliers;
                 }
+                return suppliers;
 
 
             }

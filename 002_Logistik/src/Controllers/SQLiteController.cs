@@ -2633,6 +2633,7 @@ namespace Logistik.Controllers
                     user.ShipmentStandardPrinter = dbuser.ShipmentStandardPrinter;
                     user.IsCurrentUser = dbuser.IsCurrentUser;
                     user.RememberMe = dbuser.RememberMe;
+                    user.LastTimeLoggedIn = dbuser.LoginDate;
                     return user;
                 }
             }

@@ -1198,7 +1198,7 @@ namespace Logistik.Activities.Picklist
                 }
                 if (string.IsNullOrEmpty(item.PackageType))
                 {
-                    item.PackageType = DefaultKolli.PackageCode;
+                    item.PackageType = Globals.Instance.ServerGeneralSettings.PackagesGalbemex.Where(x => x.code == DefaultKolli.PackageCode).Select(x => x.text).FirstOrDefault();
                 }
                 if (string.IsNullOrEmpty(item.flakmeter))
                 {
@@ -1219,7 +1219,7 @@ namespace Logistik.Activities.Picklist
                 item.Length = DefaultKolli.Length;
                 item.Width = DefaultKolli.Width;
                 item.Height = DefaultKolli.Height;
-                item.PackageType = DefaultKolli.PackageCode;
+                item.PackageType = Globals.Instance.ServerGeneralSettings.PackagesGalbemex.Where(x => x.code == DefaultKolli.PackageCode).Select(x => x.text).FirstOrDefault();
                 item.flakmeter = DefaultKolli.SquareMeters;
             }
             return item;

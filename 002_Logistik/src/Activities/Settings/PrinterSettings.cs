@@ -117,9 +117,8 @@ namespace Logistik.Activities.Settings
         }
         
         /// <summary>
-        /// Marks the printer chosen in the spinner as default and stores its delivery-module flag,
-        /// then saves the whole list. A printer set as default earlier keeps its flag, because this
-        /// code does not clear it on the others.
+        /// Marks the printer chosen in the spinner as the only default and stores its
+        /// delivery-module flag, then saves the whole list.
         /// </summary>
         private void SaveBtn_Click(object sender, EventArgs e)
         {
@@ -129,7 +128,7 @@ namespace Logistik.Activities.Settings
                 // Matching is by display name, so two printers with the same name resolve to the
                 // first one.
                 var printer = printers.Where(x => x.PrinterName == selectedPrinter).FirstOrDefault();
-                printer.DefaultPrinter = true;
+                printers.ForEach(x => x.DefaultPrinter = x == printer);
                 printer.PrintInDeliveryModule = usePrinterInDeliveryModule.Checked;
                 SQLiteController.SaveAllPrinters(printers);
             }

@@ -96,13 +96,7 @@ namespace Android.Content
         {
             get
             {
-                var all = new Dictionary<string, object>();
-                lock (values)
-                    foreach (var kv in values)
-                        all[kv.Key] = kv.Value is bool b ? new Java.Lang.Boolean(b)
-                            : kv.Value is int i ? new Java.Lang.Integer(i)
-                            : (object)new Java.Lang.String((string)kv.Value);
-                return all;
+                lock (values) return new Dictionary<string, object>(values);
             }
         }
 

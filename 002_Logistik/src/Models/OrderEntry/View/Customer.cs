@@ -40,6 +40,14 @@ namespace Logistik.Models.OrderEntry.View
         public string Referens { get; set; }
         public List<ContactsModel> ContactsModels { get; set; }
 
+        /// <summary>
+        /// What a list shows, as for a supplier: name "North" and number "1001" give "North - 1001".
+        /// </summary>
+        public override string ToString()
+        {
+            return $"{Name} - {Nr}";
+        }
+
         public string AsJSON()
         {
             return JsonConvert.SerializeObject(this);
