@@ -106,12 +106,16 @@ namespace Servers
             {
                 Items = store.Projects.Where(p => !req.ActiveOnly || p.Active).ToList()
             });
-            host.Post<GetAccountsRequest, GetAccountsResponse>(S, "GetAccounts", req => new GetAccountsResponse
+            host.Post<GetAccountsRequest, GetAccountsResponse>(S, "GetAccounts", req =>
             {
                 // The store's latest year, when open, runs on to the end of the year the server runs in.
-                AccountYears = store.AccountYears.Select(y => !y.Locked && y.EndDate == store.AccountYears.Max(x => x.EndDate) && y.EndDate < DateTime.Today
-                    ? new GetAccountsResponseAccountYear { YearId = y.YearId, StartDate = y.StartDate, EndDate = new DateTime(DateTime.Today.Year, 12, 31) } : y).ToArray(),
-                Accounts = store.Accounts.ToArray()
+                var latest = store.AccountYears.OrderBy(y => y.EndDate).LastOrDefault();
+                return new GetAccountsResponse
+                {
+                    AccountYears = store.AccountYears.Select(y => y == latest && !y.Locked && y.EndDate < DateTime.Today
+                        ? new GetAccountsResponseAccountYear { YearId = y.YearId, StartDate = y.StartDate, EndDate = new DateTime(DateTime.Today.Year, 12, 31) } : y).ToArray(),
+                    Accounts = store.Accounts.ToArray()
+                };
             });
             host.Post<GetCustomerRequest, GetCustomerResponse>(S, "GetCustomer", req =>
             {
@@ -268,7 +272,7 @@ namespace Servers
             {
                 // An order not yet delivered opens for delivery, picked or not (order entry opens a new order there).
                 var o = store.Order(req.OrderNo);
-                if (o == null || (o.Status != OrderStatus.ToDeliver && o.Status != OrderStatus.ToPick))
+                if (o == null || !o.IsOpen)
                     return Fail(new GetDeliveryOrderResponse(), "Ordern finns inte till leverans: " + req.OrderNo);
                 var customer = store.Customer(o.CustomerNo);
                 return new GetDeliveryOrderResponse
@@ -311,7 +315,7 @@ namespace Servers
             host.Post<ReportBackDeliveryRequest, ReportBackDeliveryResponse>(S, "ReportBackDelivery", req =>
             {
                 var o = store.Order(req.OrderNo);
-                if (o == null || (o.Status != OrderStatus.ToDeliver && o.Status != OrderStatus.ToPick))
+                if (o == null || !o.IsOpen)
                     return new ReportBackDeliveryResponse { Success = false, ErrorMessage = "Ordern finns inte till leverans: " + req.OrderNo };
                 var items = req.Items ?? new ReportBackDeliveryRequestItem[0];
                 // Row number 0 is an article added on the handheld (scanned or searched): it becomes a new row.

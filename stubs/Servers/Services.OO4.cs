@@ -108,7 +108,7 @@ namespace Servers
                 if (a == null)
                     return Fail4(new GetArticleBookingsResponse(), "Artikeln finns inte: " + req.ArticleNo);
                 var items = new List<GetArticleBookingsResponseItem>();
-                foreach (var o in store.Orders.Where(o => o.Status == OrderStatus.ToPick || o.Status == OrderStatus.ToDeliver))
+                foreach (var o in store.Orders.Where(o => o.IsOpen))
                     foreach (var r in o.Rows.Where(r => !r.IsTextRow && Same(r.ArticleNo, a.ArticleNo)))
                     {
                         double open = r.QuantityOrdered - r.QuantityDelivered;

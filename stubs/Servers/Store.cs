@@ -74,7 +74,7 @@ namespace Servers
             string.IsNullOrEmpty(code) ? null : Units.FirstOrDefault(u => string.Equals(u.Code, code, StringComparison.OrdinalIgnoreCase));
 
         /// <summary>What the open orders' rows still hold of the article's stock: ordered, not yet taken out (picking takes the stock).</summary>
-        public double Reserved(Article a) => Orders.Where(o => o.Status == OrderStatus.ToPick || o.Status == OrderStatus.ToDeliver)
+        public double Reserved(Article a) => Orders.Where(o => o.IsOpen)
             .SelectMany(o => o.Rows).Where(r => !r.IsTextRow && string.Equals(r.ArticleNo, a.ArticleNo, StringComparison.OrdinalIgnoreCase)).Sum(r => Math.Max(0, r.QuantityOrdered - r.QuantityPicked));
 
         public int Decimals(Article a) => a?.Decimals ?? Unit(a?.Unit)?.Decimals ?? 0;
@@ -255,6 +255,8 @@ namespace Servers
     {
         public long OrderNo { get; set; }
         public string Status { get; set; } = OrderStatus.ToPick;
+        /// <summary>Still to pick or to deliver: neither delivered nor cancelled.</summary>
+        public bool IsOpen => Status == OrderStatus.ToPick || Status == OrderStatus.ToDeliver;
         public string CustomerNo { get; set; }
         public string CustomerName { get; set; }
         public DateTime OrderDate { get; set; }

@@ -39,8 +39,7 @@ namespace Logistik.Activities
                 FindViewById<TextView>(Resource.Id.scr_userabout_email).Text = "E-post: " + user.Email;
                 FindViewById<TextView>(Resource.Id.scr_userabout_seller).Text = "Säljare: " + user.Salesman_User;
                 FindViewById<TextView>(Resource.Id.scr_userabout_reference).Text = "Vår referens: " + user.Ourreference_User;
-                var lastLogin = SQLiteController.GetCurrentUser().LastTimeLoggedIn;
-                FindViewById<TextView>(Resource.Id.scr_userabout_lastlogin).Text = lastLogin.HasValue ? "Senast inloggad: " + lastLogin.Value.ToString("yyyy-MM-dd HH:mm") : string.Empty;
+                FindViewById<TextView>(Resource.Id.scr_userabout_lastlogin).Text = user.LastTimeLoggedIn.HasValue ? "Senast inloggad: " + user.LastTimeLoggedIn.Value.ToString("yyyy-MM-dd HH:mm") : string.Empty;
             }
             FindViewById<TextView>(Resource.Id.scr_userabout_device).Text = "Enhet: " + Login.DeviceID;
         }

@@ -2562,11 +2562,12 @@ namespace Logistik.Controllers
 
 
                     conn.DeleteAll<LoginModel>();
+                    user.LastTimeLoggedIn = DateTime.Now;
                     conn.Insert(new LoginModel()
                     {
                         Username = user.Username,
                         Password = pass,
-                        LoginDate = DateTime.Now,
+                        LoginDate = user.LastTimeLoggedIn.Value,
                         SalesMan = user.Salesman_User,
                         Email = user.Email,
                         OurRef = user.Ourreference_User,

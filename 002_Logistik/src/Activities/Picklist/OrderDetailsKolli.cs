@@ -1161,6 +1161,8 @@ namespace Logistik.Activities.Picklist
         private KolliModel PopulateValuesFromDefaultKolli(GetSettingsResponseKolli value, KolliModel item, bool IsNewKolli)
         {
             GetSettingsResponseKolliDefaults DefaultKolli = value.Defaults;
+            // A parcel carries its package's text, which the report looks the code up by.
+            string defaultPackageType = Globals.Instance.ServerGeneralSettings.PackagesGalbemex.Where(x => x.code == DefaultKolli.PackageCode).Select(x => x.text).FirstOrDefault();
             if (item != null)
             {
                 if (string.IsNullOrEmpty(item.BruttoVolume))
@@ -1198,7 +1200,7 @@ namespace Logistik.Activities.Picklist
                 }
                 if (string.IsNullOrEmpty(item.PackageType))
                 {
-                    item.PackageType = Globals.Instance.ServerGeneralSettings.PackagesGalbemex.Where(x => x.code == DefaultKolli.PackageCode).Select(x => x.text).FirstOrDefault();
+                    item.PackageType = defaultPackageType;
                 }
                 if (string.IsNullOrEmpty(item.flakmeter))
                 {
@@ -1219,7 +1221,7 @@ namespace Logistik.Activities.Picklist
                 item.Length = DefaultKolli.Length;
                 item.Width = DefaultKolli.Width;
                 item.Height = DefaultKolli.Height;
-                item.PackageType = Globals.Instance.ServerGeneralSettings.PackagesGalbemex.Where(x => x.code == DefaultKolli.PackageCode).Select(x => x.text).FirstOrDefault();
+                item.PackageType = defaultPackageType;
                 item.flakmeter = DefaultKolli.SquareMeters;
             }
             return item;
