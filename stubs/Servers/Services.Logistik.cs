@@ -333,9 +333,10 @@ namespace Servers
                         row = AddRow(o, store.Article(item.ArticleNo), item.QuantityOrdered);
                     row.QuantityDelivered += item.QuantityDelivered;
                     // What is delivered beyond the picked quantity leaves the stock now.
-                    if (row.QuantityDelivered > row.QuantityPicked && store.Article(row.ArticleNo) != null)
+                    var a = store.Article(row.ArticleNo);
+                    if (row.QuantityDelivered > row.QuantityPicked && a != null)
                     {
-                        store.ChangeStock(store.Article(row.ArticleNo), "Delivered", row.QuantityPicked - row.QuantityDelivered, "Order " + o.OrderNo + " rad " + row.RowNo);
+                        store.ChangeStock(a, "Delivered", row.QuantityPicked - row.QuantityDelivered, "Order " + o.OrderNo + " rad " + row.RowNo);
                         row.QuantityPicked = row.QuantityDelivered;
                     }
                 }

@@ -186,10 +186,12 @@ namespace Android.Views
                 v.OnLayoutPass();
             // As on Android, a layout request goes up to the parents, and every shown view that is
             // laid out again hears of it (a view that is gone is not laid out).
+            // A view met before has had its parents added already.
             var laidOut = new List<View>();
+            var seen = new HashSet<View>();
             foreach (var v in views)
-                for (View p = v; p != null; p = p.Parent as View)
-                    if (!laidOut.Contains(p)) laidOut.Add(p);
+                for (View p = v; p != null && seen.Add(p); p = p.Parent as View)
+                    laidOut.Add(p);
             foreach (var v in laidOut)
                 if (v.IsShown)
                     v.LayoutChange?.Invoke(v, new LayoutChangeEventArgs(0, 0, v.Width, v.Height, 0, 0, v.Width, v.Height));
