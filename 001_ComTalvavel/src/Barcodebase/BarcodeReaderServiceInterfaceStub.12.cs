@@ -21,11 +21,11 @@ namespace Com.Talvavel.Barcodebase {
 				// This holds the service's integer result code as it came back. No check or
 				// translation is applied on the managed side.
 				int __ret;
-				// When the runtime type is exactly ThresholdType, the Java method is called
+				// When the runtime type is not exactly ThresholdType, the Java method is called
 				// non-virtually on ThresholdClass. This stops a managed subclass override, reached
-				// back through the registered handler, from calling itself forever. Any other type
+				// back through the registered handler, from calling itself forever. The exact type
 				// dispatches virtually so overrides on the Java side still run.
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteChinese2Of5_Lcom_talvavel_barcode_decoderparams_Chinese2Of5_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteChinese2Of5", "(Lcom/talvavel/barcode/decoderparams/Chinese2Of5;)I"), new JValue (p0));
@@ -79,8 +79,8 @@ namespace Com.Talvavel.Barcodebase {
 					id_WriteCodabar_Lcom_talvavel_barcode_decoderparams_Codabar_ = JNIEnv.GetMethodID (class_ref, "WriteCodabar", "(Lcom/talvavel/barcode/decoderparams/Codabar;)I");
 				int __ret;
 				// The non-virtual branch looks up its method ID on every call instead of caching
-				// it. This path is only taken for the exact ThresholdType.
-				if (GetType () != ThresholdType)
+				// it. This path is only taken for types other than the exact ThresholdType.
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteCodabar_Lcom_talvavel_barcode_decoderparams_Codabar_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteCodabar", "(Lcom/talvavel/barcode/decoderparams/Codabar;)I"), new JValue (p0));
@@ -114,7 +114,7 @@ namespace Com.Talvavel.Barcodebase {
 				if (id_WriteCode11_Lcom_talvavel_barcode_decoderparams_Code11_ == IntPtr.Zero)
 					id_WriteCode11_Lcom_talvavel_barcode_decoderparams_Code11_ = JNIEnv.GetMethodID (class_ref, "WriteCode11", "(Lcom/talvavel/barcode/decoderparams/Code11;)I");
 				int __ret;
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteCode11_Lcom_talvavel_barcode_decoderparams_Code11_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteCode11", "(Lcom/talvavel/barcode/decoderparams/Code11;)I"), new JValue (p0));
@@ -146,7 +146,7 @@ namespace Com.Talvavel.Barcodebase {
 				if (id_WriteCode128_Lcom_talvavel_barcode_decoderparams_Code128_ == IntPtr.Zero)
 					id_WriteCode128_Lcom_talvavel_barcode_decoderparams_Code128_ = JNIEnv.GetMethodID (class_ref, "WriteCode128", "(Lcom/talvavel/barcode/decoderparams/Code128;)I");
 				int __ret;
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteCode128_Lcom_talvavel_barcode_decoderparams_Code128_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteCode128", "(Lcom/talvavel/barcode/decoderparams/Code128;)I"), new JValue (p0));
@@ -177,7 +177,7 @@ namespace Com.Talvavel.Barcodebase {
 				if (id_WriteCode39_Lcom_talvavel_barcode_decoderparams_Code39_ == IntPtr.Zero)
 					id_WriteCode39_Lcom_talvavel_barcode_decoderparams_Code39_ = JNIEnv.GetMethodID (class_ref, "WriteCode39", "(Lcom/talvavel/barcode/decoderparams/Code39;)I");
 				int __ret;
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteCode39_Lcom_talvavel_barcode_decoderparams_Code39_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteCode39", "(Lcom/talvavel/barcode/decoderparams/Code39;)I"), new JValue (p0));
@@ -208,7 +208,7 @@ namespace Com.Talvavel.Barcodebase {
 				if (id_WriteCode93_Lcom_talvavel_barcode_decoderparams_Code93_ == IntPtr.Zero)
 					id_WriteCode93_Lcom_talvavel_barcode_decoderparams_Code93_ = JNIEnv.GetMethodID (class_ref, "WriteCode93", "(Lcom/talvavel/barcode/decoderparams/Code93;)I");
 				int __ret;
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteCode93_Lcom_talvavel_barcode_decoderparams_Code93_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteCode93", "(Lcom/talvavel/barcode/decoderparams/Code93;)I"), new JValue (p0));
@@ -240,7 +240,7 @@ namespace Com.Talvavel.Barcodebase {
 				if (id_WriteComposite_Lcom_talvavel_barcode_decoderparams_Composite_ == IntPtr.Zero)
 					id_WriteComposite_Lcom_talvavel_barcode_decoderparams_Composite_ = JNIEnv.GetMethodID (class_ref, "WriteComposite", "(Lcom/talvavel/barcode/decoderparams/Composite;)I");
 				int __ret;
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteComposite_Lcom_talvavel_barcode_decoderparams_Composite_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteComposite", "(Lcom/talvavel/barcode/decoderparams/Composite;)I"), new JValue (p0));
@@ -271,7 +271,7 @@ namespace Com.Talvavel.Barcodebase {
 				if (id_WriteDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_ == IntPtr.Zero)
 					id_WriteDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_ = JNIEnv.GetMethodID (class_ref, "WriteDataMatrix", "(Lcom/talvavel/barcode/decoderparams/DataMatrix;)I");
 				int __ret;
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteDataMatrix_Lcom_talvavel_barcode_decoderparams_DataMatrix_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteDataMatrix", "(Lcom/talvavel/barcode/decoderparams/DataMatrix;)I"), new JValue (p0));
@@ -308,7 +308,7 @@ namespace Com.Talvavel.Barcodebase {
 				if (id_WriteDecodersSettings_Lcom_talvavel_barcode_decoder_Decoders_ == IntPtr.Zero)
 					id_WriteDecodersSettings_Lcom_talvavel_barcode_decoder_Decoders_ = JNIEnv.GetMethodID (class_ref, "WriteDecodersSettings", "(Lcom/talvavel/barcode/decoder/Decoders;)I");
 				int __ret;
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteDecodersSettings_Lcom_talvavel_barcode_decoder_Decoders_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteDecodersSettings", "(Lcom/talvavel/barcode/decoder/Decoders;)I"), new JValue (p0));
@@ -339,7 +339,7 @@ namespace Com.Talvavel.Barcodebase {
 				if (id_WriteDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_ == IntPtr.Zero)
 					id_WriteDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_ = JNIEnv.GetMethodID (class_ref, "WriteDutchPostal", "(Lcom/talvavel/barcode/decoderparams/DutchPostal;)I");
 				int __ret;
-				if (GetType () != ThresholdType)
+				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_WriteDutchPostal_Lcom_talvavel_barcode_decoderparams_DutchPostal_, new JValue (p0));
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "WriteDutchPostal", "(Lcom/talvavel/barcode/decoderparams/DutchPostal;)I"), new JValue (p0));
