@@ -163,9 +163,11 @@ namespace Logistik.Activities
             {
                 // Home in the app menu goes to the main screen if the logistics app is enabled, or
                 // else to order entry; with neither enabled nothing happens. Settings are read
-                // without a null check here.
+                // only once they are loaded.
                 case Resource.Id.home:
 
+                    if (Globals.Instance.ServerGeneralSettings == null)
+                        break;
                     if (Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
                     {
                         Intent intentHome = new Intent(this, typeof(MainActivity));
