@@ -60,6 +60,7 @@ namespace Logistik.Activities
         private bool _rememberComments;
         private bool _rememberAccount;
         private int nr_of_clicks_count;
+        private bool _scannerBufferApplied;
         private ListView modeList;
         private Dialog myDialog;
         private Defs.DialogType _dialogType;
@@ -351,11 +352,15 @@ namespace Logistik.Activities
         protected override void OnResume()
         {
             base.OnResume();
-            // This runs on every resume, not just the first one. For GS1, the quantity is
+            // This runs on the first resume only. For GS1, the quantity is
             // recomputed from the buffered barcode and overwrites the quantity field. The full
             // scanned barcode is preferred, and the original parsed one is used when the full one
             // is empty.
-            VerifyBCType(scannerBuffer);
+            if (!_scannerBufferApplied)
+            {
+                _scannerBufferApplied = true;
+                VerifyBCType(scannerBuffer);
+            }
         }
 
         /// <summary>
@@ -455,9 +460,8 @@ namespace Logistik.Activities
             // that is no longer in the list clears the field instead of showing a stale value.
             var defproj = (_prefs.GetString("ManualDeliveryIn_LastProject", string.Empty) ?? string.Empty).ToUpper();
             var defprofit = (_prefs.GetString("ManualDeliveryIn_LastProfitCentre", string.Empty) ?? string.Empty).ToUpper();
-            // These lists are read without a null check, whereas the button handlers check them
-            // for null.
-            if (Globals.Instance.ServerGeneralSettings.ListProjects.Count > 0)
+            // These lists are checked for null here, as in the button handlers.
+            if (Globals.Instance.ServerGeneralSettings.ListProjects != null && Globals.Instance.ServerGeneralSettings.ListProjects.Count > 0)
             {
                 var listproj = Globals.Instance.ServerGeneralSettings.ListProjects;
                 if (_rememberProject)
@@ -473,7 +477,7 @@ namespace Logistik.Activities
                     }
                 }
             }
-            if (Globals.Instance.ServerGeneralSettings.ListProfitCenter.Count > 0)
+            if (Globals.Instance.ServerGeneralSettings.ListProfitCenter != null && Globals.Instance.ServerGeneralSettings.ListProfitCenter.Count > 0)
             {
                 var listprofit = Globals.Instance.ServerGeneralSettings.ListProfitCenter.ToList();
                 if (_rememberProfitCentre)
