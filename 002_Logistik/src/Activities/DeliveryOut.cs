@@ -51,8 +51,8 @@ namespace Logistik.Activities
 		ISharedPreferencesEditor _editor;
 		/// <summary>
 		/// Guards against starting a second search while one is running. It is set by the scan
-		/// handler and SearchArticle and cleared only in the finally of SearchProductAsync, so a
-		/// path that returns before reaching that call leaves it set.
+		/// handler and SearchArticle and cleared in the finally of SearchProductAsync and on the
+		/// early exits of the scan handler and of the article fetch.
 		/// </summary>
 		bool alreadyworking;
 		Button spinnerOk;
@@ -124,16 +124,21 @@ namespace Logistik.Activities
 					// StartProgressDialog appends e.Barcode.
 					RunOnUiThread(() => { StartProgressDialog(message, e); });
 
-					// Without a connection only a toast is shown. The progress dialog opened above
-					// stays up and alreadyworking stays true, because SearchProductAsync is never
+					// Without a connection a toast is shown, and the progress dialog opened above is
+					// dismissed and alreadyworking reset here, because SearchProductAsync is never
 					// reached to reset it.
 					if (WifiHelper.VerifyConnectionState(this))
 						await SearchProductAsync(search);
 					else
+					{
 						RunOnUiThread(() => { Toast.MakeText(this, "Ingen nätverksanslutning", ToastLength.Short).Show(); });
+						DismissProgressDialog();
+						alreadyworking = false;
+					}
 				}
 				catch (Exception ex)
 				{
+					alreadyworking = false;
 					RunOnUiThread(() => { Toast.MakeText(this, "OnBarcode error: " + ex.Message, ToastLength.Short).Show(); });
 					Log.Error("ScaningEX", ex.Message);
 				}
@@ -226,7 +231,7 @@ namespace Logistik.Activities
 			}
 			else if (e.ActionId == ImeAction.ImeNull)
 			{
-				if (e.Event.Action.Equals(KeyEventActions.Down))
+				if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
 				{
 					await SearchArticle();
 				}
@@ -292,10 +297,7 @@ namespace Logistik.Activities
 							search.buffer.OriginalParsedBarcode = search.SearchName;
 							break;
 					}
-					// The progress dialog is posted to the UI thread from a new thread, so it can
-					// appear after the search has already started.
-					var t = new System.Threading.Thread(() => { RunOnUiThread(() => { StartProgressDialog("Hämtar artiklar från Administration...", new BarcodeEventArgs()); }); });
-					t.Start();
+					RunOnUiThread(() => { StartProgressDialog("Hämtar artiklar från Administration...", new BarcodeEventArgs()); });
 					await SearchProductAsync(search);
 				}
 				catch (Exception)
@@ -531,7 +533,11 @@ namespace Logistik.Activities
 			{
                 products = await ApplicationController.GetarticleFromGalbemexDeliveryModel(search.SearchName, this, search.SearchField);
 				if (products == null)
+				{
+					DismissProgressDialog();
+					alreadyworking = false;
 					return;//stop execution
+				}
 
 				object_results = new SearchBarcodeResults()
 				{
