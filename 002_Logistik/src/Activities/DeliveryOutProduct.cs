@@ -80,6 +80,7 @@ namespace Logistik.Activities
         TProfitCentre currentProfitCenter;
 
         private int nr_of_clicks_count;
+        private bool _scannerBufferApplied;
         List<AccountModel> currentAccountModel;
         AccountModel currentAccount;
         private ListView modeList;
@@ -184,8 +185,12 @@ namespace Logistik.Activities
         protected override void OnResume()
         {
             // This runs before base.OnResume so the quantity, batch, serial and best-before from
-            // the buffer are in the fields on every resume, not just the first.
-            VerifyBCType(scannerBuffer);
+            // the buffer are in the fields on the first resume; later resumes keep the field values.
+            if (!_scannerBufferApplied)
+            {
+                VerifyBCType(scannerBuffer);
+                _scannerBufferApplied = true;
+            }
             base.OnResume();
         }
         /// <summary>
@@ -702,7 +707,7 @@ namespace Logistik.Activities
             defprofit = (defprofit ?? string.Empty).ToUpper();
 
             // --------- Populate Project spinner
-            if (Globals.Instance.ServerGeneralSettings.ListProjects.Count > 0)
+            if (Globals.Instance.ServerGeneralSettings.ListProjects != null && Globals.Instance.ServerGeneralSettings.ListProjects.Count > 0)
             {
                 var listOfProjects = Globals.Instance.ServerGeneralSettings.ListProjects.ToList();
                 if (this._rememberProject == true)
@@ -718,7 +723,7 @@ namespace Logistik.Activities
                     }
                 }
             }
-            if (Globals.Instance.ServerGeneralSettings.ListProfitCenter.Count > 0)
+            if (Globals.Instance.ServerGeneralSettings.ListProfitCenter != null && Globals.Instance.ServerGeneralSettings.ListProfitCenter.Count > 0)
             {
                 var listOfProfCenter = Globals.Instance.ServerGeneralSettings.ListProfitCenter.ToList();
                 if (this._rememberProfitCentre == true)
@@ -1110,11 +1115,10 @@ namespace Logistik.Activities
                     StartActivity(setIntent);
                     break;
                 case Resource.Id.menuInfo:
-                    // Wait blocks the UI thread until the article info request has finished.
                     Task.Run(async () =>
                     {
                         await ShowarticleInfo();
-                    }).Wait();
+                    });
                     break;
                 case Android.Resource.Id.Home:
                     OnBackPressed();
