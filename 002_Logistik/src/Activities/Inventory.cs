@@ -191,8 +191,8 @@ namespace Logistik.Activities
                     {
                         offlineProdsNr.Text = offlineProducts.Count.ToString();
                     });
-                    DismissProgressDialog();
                 }
+                DismissProgressDialog();
             }
             else if (offlineProducts == null)
             {
@@ -200,6 +200,10 @@ namespace Logistik.Activities
                 {
                     Toast.MakeText(this, "Anslutningen till servern misslyckades, ingen artikel hittades", ToastLength.Short).Show();
                 });
+                DismissProgressDialog();
+            }
+            else
+            {
                 DismissProgressDialog();
             }
         }
@@ -560,9 +564,9 @@ namespace Logistik.Activities
                     }
                     //Sökning är samma oberoende av om vi är online eller offline eftersom streckkoden tolkas till artnr innan sökningen. Offline hämtas artikeln från db istället
                     search.InventoryMode = inventoryModeState;
-                    // A network connection is required even in offline mode, although the offline
-                    // lookup itself reads from SQLite.
-                    if (Helpers.WifiHelper.VerifyConnectionState(this))
+                    // A network connection is required only in online mode; the offline
+                    // lookup reads from SQLite.
+                    if (inventoryModeState == Defs.InventoryModeStates.OfflineState || Helpers.WifiHelper.VerifyConnectionState(this))
                     {
                         await GetInventoryArticles(search);
                     }
@@ -631,15 +635,11 @@ namespace Logistik.Activities
                 {
                     search = SimpleCodesSearchQuery();
                 }
-                // The new thread only posts to the UI thread, so the dialog appears after this
-                // method has already returned.
-                new System.Threading.Thread(new System.Threading.ThreadStart(delegate
+                // The dialog start is queued on the UI thread before the search begins.
+                RunOnUiThread(() =>
                 {
-                    RunOnUiThread(() =>
-                    {
-                        StartProgressDialog($"Hämtar alla artiklar med streckkod: {search.SearchName}");
-                    });
-                })).Start();
+                    StartProgressDialog($"Hämtar alla artiklar med streckkod: {search.SearchName}");
+                });
                 search.InventoryMode = inventoryModeState;
             }
             catch (Exception ex)
@@ -700,6 +700,11 @@ namespace Logistik.Activities
             catch (Exception ex)
             {
                 Log.Error("BackgroundWorkerProducts exception", ex.Message);
+                DismissProgressDialog();
+                RunOnUiThread(() =>
+                {
+                    Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
+                });
                 alreadyworking = false;
                 return;
             }
@@ -956,7 +961,7 @@ namespace Logistik.Activities
                 {
                     // Enter raises both a down and an up event, so only Down searches. Otherwise
                     // the search would run twice.
-                    if (e.Event.Action.Equals(KeyEventActions.Down))
+                    if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                     {
                         await SearchArticle();
                     }
@@ -1020,13 +1025,10 @@ namespace Logistik.Activities
                         default:
                             break;
                     }
-                    new System.Threading.Thread(new System.Threading.ThreadStart(() =>
+                    RunOnUiThread(() =>
                     {
-                        RunOnUiThread(() =>
-                        {
-                            StartProgressDialog("Hämtar artiklar från Administration...");
-                        });
-                    })).Start();
+                        StartProgressDialog("Hämtar artiklar från Administration...");
+                    });
                     sq.InventoryMode = inventoryModeState;
                     await GetInventoryArticles(sq);
                     
