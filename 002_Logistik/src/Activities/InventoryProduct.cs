@@ -54,6 +54,7 @@ namespace Logistik.Activities
         private ListView modeList;
         private static bool alreadyworking = false;
         private int nr_of_clicks = 0;
+        private bool _scannerBufferApplied;
 
         private TextView InventoryTotalWeightTxt;
         private TextView InventoryTotalWeightLabel;
@@ -143,7 +144,7 @@ namespace Logistik.Activities
                 {
                     case BCType.GS1:
                         // GS1 and weight scans already carry a quantity, so it prefills the field
-                        // each time the screen resumes. For other types the field keeps the typed
+                        // when the screen first resumes. For other types the field keeps the typed
                         // or start value.
                         quantityInv.Text = scannerBuffer.Items[DataType.QUANTITY].Value;
                         break;
@@ -181,7 +182,7 @@ namespace Logistik.Activities
                 // A hardware Enter arrives as ImeNull for both key down and key up. Only the down
                 // event is counted, so one key press starts one save and does not also trip the
                 // double-press guard.
-                bool enterPressed = e.Event.Action.Equals(Android.Views.KeyEventActions.Down);
+                bool enterPressed = e.Event == null || e.Event.Action.Equals(Android.Views.KeyEventActions.Down);
                 if (enterPressed)
                 {
                     nr_of_clicks++;
@@ -206,7 +207,11 @@ namespace Logistik.Activities
             // The view is rebuilt on every resume. With more than one article a chooser dialog
             // appears again, and each time it uses a fresh ListView.
             PopulateView(this.products);
-            VerifyBCType(this.scannerBuffer);
+            if (!_scannerBufferApplied)
+            {
+                _scannerBufferApplied = true;
+                VerifyBCType(this.scannerBuffer);
+            }
 
             // Focus is requested again on the UI thread after the view is populated, so the cursor
             // ends up in the quantity field.
@@ -250,9 +255,9 @@ namespace Logistik.Activities
                     this.StartActivity(j);
                     break;
                 case Resource.Id.action_showOrderInfo:
-                    // Wait blocks the UI thread until the article lookup, and the booking lookup
-                    // if enabled, has finished.
-                    Task.Run(async () => await ShowArticleInfo()).Wait();
+                    // The article lookup, and the booking lookup if enabled, run in the background
+                    // so the UI thread is not blocked.
+                    Task.Run(async () => await ShowArticleInfo());
                     break;
                 case Android.Resource.Id.Home:
                     this.OnBackPressed();
@@ -525,8 +530,8 @@ namespace Logistik.Activities
                         if (!string.IsNullOrEmpty(product.ProdNo) && !string.IsNullOrEmpty(product.QuantityToReport))
                         {
                             // The report runs only in normal mode. If it returns false, nothing is
-                            // stored and the screen stays open. nr_of_clicks is not reset on that
-                            // path, so later Done or Send presses only play the fail sound.
+                            // stored and the screen stays open. nr_of_clicks is reset on that
+                            // path, so the user can press Done or Send again.
                             if (Inventory.inventoryModeState == InventoryModeStates.NormalState && await controller.ReportProductInventoryToGalbemex(product, this))
                             {
                                 SQLiteController.SaveReportedProd_InventoryHistory(product);
@@ -544,6 +549,10 @@ namespace Logistik.Activities
                                 SQLiteController.SaveReportedProd_InventoryHistory(product);
                                 this.Finish();
                             }
+                            else
+                            {
+                                nr_of_clicks = 0;
+                            }
                         }
                     }
                 else
@@ -551,6 +560,7 @@ namespace Logistik.Activities
             }
             catch (Exception ex)
             {
+                nr_of_clicks = 0;
                 this.RunOnUiThread(() => { Toast.MakeText(this, "Misslyckades att inventera i Administration...\r\n" + ex.Message, ToastLength.Short).Show(); });
             }
             finally
@@ -593,6 +603,19 @@ namespace Logistik.Activities
                 // applies.
                 alreadyInvQty.Text = item.QuantityAlreadyReported;
                 stockPlace.Text = item.StockPlace;
+                unitTB.Text = item.Unit;
+                try
+                {
+                    if (item.LastInventoryDate != null && item.LastInventoryDate.Value.Year > 2010)
+                    {
+                        this.lastInventoriedDateTxt.Text = item.LastInventoryDate.Value.ToString("yyyy-MM-dd");
+                    }
+                    else if (item.InventoryDateOld != null && item.InventoryDateOld.Value.Year > 2010)
+                    {
+                        this.lastInventoriedDateTxt.Text = item.InventoryDateOld.Value.ToString("yyyy-MM-dd");
+                    }
+                }
+                catch { }
 
                 if (dialog != null)
                     dialog.Dismiss();
