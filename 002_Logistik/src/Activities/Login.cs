@@ -121,12 +121,7 @@ namespace Logistik.Activities
         void SetDeviceIdFromTelephonyManager()
         {
             // Device ID
-            if (PackageManager.CheckPermission("android.permission.READ_PHONE_STATE", PackageName) == Permission.Granted)
-            {
-                DeviceID = Android.Provider.Settings.Secure.GetString(ContentResolver, Android.Provider.Settings.Secure.AndroidId);
-            }
-            else
-                CheckAppPermissions();
+            DeviceID = Android.Provider.Settings.Secure.GetString(ContentResolver, Android.Provider.Settings.Secure.AndroidId);
         }
 
         private void CheckAppPermissions()
