@@ -215,8 +215,14 @@ namespace Logistik.Activities.OrderEntry
 
             selectedLines = new List<OrderLine>();
             var kolli = new KolliButton(this);
-            // With no valid number typed, kolli is null and the steps below throw.
+            // With no valid number typed, kolli is null and nothing is merged.
             kolli = KolliList.FirstOrDefault();
+            if (kolli == null)
+            {
+                linearLayoutchooseKolli.Visibility = ViewStates.Gone;
+                linearlayoutTotalKolli.Visibility = ViewStates.Visible;
+                return;
+            }
 
             KolliList.Remove(kolli);
 
@@ -361,9 +367,8 @@ namespace Logistik.Activities.OrderEntry
             }
             else
             {
-                // Saved parcels are rebuilt in group order with fresh numbers 1..n, but the
-                // buttons are labelled with the saved numbers. If the saved numbers had gaps,
-                // labels and internal numbers differ until the next renumbering.
+                // Saved parcels are rebuilt in group order with fresh numbers 1..n, and their
+                // articles take the same fresh numbers.
                 foreach (var item in Globals.Instance.ListOfArticlesPerKOlli.GroupBy(x => x.KolliNr).Select(g => new { KolliNr = g.Key, Articles = g }).ToList())
                 {
                     kolliIndex++;
@@ -375,7 +380,7 @@ namespace Logistik.Activities.OrderEntry
                     var newLayout = GetSetInneLayout();
 
                     var orderLine = new OrderLine();
-                    orderLine.KolliNr = item.KolliNr;
+                    orderLine.KolliNr = kolliIndex;
                     newbtn = GetKolliButton(orderLine);
                     foreach (var art in item.Articles)
                     {
@@ -648,10 +653,10 @@ namespace Logistik.Activities.OrderEntry
                             var orderLine = selectedLines.Where(x => x.Id == item.Id).Where(x => x.ArtNr == item.ArtNr).FirstOrDefault();
                             if (orderLine != null)
                                 selectedLines.Remove(orderLine);
+                            lastItemSelected = null;
                             artnrTxt.Text = string.Empty;
                             artNameTxt.Text = string.Empty;
                             addkolliartQty.Text = string.Empty;
-                            lastItemSelected = null;
                             (gridview.Adapter as OrderEntryGridViewWithKolliMarks).SetActiveBackground();
                         }
                     }
@@ -771,7 +776,8 @@ namespace Logistik.Activities.OrderEntry
 
         /// <summary>
         /// Appends selectedLines to the parcel with this number and returns early. The counter
-        /// refresh inside the loop runs only for parcels that do not match, so a match skips it.
+        /// refresh at the end of the loop runs for parcels that do not match, and a match
+        /// refreshes before returning.
         /// </summary>
         private void AddArticlesToKolliLayoutByKolliNr(int kolliNr)
         {
@@ -793,6 +799,10 @@ namespace Logistik.Activities.OrderEntry
                     // was just edited.
                     scrollToEnd = true;
                     horizontalLayout.Invalidate();
+                    totalKolliTxt.Text = listOfKolli.Count.ToString();
+                    var leftToPick = GetArticlesLeftToPick();
+                    totalNotPickedArticles.Text = SVCultureInvaraint.ToString_With_Predefinied_Decimals(leftToPick.Sum(x => x.QuantityOrdered));
+                    SetQuantityOnKolliText();
                     return;
                 }
                 totalKolliTxt.Text = listOfKolli.Count.ToString();
@@ -1108,7 +1118,7 @@ namespace Logistik.Activities.OrderEntry
                         scroll.KolliNr = kolliIndex;
                         var newLayout = GetSetInneLayout();
                         newLayout.KolliNr = kolliIndex;
-                        OrderLine line = new OrderLine { ArtNr = artButton.ArticleNr, QuantityOrdered = qtyPerKolli, Description = artButton.ArticleName, KolliNr = kolliIndex };
+                        OrderLine line = new OrderLine { ArtNr = artButton.ArticleNr, QuantityOrdered = qtyPerKolli, Description = artButton.ArticleName, KolliNr = kolliIndex, Weight = artButton.Weight };
                         newbtn = GetKolliButton(line);
                         articleBtn = GetArticleBtn(line);
                         listOfArticleBtns.Add(articleBtn);
@@ -1129,7 +1139,7 @@ namespace Logistik.Activities.OrderEntry
                     scroll.KolliNr = kolliIndex;
                     var newLayout = GetSetInneLayout();
                     newLayout.KolliNr = kolliIndex;
-                    OrderLine line = new OrderLine { ArtNr = artButton.ArticleNr, QuantityOrdered = resteratikeltkolli, Description = artButton.ArticleName, KolliNr = kolliIndex };
+                    OrderLine line = new OrderLine { ArtNr = artButton.ArticleNr, QuantityOrdered = resteratikeltkolli, Description = artButton.ArticleName, KolliNr = kolliIndex, Weight = artButton.Weight };
                     newbtn = GetKolliButton(line);
                     articleBtn = GetArticleBtn(line);
                     listOfArticleBtns.Add(articleBtn);
