@@ -142,9 +142,12 @@ namespace Logistik.Activities.OrderEntry
             // always passes "orderLines" as a JSON list.
             orderLines = new List<OrderLine>();
             orderLines = JsonConvert.DeserializeObject<List<OrderLine>>(Intent.GetStringExtra("orderLines"));
-            // Parcels are appended on every resume without clearing the view or the lists first,
-            // and kolliIndex continues from its current value.
-            CreateKolliWithArticlesInScroll();
+            // Parcels are built from the stored rows only while the view holds none, so a later
+            // resume keeps the parcels already on screen.
+            if (horizontalLayout.ChildCount == 0)
+            {
+                CreateKolliWithArticlesInScroll();
+            }
             base.OnResume();
         }
 
@@ -268,11 +271,12 @@ namespace Logistik.Activities.OrderEntry
 
             // Each part of the comma-separated input is compared with the parcel numbers as text.
             // The trailing comma adds an empty part that matches nothing, and a number entered
-            // twice selects that parcel twice.
+            // twice still selects that parcel once.
             var KolliList = listOfKolli.SelectMany(x => result,
                                    (x, y) => new { x, y })
                                    .Where(c => c.x.KolliNr.ToString() == c.y.ToString())
                                    .Select(c => c.x)
+                                   .Distinct()
                                    .ToList();
 
             var articleBtnInKolli = listOfArticleBtns.SelectMany(x => KolliList,
@@ -283,11 +287,17 @@ namespace Logistik.Activities.OrderEntry
             selectedLines = new List<KolliRowModel>();
             KolliButton firstkolli = new KolliButton(this);
             // The first matching parcel receives the articles and the other matches are deleted.
-            // If nothing matches, firstkolli is null and the code below throws on its KolliNr.
+            // If nothing matches, the panel is closed with nothing changed.
             firstkolli = KolliList.FirstOrDefault();
+            if (firstkolli == null)
+            {
+                linearLayoutchooseKolli.Visibility = ViewStates.Gone;
+                linearlayoutTotalKolli.Visibility = ViewStates.Visible;
+                return;
+            }
 
-            // Remove takes only the first occurrence, so a number entered twice makes the target
-            // parcel show up in the delete loop as well.
+            // Each parcel occurs once in the list, so removing the target leaves only the
+            // parcels to delete.
             KolliList.Remove(firstkolli);
             foreach (var item in KolliList)
             {
@@ -418,10 +428,9 @@ namespace Logistik.Activities.OrderEntry
                     scroll.KolliNr = kolliIndex;
                     var newLayout = GetSetInneLayout();
                     var newRowKolli = new KolliRowModel();
-                    // The button's number comes from kolliIndex inside GetKolliButton. The stored
-                    // parcel number is put on the article buttons, so the two can differ when
-                    // stored numbers have gaps.
-                    newRowKolli.KolliNr = kolli.Key;
+                    // The button's number comes from kolliIndex inside GetKolliButton, and the
+                    // article buttons get the same number, so gaps in stored numbers are closed.
+                    newRowKolli.KolliNr = kolliIndex;
                     newbtn = GetKolliButton(newRowKolli);
                     foreach (var article in kolli.Articles)
                     {
@@ -801,10 +810,10 @@ namespace Logistik.Activities.OrderEntry
                             {
                                 selectedLines.Remove(temp);
                             }
+                            lastItemSelected = null;
                             artnrTxt.Text = string.Empty;
                             artNameTxt.Text = string.Empty;
                             this.addkolliartQty.Text = string.Empty;
-                            lastItemSelected = null;
                             (gridview.Adapter as GridViewWithKolliMarks).SetActiveBackground(null);
                         }
                     }
@@ -1329,6 +1338,7 @@ namespace Logistik.Activities.OrderEntry
                             Articlenr = artButton.ArticleNr,
                             Quantity = artQtyPerKolliAsLongValue,
                             Articlename = artButton.ArticleName,
+                            Weight = artButton.Weight,
                             KolliNr = kolliIndex
                         };
                         newbtn = GetKolliButton(row);
@@ -1350,7 +1360,7 @@ namespace Logistik.Activities.OrderEntry
                     scroll.KolliNr = kolliIndex;
                     var newLayout = GetSetInneLayout();
                     newLayout.KolliNr = kolliIndex;
-                    var row = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = restOfArtQtyAsLongValue, Articlename = artButton.ArticleName, KolliNr = kolliIndex };
+                    var row = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = restOfArtQtyAsLongValue, Articlename = artButton.ArticleName, Weight = artButton.Weight, KolliNr = kolliIndex };
                     newbtn = GetKolliButton(row);
                     articleBtn = GetArticleBtn(row);
                     listOfArticleBtns.Add(articleBtn);
