@@ -71,16 +71,31 @@ namespace Logistik.Activities.OrderEntry
                 MyApplicationData.Instance.OrderData.CurrentOOCustomer = null;
                 // The customer lookup runs on a worker thread so the UI thread stays responsive
                 // while the progress dialog is shown.
-                MyApplicationData.Instance.OrderData.CurrentOOCustomer = await Task.Run(() =>
+                try
                 {
-                    return ApplicationController.GetCustomer(item.CustomerNumber);
-                });
+                    MyApplicationData.Instance.OrderData.CurrentOOCustomer = await Task.Run(() =>
+                    {
+                        return ApplicationController.GetCustomer(item.CustomerNumber);
+                    });
+                }
+                catch (Exception)
+                {
+                    DismissProgressDialog();
+                    Toast.MakeText(this, "Kunde inte hämta kund information", ToastLength.Short).Show();
+                    return;
+                }
                 
 
                 DismissProgressDialog();
 
-                // Reads a member of the fetched customer; a null result from GetCustomer throws
-                // here, before any order screen is started.
+                if (MyApplicationData.Instance.OrderData.CurrentOOCustomer == null)
+                {
+                    Toast.MakeText(this, "Kunde inte hämta kund information", ToastLength.Short).Show();
+                    return;
+                }
+
+                // Reads a member of the fetched customer, which is known to be set here, before
+                // any order screen is started.
                 string tempvalue = MyApplicationData.Instance.OrderData.CurrentOOCustomer.Currency;
 
                 // The configured order mode picks the entry screen; any value other than these two
