@@ -82,7 +82,7 @@ namespace Logistik.Activities
                 {
                     // With ImeNull the event comes from a hardware Enter key; only the key-down
                     // part searches so one press does not search twice.
-                    if (e.Event.Action.Equals(KeyEventActions.Down))
+                    if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                     {
                         await this.PeformSearchWithSearchView(mySearchView.Query);
                     }
@@ -434,6 +434,7 @@ namespace Logistik.Activities
             }
             finally
             {
+                DismissProgressDialog();
                 // In copy mode the screen always closes after a click, on success or failure, so
                 // the copy can't be started twice from here.
                 if (orderToContinue.Contains("CopyOrder"))
