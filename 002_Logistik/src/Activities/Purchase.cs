@@ -112,7 +112,7 @@ namespace Logistik.Activities
                     // With an unspecified action (for example a hardware Enter key), only the
                     // key-down event triggers the search; acting on the key-up as well would start
                     // a second search.
-                    if (e.Event.Action.Equals(KeyEventActions.Down))
+                    if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                     {
                         VerifyNetworkConnectionAndGetPurhases();
                     }
@@ -213,7 +213,8 @@ namespace Logistik.Activities
             if (!string.IsNullOrEmpty(prefChar))
             {
                 int spinnerPosition = spinnerAdapter.GetPosition(prefChar);
-                searchSpinner.SetSelection(spinnerPosition);
+                if (spinnerPosition >= 0)
+                    searchSpinner.SetSelection(spinnerPosition);
             }
         }
         #endregion
