@@ -517,7 +517,7 @@ namespace Logistik.Activities
                 }
                 else if (e.ActionId == ImeAction.ImeNull)
                 {
-                    if (e.Event.Action.Equals(KeyEventActions.Down))
+                    if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                     {
                         SavePickedPurchaseProduct();
                     }
@@ -550,7 +550,7 @@ namespace Logistik.Activities
                     StartActivity(userSettings);
                     break;
                 case Resource.Id.menu_articleInfo:
-                    Task.Run(async () => await ShowarticleInfo()).Wait();
+                    _ = ShowarticleInfo();
                     break;
                 case Resource.Id.menu_changeDescription:
                     ShowChangeBarcode_StockPlaceDialog();
@@ -1264,9 +1264,9 @@ namespace Logistik.Activities
                         IncreaseScannedTimes(aicodes);
                     }
 
-                    // When AI 37 (ItemCount) is present, the scanned count is raised once more
-                    // here, in addition to any raise from the quantity branch above.
-                    if (aicodes.ItemCount > 0)
+                    // When AI 37 (ItemCount) is present, the scanned count is raised here, unless
+                    // the quantity branch above already added the contained articles.
+                    if (aicodes.ItemCount > 0 && (quantity == null || !string.IsNullOrEmpty(aicodes.GTIN)))
                     {
                         //AIcode 37 = ItemCount = no of items in groupage
                         IncreaseScannedTimes(aicodes);
