@@ -172,7 +172,7 @@ namespace Logistik.Activities
             {
                 // An Unspecified action is what a hardware Enter key produces. Saving only on
                 // key-down prevents a second save on key-up.
-                if (e.Event.Action.Equals(KeyEventActions.Down))
+                if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                 {
                     SaveChanges();
                 }
@@ -250,7 +250,10 @@ namespace Logistik.Activities
             }
             catch (Exception ex)
             {
-                Toast.MakeText(this, "Misslyckades att läsa data: " + ex.Message, ToastLength.Short).Show();
+                RunOnUiThread(() =>
+                {
+                    Toast.MakeText(this, "Misslyckades att läsa data: " + ex.Message, ToastLength.Short).Show();
+                });
             }
         }
 
@@ -404,7 +407,7 @@ namespace Logistik.Activities
             return base.OnOptionsItemSelected(item);
         }
 
-        private void GetMoreArticleInfo()
+        private async void GetMoreArticleInfo()
         {
             var product = new ProductInfoModel
             {
@@ -429,10 +432,11 @@ namespace Logistik.Activities
             {
                 if (OOApplicationData.Instance.SettingsOO4.SEARCH_ARTICLE_BOOKINGS == 1)
                 {
-                    // The request runs on a worker task, and the UI thread blocks on Wait until
-                    // the booking reply arrives. An exception in the call surfaces here as an
-                    // AggregateException.
-                    Task.Run(async () =>
+                    // The request runs on a worker task and is awaited, so the UI thread is not
+                    // blocked. A failed request opens the details screen without booking info.
+                    try
+                    {
+                    await Task.Run(async () =>
                     {
                         OO4Service.GetArticleBookingsRequest articleAvailableInfoRequest = new OO4Service.GetArticleBookingsRequest()
                         {
@@ -441,7 +445,12 @@ namespace Logistik.Activities
                         articleAvailableInfoRequest.AccessKey = ServiceHelper.GetActiveOO4Server().AccessKey;
 
                         return bookingResponse = await OO4Helper.GetArticleBookingDetails(articleAvailableInfoRequest);
-                    }).Wait();
+                    });
+                    }
+                    catch (Exception)
+                    {
+                        bookingResponse = null;
+                    }
 
                     // Booking info is attached only when the reply has content, so the details
                     // screen gets no "BookingInfo" extra otherwise.
