@@ -26,8 +26,8 @@ namespace Logistik.Activities
     public class SortPicklistSettings : Activity
     {
         /// <summary>
-        /// Assigned in OnResume, not OnCreate. The CheckedChange handlers use it, so no box may
-        /// change before OnResume has run.
+        /// Assigned in OnCreate and again in OnResume. The CheckedChange handlers use it, so it
+        /// must be set before any box can change.
         /// </summary>
         private ISharedPreferences _prefs;
         private ISharedPreferencesEditor _editor;
@@ -65,6 +65,7 @@ namespace Logistik.Activities
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            _prefs = PreferenceManager.GetDefaultSharedPreferences(this);
             SetContentView(Resource.Layout.SortPickListSettingsPage);
 
             ActionBar.SetHomeButtonEnabled(true);
