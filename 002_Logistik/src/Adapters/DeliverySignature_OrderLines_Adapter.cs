@@ -64,7 +64,7 @@ namespace Logistik.Adapters
             itemView.FindViewById<RelativeLayout>(Resource.Id.rlHiddenTextRow).Visibility = ViewStates.Gone;
             // A row whose article number is exactly "Artnr." is the header row; this compare is
             // case-sensitive and differs in case from the one in OrderLineModelAdapter.
-            if (listItems[position].ArtNo.Equals("Artnr."))
+            if (string.Equals(listItems[position].ArtNo, "Artnr."))
             {
                 itemView.FindViewById<RelativeLayout>(Resource.Id.rlFirstRow).SetBackgroundColor(Color.ParseColor("#5a87a1"));
                 itemView.FindViewById<LinearLayout>(Resource.Id.llMainRow).SetBackgroundColor(Color.ParseColor("#5a87a1"));
