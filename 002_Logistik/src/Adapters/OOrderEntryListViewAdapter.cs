@@ -150,6 +150,8 @@ namespace Logistik.Adapters
                     }
 
                     nr.Text = item.ArtNr;
+                    nr_label.Visibility = ViewStates.Visible;
+                    quantity_label.Visibility = ViewStates.Visible;
 
                     var QtyString = item.QuantityOrdered.ToString_With_Predefinied_Decimals(UnitHelper.NrOfDecimalsFromArticle(item));
                     quantity.Text = string.Format("{0}", QtyString);
@@ -179,9 +181,6 @@ namespace Logistik.Adapters
                     price.Text = item.TotalSumma.ToString_With_Predefinied_Decimals(2);
                     price_text.Text = "Summa";
 
-                    // This notify runs inside GetView on every row bind and asks the list to
-                    // redraw again.
-                    NotifyDataSetChanged();
                 }
                 else
                 {
@@ -197,14 +196,13 @@ namespace Logistik.Adapters
                     // Clears every article field so that a recycled article row does not show
                     // stale numbers under the text line.
                     nr.Text = string.Empty;
-                    nr_label.Text = string.Empty;
+                    nr_label.Visibility = ViewStates.Invisible;
                     price.Text = string.Empty;
                     quantity.Text = string.Empty;
                     price_text.Text = string.Empty;
                     text_row.Text = string.Empty;
-                    quantity_label.Text = string.Empty;
+                    quantity_label.Visibility = ViewStates.Invisible;
 
-                    NotifyDataSetChanged();
                 }
                 return convertView;
             }
