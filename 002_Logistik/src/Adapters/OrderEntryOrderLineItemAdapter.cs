@@ -73,7 +73,7 @@ namespace Logistik.Adapters
 
                     txtArtNo.Text = line.ArtNr;
                     txtDescription.Text = line.Description;
-                    txtQuantity.Text = StringHelper.AsFormattedDecimal(line.QuantityOrdered);
+                    txtQuantity.Text = StringHelper.AsFormattedDecimal(0m);
                     txtUnit.Text = line.Unit;
                     txtOrderedQty.Text = StringHelper.AsFormattedDecimal(orderLine.QuantityOrdered);
 
