@@ -172,9 +172,6 @@ namespace Logistik.Adapters
                     holder.linearLayout3.Visibility = ViewStates.Visible;
                     holder.linearLayout4.Visibility = ViewStates.Visible;
                     holder.rowLayout.Visibility = ViewStates.Visible;
-                    // Requesting a refresh from inside GetView makes the list bind again, which
-                    // calls GetView again.
-                    this.NotifyDataSetChanged();
                 }
                 else
                 {
@@ -183,7 +180,6 @@ namespace Logistik.Adapters
                     holder.linearLayout3.Visibility = ViewStates.Gone;
                     holder.linearLayout4.Visibility = ViewStates.Gone;
                     holder.rowLayout.Visibility = ViewStates.Gone;
-                    this.NotifyDataSetChanged();
                 }
             }
             else
