@@ -105,30 +105,6 @@ namespace Logistik.Adapters
             {
                 vh.IsSelected.Visibility = ViewStates.Gone;
             }
-
-            // A new handler is added on every bind and none are removed. Reused holders therefore
-            // pile up handlers that each run on one click.
-            vh.IsSelected.Click += (sender, e) =>
-            {
-                int position = (int)((CheckBox)sender).Tag;
-                this.lines[position].IsSelected = vh.IsSelected.Checked;
-                if (vh.IsSelected.Checked)
-                {
-                    aux = vh.Customernr.Text;
-                    lines[position].auxSelected = thisline.CustomerNo;
-                }
-                else
-                {
-                    // The filter is cleared only once no row at all is selected, so unticking one
-                    // of several orders keeps the customer filter.
-                    if (!lines.Where(x => x.IsSelected).ToList().Any())
-                    {
-                        aux = string.Empty;
-                    }
-                }
-
-                NotifyDataSetChanged();
-            };
             
 
             // When aux is set, rows for other customers are collapsed to Gone instead of being
@@ -213,7 +189,32 @@ namespace Logistik.Adapters
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {        
-            return new OrderListRViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.rowOrderListWithResultRView, parent, false), OnClick);
+            OrderListRViewHolder vh = new OrderListRViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.rowOrderListWithResultRView, parent, false), OnClick);
+
+            // The handler is added once per holder and finds its row through the checkbox Tag.
+            vh.IsSelected.Click += (sender, e) =>
+            {
+                int position = (int)((CheckBox)sender).Tag;
+                this.lines[position].IsSelected = vh.IsSelected.Checked;
+                if (vh.IsSelected.Checked)
+                {
+                    aux = vh.Customernr.Text;
+                    lines[position].auxSelected = lines[position].CustomerNo;
+                }
+                else
+                {
+                    // The filter is cleared only once no row at all is selected, so unticking one
+                    // of several orders keeps the customer filter.
+                    if (!lines.Where(x => x.IsSelected).ToList().Any())
+                    {
+                        aux = string.Empty;
+                    }
+                }
+
+                NotifyDataSetChanged();
+            };
+
+            return vh;
 
         }
 
