@@ -113,6 +113,11 @@ namespace Logistik.Adapters
                 holder.TextRowLayout = itemView.FindViewById<RelativeLayout>(Resource.Id.TextRowlayout);
                 holder.TextRowTxt = itemView.FindViewById<TextView>(Resource.Id.textViewTextRow);
 
+                holder.PickedTxtColors = holder.PickedTxt.TextColors;
+                holder.ArtNoColors = holder.ArtNo.TextColors;
+                holder.PickedTxt1Colors = holder.PickedTxt1.TextColors;
+                holder.ArtNo1Colors = holder.ArtNo1.TextColors;
+
                 itemView.Tag = holder;
 
             }
@@ -142,6 +147,12 @@ namespace Logistik.Adapters
             holder.TextRowLayout.Visibility = ViewStates.Gone;
             holder.ArtNameLayout.Visibility = ViewStates.Gone;
             holder.StockPlaceLayout.Visibility = ViewStates.Gone;
+            holder.LinearLayout2.Visibility = ViewStates.Visible;
+            holder.RelativeLayout2.Visibility = ViewStates.Visible;
+            holder.PickedTxt.SetTextColor(holder.PickedTxtColors);
+            holder.ArtNo.SetTextColor(holder.ArtNoColors);
+            holder.PickedTxt1.SetTextColor(holder.PickedTxt1Colors);
+            holder.ArtNo1.SetTextColor(holder.ArtNo1Colors);
 
             // Copies order number, order line and barcode from the bound item into listItems,
             // keeping the two lists aligned at this position.
@@ -198,9 +209,6 @@ namespace Logistik.Adapters
                 holder.LinearLayout2.Tag = position;
                 holder.TextRowLayout.Tag = position;
                 holder.RelativeLayout2.Tag = position;
-                // Calls NotifyDataSetChanged from inside GetView, which asks the list to redraw
-                // again while it is drawing this row.
-                NotifyDataSetChanged();
             }
             //Eğer toplanan miktar Verilen miktardan dah azsa, gri arkaplan gösterir
             else if (SVCultureInvaraint.ConvertToDouble(item.Picked) > 0 && SVCultureInvaraint.ConvertToDouble(item.Ordered) > SVCultureInvaraint.ConvertToDouble(item.Picked))
@@ -226,7 +234,6 @@ namespace Logistik.Adapters
                 holder.LinearLayout2.Tag = position;
                 holder.TextRowLayout.Tag = position;
                 holder.RelativeLayout2.Tag = position;
-                NotifyDataSetChanged();
             }
             //Eğer toplanan miktar Verilen miktardan fazlaysa, kırmızı arkaplan gösterir
             else if (SVCultureInvaraint.ConvertToDouble(item.Picked) > 0 && SVCultureInvaraint.ConvertToDouble(item.Ordered) < SVCultureInvaraint.ConvertToDouble(item.Picked))
@@ -250,13 +257,11 @@ namespace Logistik.Adapters
                 holder.LinearLayout2.Tag = position;
                 holder.TextRowLayout.Tag = position;
                 holder.RelativeLayout2.Tag = position;
-                // Nothing resets these text colours to another value, so a recycled view keeps
-                // white text after leaving this branch.
+                // These text colours are reset to the inflated defaults on every bind.
                 holder.PickedTxt.SetTextColor(Color.White);
                 holder.ArtNo.SetTextColor(Color.White);
                 holder.PickedTxt1.SetTextColor(Color.White);
                 holder.ArtNo1.SetTextColor(Color.White);
-                NotifyDataSetChanged();
             }
             //Eğer toplanan miktar 0 ve değişiklik yapıldıysa, açık yarı saydam arkaplan ekler
             else if (SVCultureInvaraint.ConvertToDouble(item.Picked) == 0 && item.ChangesMade == true)
@@ -282,7 +287,6 @@ namespace Logistik.Adapters
                 holder.LinearLayout2.Tag = position;
                 holder.TextRowLayout.Tag = position;
                 holder.RelativeLayout2.Tag = position;
-                NotifyDataSetChanged();
             }
             //Eğer hiçbiri gerçekleşmezse şeffaf arkaplan yeşiyor, bu sayede kayan renkler önlenmiş oldu
             else if (SVCultureInvaraint.ConvertToDouble(item.Picked) == 0)
@@ -291,7 +295,6 @@ namespace Logistik.Adapters
                 {
                     holder.TextRowLayout.Visibility = ViewStates.Visible;
                     holder.TextRowTxt.Text = listItems[position].TextRows;
-                    NotifyDataSetChanged();
                 }
 
                 holder.ArtNameLayout.SetBackgroundColor(Color.Transparent);
@@ -305,7 +308,6 @@ namespace Logistik.Adapters
                 holder.LinearLayout2.Tag = position;
                 holder.TextRowLayout.Tag = position;
                 holder.RelativeLayout2.Tag = position;
-                NotifyDataSetChanged();
             }
             #endregion
 
@@ -316,13 +318,11 @@ namespace Logistik.Adapters
             {
                 holder.SubModuleImage.Visibility = ViewStates.Visible;
                 holder.SubModuleImage1.Visibility = ViewStates.Visible;
-                NotifyDataSetChanged();
             }
             else
             {
                 holder.SubModuleImage.Visibility = ViewStates.Gone;
                 holder.SubModuleImage1.Visibility = ViewStates.Gone;
-                NotifyDataSetChanged();
             }
 
 
@@ -351,7 +351,6 @@ namespace Logistik.Adapters
             #endregion
 
             itemView.Tag = holder;
-            NotifyDataSetChanged();
             return itemView;
 
         }
@@ -383,6 +382,10 @@ namespace Logistik.Adapters
             public RelativeLayout RelativeLayout2 { get; set; }
             public LinearLayout LinearLayout2 { get; set; }
             public TextView TextRowTxt { get; internal set; }
+            public Android.Content.Res.ColorStateList PickedTxtColors { get; set; }
+            public Android.Content.Res.ColorStateList ArtNoColors { get; set; }
+            public Android.Content.Res.ColorStateList PickedTxt1Colors { get; set; }
+            public Android.Content.Res.ColorStateList ArtNo1Colors { get; set; }
         }
         /// <summary>
         /// Uses the base adapter's id for each row.

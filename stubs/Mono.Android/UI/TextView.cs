@@ -46,7 +46,10 @@ namespace Android.Widget
         internal Color? TextColor { get; private set; }
 
         public void SetText(int resid) { Text = Context.Resources.GetString(resid); }
+        public Android.Content.Res.ColorStateList TextColors { get { return new Android.Content.Res.ColorStateList(TextColor); } }
+
         public void SetTextColor(Color color) { TextColor = color; }
+        public void SetTextColor(Android.Content.Res.ColorStateList colors) { TextColor = colors.Color; }
         public void SetTextSize(ComplexUnitType unit, float size) { }
         public void SetTypeface(Typeface tf, TypefaceStyle style) { }
         public void SetSelectAllOnFocus(bool selectAllOnFocus) { }

@@ -16,6 +16,13 @@ namespace Android.Content.Res
         public Orientation Orientation { get; set; } = Orientation.Portrait;
     }
 
+    public class ColorStateList : Java.Lang.Object
+    {
+        internal ColorStateList(Android.Graphics.Color? color) { Color = color; }
+
+        internal Android.Graphics.Color? Color { get; }
+    }
+
     public class Resources : Java.Lang.Object
     {
         internal static readonly Resources Instance = new Resources();
