@@ -96,6 +96,11 @@ namespace Logistik.Adapters
             viewHolder.ArtNameLayout.Visibility = ViewStates.Gone;
             viewHolder.StockPlaceLayout.Visibility = ViewStates.Gone;
 
+            viewHolder.PickedTxt.SetTextColor(viewHolder.DefaultPickedTxtColors);
+            viewHolder.ArtNo.SetTextColor(viewHolder.DefaultArtNoColors);
+            viewHolder.PickedTxt1.SetTextColor(viewHolder.DefaultPickedTxt1Colors);
+            viewHolder.ArtNo1.SetTextColor(viewHolder.DefaultArtNo1Colors);
+
             // Each value is copied from DataSource to listItems. Both refer to the same list, so
             // these assignments write each value back onto itself.
             listItems[position].OrderNo = DataSource[position].OrderNo;
@@ -174,9 +179,8 @@ namespace Logistik.Adapters
                 viewHolder.TextRowLayout.Tag = position;
                 viewHolder.RelativeLayout2.Tag = position;
 
-                // Only the over-picked branch sets white text. The other branches never reset
-                // these colours, so a recycled holder that once showed an over-picked line keeps
-                // white text.
+                // Only the over-picked branch sets white text. The colours are reset to the
+                // layout defaults before the branches, so other lines show the normal colours.
                 viewHolder.PickedTxt.SetTextColor(Android.Graphics.Color.White);
                 viewHolder.ArtNo.SetTextColor(Android.Graphics.Color.White);
 
@@ -333,6 +337,10 @@ namespace Logistik.Adapters
         public TextView TextRowTxt { get; set; }
         public TextView UnitTxt { get; set; }
         public TextView UnitTxt1 { get; set; }
+        public Android.Content.Res.ColorStateList DefaultPickedTxtColors { get; set; }
+        public Android.Content.Res.ColorStateList DefaultArtNoColors { get; set; }
+        public Android.Content.Res.ColorStateList DefaultPickedTxt1Colors { get; set; }
+        public Android.Content.Res.ColorStateList DefaultArtNo1Colors { get; set; }
 
         public ProductsListRViewHolder(View itemView, System.Action<int> listener, System.Action<int> longclicklistener) : base(itemView)
         {
@@ -364,6 +372,11 @@ namespace Logistik.Adapters
 
             UnitTxt = itemView.FindViewById<TextView>(Resource.Id.unitTxt);
             UnitTxt1 = itemView.FindViewById<TextView>(Resource.Id.unitTxt1);
+
+            DefaultPickedTxtColors = PickedTxt.TextColors;
+            DefaultArtNoColors = ArtNo.TextColors;
+            DefaultPickedTxt1Colors = PickedTxt1.TextColors;
+            DefaultArtNo1Colors = ArtNo1.TextColors;
 
             // LayoutPosition is read when the tap happens, not when the holder is created. A
             // reused holder therefore reports its current row. During a pending layout this can
