@@ -118,7 +118,6 @@ namespace Logistik.Adapters
                     layout1.Visibility = ViewStates.Gone;
                     layout2.Visibility = ViewStates.Gone;
                     
-                    NotifyDataSetChanged();
                 }
                 else
                 {
@@ -130,7 +129,6 @@ namespace Logistik.Adapters
                     layout1.Visibility = ViewStates.Visible;
                     layout2.Visibility = ViewStates.Visible;
 
-                    NotifyDataSetChanged();
                 }
             }
             else
@@ -143,7 +141,6 @@ namespace Logistik.Adapters
                 layout1.Visibility = ViewStates.Visible;
                 layout2.Visibility = ViewStates.Visible;
 
-                NotifyDataSetChanged();
             }
 
             return convertView;
