@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 using Android.App;
 using Android.Content;
@@ -30,6 +31,7 @@ namespace Logistik.Adapters
             public RelativeLayout relativeLayout1{ get; set; }
             public LinearLayout linearLayout2 { get; set; }
             public TextView textView1 { get; set; }
+            public Android.Content.Res.ColorStateList ProductNrColors { get; set; }
         }
            
 
@@ -82,6 +84,7 @@ namespace Logistik.Adapters
                 holder.relativeLayout1 = itemView.FindViewById<RelativeLayout>(Resource.Id.relativeLayout2);
                 holder.linearLayout2 = itemView.FindViewById<LinearLayout>(Resource.Id.linearLayout2);
                 holder.textView1 = itemView.FindViewById<TextView>(Resource.Id.textViewLineStockPlace);
+                holder.ProductNrColors = holder.ProductNr.TextColors;
 
                 itemView.Tag = holder;
             }
@@ -99,6 +102,9 @@ namespace Logistik.Adapters
                 holder.ProductName.Text = item.ProductName;
                 holder.ExpectedQty.Text = item.ExpectedQuantity;
                 holder.PickedQty.Text = item.PickedQuantity;
+                holder.linearLayout2.Visibility = ViewStates.Visible;
+                if (holder.ProductNrColors != null)
+                    holder.ProductNr.SetTextColor(holder.ProductNrColors);
 
                 // Compares against the enum value zero; only that type gets pick-status colours.
                 if (this.purchaseType == 0)
@@ -110,26 +116,26 @@ namespace Logistik.Adapters
                         holder.relativeLayout1.SetBackgroundColor(Color.ParseColor("#5a87a1"));
                         holder.linearLayout2.Visibility = ViewStates.Gone;
                     }
-                    else if (System.Convert.ToDecimal(item.PickedQuantity) > 0 && System.Convert.ToDecimal(item.ExpectedQuantity) == System.Convert.ToDecimal(item.PickedQuantity))
+                    else if (System.Convert.ToDecimal(item.PickedQuantity, CultureInfo.InvariantCulture) > 0 && System.Convert.ToDecimal(item.ExpectedQuantity, CultureInfo.InvariantCulture) == System.Convert.ToDecimal(item.PickedQuantity, CultureInfo.InvariantCulture))
                     {
 
                         holder.relativeLayout1.SetBackgroundColor(Color.ParseColor("#66A30D"));
                         holder.linearLayout2.SetBackgroundColor(Color.ParseColor("#66A30D"));
                     }
-                    else if (System.Convert.ToDecimal(item.PickedQuantity) > 0 && System.Convert.ToDecimal(item.PickedQuantity) < System.Convert.ToDecimal(item.ExpectedQuantity))
+                    else if (System.Convert.ToDecimal(item.PickedQuantity, CultureInfo.InvariantCulture) > 0 && System.Convert.ToDecimal(item.PickedQuantity, CultureInfo.InvariantCulture) < System.Convert.ToDecimal(item.ExpectedQuantity, CultureInfo.InvariantCulture))
                     {
 
                         holder.relativeLayout1.SetBackgroundColor(Color.Gray);
                         holder.linearLayout2.SetBackgroundColor(Color.Gray);
                     }
-                    else if (System.Convert.ToDecimal(item.PickedQuantity) > 0 && System.Convert.ToDecimal(item.PickedQuantity) > System.Convert.ToDecimal(item.ExpectedQuantity))
+                    else if (System.Convert.ToDecimal(item.PickedQuantity, CultureInfo.InvariantCulture) > 0 && System.Convert.ToDecimal(item.PickedQuantity, CultureInfo.InvariantCulture) > System.Convert.ToDecimal(item.ExpectedQuantity, CultureInfo.InvariantCulture))
                     {
 
                         holder.relativeLayout1.SetBackgroundColor(Color.ParseColor("#FF4040"));
                         holder.linearLayout2.SetBackgroundColor(Color.ParseColor("#FF4040"));
                         holder.ProductNr.SetTextColor(Color.White);
                     }
-                    else if (System.Convert.ToDecimal(item.PickedQuantity) == 0 && item.ChangesMade == true)
+                    else if (System.Convert.ToDecimal(item.PickedQuantity, CultureInfo.InvariantCulture) == 0 && item.ChangesMade == true)
                     {
 
                         holder.relativeLayout1.SetBackgroundColor(Color.ParseColor("#34cbbfbf"));
@@ -161,7 +167,6 @@ namespace Logistik.Adapters
                 holder.relativeLayout1.Tag = position;
                 holder.linearLayout2.Tag = position;
                 itemView.Tag = holder;
-                NotifyDataSetChanged();
                 return itemView;
 
             }
