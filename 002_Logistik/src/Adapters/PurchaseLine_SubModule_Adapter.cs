@@ -171,7 +171,6 @@ namespace Logistik.Adapters
             holder.scannedTimes.Text = PickedSubModuleLIne.ArticlesScanned.ToString();
             holder.pickedItemsTxt.Text = SVCultureInvaraint.ToString_With_Predefinied_Decimals(PickedSubModuleLIne.PickedItems, UnitHelper.NrOfDecimalsFromArticle(PickedSubModuleLIne));
 
-            this.NotifyDataSetChanged();
             return rowView;
         }
 
