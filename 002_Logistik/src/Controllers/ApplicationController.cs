@@ -289,7 +289,7 @@ namespace Logistik.Controllers
                             Dispatcher = item.Dispatcher,
                             Info = item.ContractNo,
                             Info2 = item.CommentField,
-                            DeliveryDate = item.DeliveryDate.Value,
+                            DeliveryDate = item.DeliveryDate.GetValueOrDefault(DateTime.MinValue),
                             WayOfDelivery = item.WayOfDeliveryCode
                         });
                     }
@@ -2198,7 +2198,7 @@ namespace Logistik.Controllers
 
 
                     // Loop until nothing more to get
-                    while (response.Items.Count() == req.Quantity)
+                    while (response.Items.Count() > 0 && response.Items.Count() == req.Quantity)
                     {
                         // Paging is keyed on article number rather than an offset, so the next
                         // request continues after the last article already received.
@@ -3285,6 +3285,7 @@ namespace Logistik.Controllers
             catch (Exception ex)
             {
                 Android.Util.Log.Error("GetOrderById", ex.Message);
+                throw;
             }
 
             return await OO4Helper.CreateOrder(req);
