@@ -57,14 +57,15 @@ namespace Logistik.Controllers
 			{
 				
 				Android.Util.Log.Error("ServiceHelper.PostRequestAsync", ex.Message);
-				throw new System.Exception("Kunde inte utföra operationen.", ex);
+				return null;
 			}
 		}
 		protected override void OnPostExecute(Java.Lang.Object result)
 		{
 			base.OnPostExecute(result);
 			_progressDialog.Hide();
-			new Android.App.AlertDialog.Builder(_context).SetTitle("Login Successful").SetMessage("Great success!").Show();
+			if (result != null)
+				new Android.App.AlertDialog.Builder(_context).SetTitle("Login Successful").SetMessage("Great success!").Show();
 		}
 	}
 }
