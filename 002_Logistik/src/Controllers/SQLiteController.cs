@@ -758,10 +758,9 @@ namespace Logistik.Controllers
                         .ToList();
                     if (list.Any())
                     {
-                        var max = list.Max(x => (x.SSCC) );
-                        int test;
-                        if (int.TryParse(max, out test))
-                        return test;
+                        var max = list.Max(x => { int n; return int.TryParse(x.SSCC, out n) ? (int?)n : null; });
+                        if (max.HasValue)
+                        return max.Value;
                     }
                     else
                     {
@@ -1820,7 +1819,7 @@ namespace Logistik.Controllers
 
                     conn.CreateTable<OrderEntry.Order.OrderHead>();
                     var dbHead = conn.Table<OrderEntry.Order.OrderHead>().Where(x => x.orderId.Equals(order.Id)).FirstOrDefault();
-                    if (dbHead != null)
+                    if (dbHead != null && order.orderHead != null)
                     {
 
                         if (!string.IsNullOrEmpty(order.orderHead.kundnamn))
@@ -1888,7 +1887,7 @@ namespace Logistik.Controllers
 
                         conn.Update(dbHead);
                     }
-                    else
+                    else if (dbHead == null && order.orderHead != null)
                     {
                         conn.Insert(order.orderHead);
                     }
@@ -1927,7 +1926,7 @@ namespace Logistik.Controllers
                         {
                             dborder.DeliveryDate = order.DeliveryDate;
                         }
-                        conn.Update(order);
+                        conn.Update(dborder);
                     }
                 }
             }
