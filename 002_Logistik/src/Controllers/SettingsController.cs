@@ -70,6 +70,10 @@ namespace Logistik.Controllers
                 {
                     if (object.Equals(destinationFileName, sourceFilename))
                         return;
+                    if (!File.Exists(sourceFilename))
+                    {
+                        throw new System.Exception("Backup database doesn't exist");
+                    }
                     File.Copy(sourceFilename, destinationFileName, true);
                 }
             }
