@@ -111,7 +111,14 @@ namespace Logistik.Controllers
 
         public static async Task<bool> Update(UpdateModel data,Context c)
         {
-            await GetUpdate(data); 
+            try
+            {
+                await GetUpdate(data);
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
             InstallUpdate(data, c);
             
             return true;
@@ -148,6 +155,7 @@ namespace Logistik.Controllers
             catch (System.Exception ex)
             {
                 Log.Error("GetUpdate", ex.Message);
+                throw;
             }
         }
 
