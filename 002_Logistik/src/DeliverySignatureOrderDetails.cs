@@ -765,9 +765,14 @@ namespace Logistik
                     _progressDialog.SetMessage(Resources.GetString(Resource.String.OrderIsDelivered));
                     stringBuilder.AppendLine(Resources.GetString(Resource.String.OrderIsDelivered));
 
-                    // EmailRequest can still be null here if the server setting gave no default.
-                    // Reading SendEmail would then throw, and the catch below shows that as a
-                    // toast.
+                    if (EmailRequest == null)
+                    {
+                        EmailRequest = new PrintDeliveryClaimRequest()
+                        {
+                            SendEmail = false,
+                            DocumentNo = Convert.ToInt64(order.OrderNo)
+                        };
+                    }
                     if (EmailRequest.SendEmail || printServerPrinterDelivery.GetValueOrDefault(false))
                     {
                         emailBuilder = new StringBuilder();
@@ -935,6 +940,14 @@ namespace Logistik
                         // One server call handles both the email and the server-side print of the
                         // delivery note. PrintDocument is switched on in the request just before
                         // the call whenever server printing is enabled.
+                        if (EmailRequest == null)
+                        {
+                            EmailRequest = new PrintDeliveryClaimRequest()
+                            {
+                                SendEmail = false,
+                                DocumentNo = Convert.ToInt64(order.OrderNo)
+                            };
+                        }
                         if (EmailRequest.SendEmail || printServerPrinterDelivery.GetValueOrDefault(false))
                         {
                             StringBuilder emailBuilder = new StringBuilder();
@@ -1160,6 +1173,7 @@ namespace Logistik
                         {
                             EmailRequest = new PrintDeliveryClaimRequest()
                             {
+                                DocumentNo = Convert.ToInt64(order.OrderNo),
                                 MailTo = OrderHelper.GetDefaultEmailAddress(Globals.Instance.ServerGeneralSettings.DeliveryModuleSettings.DefaultEmailRecepient, customerEmail),
                                 Bcc = Globals.Instance.ServerGeneralSettings.DeliveryModuleSettings.Email_BCC,
                                 SendEmail = true,
@@ -1439,6 +1453,9 @@ namespace Logistik
                 if (order.OrderRows != null && order.OrderRows.Count() > 0)
                 {
                     PopulateListViewWithItems(order.OrderRows);
+                    order.OrderRows.ForEach(x => {
+                        x.ActivityCall = 2;
+                    });
                     SQLiteController.SaveOrderLineItemsSQLite(order.OrderRows);
                     SQLiteController.DeleteOrderSubModules(order.OrderNo);
                 }
