@@ -72,7 +72,7 @@ namespace Logistik
                 // event searches, so one press does not run two searches.
                 if (e.ActionId == ImeAction.ImeNull)
                 {
-                    if (e.Event.Action.Equals(KeyEventActions.Down))
+                    if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                     {
                         PerformSearch(searchView.Query);
                     }
@@ -122,19 +122,17 @@ namespace Logistik
             return orders;
         }
 
-        protected override void OnResume()
+        protected override async void OnResume()
         {
-            // Blocks until the spinner list is built, so the search below can read the carrier
+            base.OnResume();
+
+            // Waits until the spinner list is built, so the search below can read the carrier
             // selection restored from preferences.
-            Task.Run(async () => {
-                await PopulateSpinner();
-            }).Wait();
+            await PopulateSpinner();
 
             // An empty query makes PerformSearch take its value from the selected carrier, so
             // opening the screen lists that carrier's orders.
             PerformSearch(string.Empty);
-
-            base.OnResume();
         }
 
         public override void Finish()
@@ -347,6 +345,7 @@ namespace Logistik
                 if (Globals.Instance.ServerGeneralSettings.Dispatchers != null)
                 {
                     valuesAsArray.Add(string.Empty);
+                    valuesAsArray.Add("Ordernr");
                     valuesAsArray.AddRange(Globals.Instance.ServerGeneralSettings.Dispatchers.Select(x => x.name).ToList());
                 }
                 else
@@ -569,7 +568,11 @@ namespace Logistik
             }
             catch (Exception ex)
             {
-                this.RunOnUiThread(() => { Toast.MakeText(this, ex.Message, ToastLength.Short).Show(); });
+                this.RunOnUiThread(() => {
+                    Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
+                    searchOrderSpinner.Enabled = true;
+                    myEdittext.Enabled = true;
+                });
                 global::Android.Util.Log.Error("BackgroundWorkerProductsEX", ex.Message);
             }
             finally
@@ -594,7 +597,7 @@ namespace Logistik
                     {
                         // The item-view screen opens only when the server settings enable it.
                         // Otherwise the item does nothing.
-                        if (Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
+                        if (Globals.Instance.ServerGeneralSettings != null && Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
                         {
                             Intent intent = new Intent(this, typeof(MainActivity));
                             this.StartActivity(intent);
@@ -634,11 +637,14 @@ namespace Logistik
 
         private void SortOrderByOrderNr()
         {
-            List<OrderModel> result = (this.ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).DataSource;
+            if (this.ordersListView.Adapter is DeliverySignature_SearchOrders_ListAdapter)
+            {
+                List<OrderModel> result = (this.ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).DataSource;
 
-            result = result.OrderBy(x => x.OrderNo).ToList();
-            (ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).DataSource = result.ToList();
-            (ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).NotifyDataSetChanged();
+                result = result.OrderBy(x => x.OrderNo).ToList();
+                (ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).DataSource = result.ToList();
+                (ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).NotifyDataSetChanged();
+            }
 
             _prefs = PreferenceManager.GetDefaultSharedPreferences(this);
             _editor = _prefs.Edit();
@@ -650,11 +656,14 @@ namespace Logistik
 
         private void SortyOrderByDispatchers()
         {
-            List<OrderModel> ordersFiltered = (this.ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).DataSource;
+            if (this.ordersListView.Adapter is DeliverySignature_SearchOrders_ListAdapter)
+            {
+                List<OrderModel> ordersFiltered = (this.ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).DataSource;
 
-            ordersFiltered = ordersFiltered.OrderBy(x => x.Dispatcher).ToList();
-            (ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).DataSource = ordersFiltered.ToList();
-            (ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).NotifyDataSetChanged();
+                ordersFiltered = ordersFiltered.OrderBy(x => x.Dispatcher).ToList();
+                (ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).DataSource = ordersFiltered.ToList();
+                (ordersListView.Adapter as DeliverySignature_SearchOrders_ListAdapter).NotifyDataSetChanged();
+            }
 
             _prefs = PreferenceManager.GetDefaultSharedPreferences(this);
             _editor = _prefs.Edit();
