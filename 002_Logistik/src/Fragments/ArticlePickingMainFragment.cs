@@ -250,7 +250,7 @@ namespace Logistik.Fragments
 				else if (e.ActionId == ImeAction.ImeNull)
 				{
 
-					if (e.Event.Action.Equals(KeyEventActions.Down))
+					if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
 					{
 						nr_clicks_count++;
 
@@ -334,7 +334,7 @@ namespace Logistik.Fragments
 			}
 			else
 			{
-				qtyAlreadyPicked.Text = SVCultureInvaraint.ToString_With_Predefinied_Decimals(TotalQuantityPicked, UnitHelper.NrOfDecimalsFromArticle(prod));
+				qtyAlreadyPicked.Text = SVCultureInvaraint.ToString_With_Predefinied_Decimals(prod.PickedItems, UnitHelper.NrOfDecimalsFromArticle(prod));
 
 			}
 			scannerBuffer = ((ProductPickingMainView)Activity).Get_ScannerBuffer();
