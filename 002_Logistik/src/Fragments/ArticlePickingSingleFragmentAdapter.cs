@@ -37,11 +37,13 @@ namespace Logistik.Fragments
 
         public override AndroidX.Fragment.App.Fragment GetItem(int position)
         {
-            return ArticlePickingMainFragment.newInstance(false, this.context);
+            AndroidX.Fragment.App.Fragment fragment = ArticlePickingMainFragment.newInstance(false, this.context);
+            data[position] = fragment;
+            return fragment;
         }
 
         /// <summary>
-        /// data is never filled here, so any lookup finds no entry.
+        /// data holds each page fragment as GetItem creates it.
         /// </summary>
         internal AndroidX.Fragment.App.Fragment GetFragment(int v)
         {
