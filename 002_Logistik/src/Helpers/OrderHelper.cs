@@ -117,8 +117,8 @@ namespace Logistik.Helpers
 
 
                 var orderEntryController = new OrderEntryController();
-                // Every template line takes its currency from the current order customer, so that
-                // customer must be set before this loop runs.
+                // Every template line takes its currency from the current order customer, or from
+                // the passed customer when none is set.
                 foreach (var article in orderEntryController.GetTemplatearticles((int)Globals.Instance.CurrentOrderTemplate))
                 {
                     myorder.OrderLines.Add(
@@ -132,7 +132,7 @@ namespace Logistik.Helpers
                              Price = article.Price,
                              GroupNr = article.GroupNr,
                              GroupName = article.GroupName,
-                             Currency = OOApplication.OOApplicationData.Instance.OrderData.CurrentOOCustomer.Currency
+                             Currency = (OOApplication.OOApplicationData.Instance.OrderData.CurrentOOCustomer ?? customer).Currency
                          });
                 }
 
@@ -170,7 +170,7 @@ namespace Logistik.Helpers
                     myorder.orderHead.erref = customer.Referens;
                     // A server-wide standard project takes precedence over the customer's own
                     // project; the customer project is used only when the standard one is empty.
-                    if (!string.IsNullOrEmpty(OOApplication.OOApplicationData.Instance.SettingsOO4.STANDARD_PROJECT))
+                    if (!string.IsNullOrEmpty(OOApplication.OOApplicationData.Instance.SettingsOO4?.STANDARD_PROJECT))
                     {
                         myorder.orderHead.projekt = OOApplication.OOApplicationData.Instance.SettingsOO4.STANDARD_PROJECT;
                     }
@@ -185,9 +185,9 @@ namespace Logistik.Helpers
                     Android.Util.Log.Debug("OO4", "OO4 settings is not loaded for some reason");
                 }
 
-                // SettingsOO4 is dereferenced here even when the check above found it null, so the
-                // null case only adds a log entry before this line throws.
-                if (OOApplication.OOApplicationData.Instance.SettingsOO4.hasData)
+                // SettingsOO4 is checked again here, so the null case only adds a log entry and
+                // the header settings are skipped.
+                if (OOApplication.OOApplicationData.Instance.SettingsOO4 != null && OOApplication.OOApplicationData.Instance.SettingsOO4.hasData)
                 {
                     var swSettings = OOApplication.OOApplicationData.Instance.SettingsOO4;
 
@@ -287,9 +287,9 @@ namespace Logistik.Helpers
                 myorder.orderHead.orgNr = customer.OrgNr;
 
 
-                // Reads SettingsOO4 before the null check below, so missing settings make this
-                // line throw.
-                if (!string.IsNullOrEmpty(OOApplication.OOApplicationData.Instance.SettingsOO4.STANDARD_PROJECT))
+                // Reads SettingsOO4 before the null check below; missing settings leave the
+                // customer project in place.
+                if (!string.IsNullOrEmpty(OOApplication.OOApplicationData.Instance.SettingsOO4?.STANDARD_PROJECT))
                 {
                     myorder.orderHead.projekt = OOApplication.OOApplicationData.Instance.SettingsOO4.STANDARD_PROJECT;
                 }
@@ -302,7 +302,7 @@ namespace Logistik.Helpers
                     Android.Util.Log.Debug("OO4", "OO4 settings is not loaded for some reason");
                 }
 
-                if (OOApplication.OOApplicationData.Instance.SettingsOO4.hasData)
+                if (OOApplication.OOApplicationData.Instance.SettingsOO4 != null && OOApplication.OOApplicationData.Instance.SettingsOO4.hasData)
                 {
                     var swSettings = OOApplication.OOApplicationData.Instance.SettingsOO4;
 
