@@ -458,6 +458,7 @@ namespace Logistik.Helpers
 			}
 			else if (oomodel != null && oomodel.NewAddress == false)
 			{
+				logmodel = logmodel ?? oomodel;
 				logmodel.Port = oomodel.Port;
 
 				logmodel.Suffix = "DPServices";
