@@ -705,7 +705,7 @@ namespace Logistik
             {
                 // A hardware Enter arrives as ImeNull and fires once for key down and once for key
                 // up. Only key down searches, so each press searches once.
-                if (e.Event.Action.Equals(KeyEventActions.Down))
+                if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                 {
                     await SearchArticle();
                 }
@@ -1149,7 +1149,7 @@ namespace Logistik
                             // Booking details are fetched only when the service setting is exactly
                             // 1. They are attached only when the reply is not blank, so
                             // ArticleInformation must cope with a missing BookingInfo extra.
-                            if (OOApplicationData.Instance.SettingsOO4.SEARCH_ARTICLE_BOOKINGS != null)
+                            if (OOApplicationData.Instance.SettingsOO4?.SEARCH_ARTICLE_BOOKINGS != null)
                             {
                                 if (OOApplicationData.Instance.SettingsOO4.SEARCH_ARTICLE_BOOKINGS.Value == 1)
                                 {
@@ -1276,7 +1276,7 @@ namespace Logistik
             prod = _products.Where(x => x.ProdNo == t.Item1).FirstOrDefault();
             Intent intent = new Intent(this, typeof(ArticleInformation));
             string bookingResponse = null;
-            if (OOApplicationData.Instance.SettingsOO4.SEARCH_ARTICLE_BOOKINGS != null)
+            if (OOApplicationData.Instance.SettingsOO4?.SEARCH_ARTICLE_BOOKINGS != null)
             {
                 if (OOApplicationData.Instance.SettingsOO4.SEARCH_ARTICLE_BOOKINGS.Value == 1)
                 {
@@ -1304,9 +1304,8 @@ namespace Logistik
             dialog.Dismiss();
         }
         /// <summary>
-        /// This waits for the update check, which blocks OnCreate until the server answers or the
-        /// check fails. The prompt is posted to the UI thread and appears once OnCreate has
-        /// returned.
+        /// The update check runs in the background and does not block OnCreate. The prompt is
+        /// posted to the UI thread once the server answers.
         /// </summary>
         private void BackgroundWorkerCheckForUpdates()
         {
@@ -1319,7 +1318,7 @@ namespace Logistik
                     {
                         RunOnUiThread(() => { CreateUpdateDialog(); });
                     }
-                }).Wait();
+                });
             }
             catch (Exception ex)
             {
