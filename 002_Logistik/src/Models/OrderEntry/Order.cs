@@ -14,8 +14,8 @@ namespace Logistik.Models.OrderEntry
     public class Order
     {
         /// <summary>
-        /// Row numbers come from this counter, which starts at 0 for every new Order object, so it
-        /// is not restored when an order is loaded from storage.
+        /// Row numbers come from this counter, which starts at 0 for every new Order object and is
+        /// raised to the highest row number among existing lines before each use.
         /// </summary>
         int nextRowNumber = 0;
 
@@ -35,6 +35,11 @@ namespace Logistik.Models.OrderEntry
         /// </summary>
         private int IncrementRowNumber()
         {
+            foreach (OrderLine line in OrderLines)
+            {
+                if (line.RowNumber > nextRowNumber)
+                    nextRowNumber = line.RowNumber;
+            }
             nextRowNumber = OrderHelper.GetNextRowNumber(nextRowNumber);
             return nextRowNumber;
         }
