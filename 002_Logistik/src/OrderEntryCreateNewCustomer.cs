@@ -70,6 +70,7 @@ namespace Logistik
             // The task is not awaited, so the click handler returns at once.
             saveCustomerBtn.Click += delegate
             {
+                saveCustomerBtn.Enabled = false; // Avoid duplicate save orders
                 saveCustomer();
             };
 
@@ -86,8 +87,9 @@ namespace Logistik
             if (String.IsNullOrEmpty(custNameTxt.Text)) // If the customer name is empty
             {
                 Android.Widget.Toast.MakeText(this, "Kundnamn fältet är tomt", ToastLength.Long).Show(); // Display an error message
-                // Re-enables the save menu item that the menu handler disabled, so the user can
-                // retry.
+                // Re-enables the save button and the save menu item that were disabled, so the user
+                // can retry.
+                FindViewById<Button>(Resource.Id.saveCustomerBtn).Enabled = true;
                 saveMenuItemBtn.SetEnabled(true);
                 return;
             }
@@ -134,6 +136,7 @@ namespace Logistik
 
                 RunOnUiThread(() =>
                 {
+                    FindViewById<Button>(Resource.Id.saveCustomerBtn).Enabled = true;
                     Android.Widget.Toast.MakeText(this, "Det gick inte att skapa ny kund - " + customerResponse.ErrorMessage, ToastLength.Long).Show();
                 });
             }
@@ -186,12 +189,12 @@ namespace Logistik
                 case Resource.Id.homemenu:
                     // Opens the start screen of the enabled app mode, checking Logistik first. The
                     // activity finishes in every case.
-                    if (Globals.Instance.ServerGeneralSettings.LogistikAppStatus == true)
+                    if (Globals.Instance.ServerGeneralSettings?.LogistikAppStatus == true)
                     {
                         Intent act = new Intent(this, typeof(MainActivity));
                         this.StartActivity(act);
                     }
-                    else if (Globals.Instance.ServerGeneralSettings.OrderOnlineAppStatus == true)
+                    else if (Globals.Instance.ServerGeneralSettings?.OrderOnlineAppStatus == true)
                     {
                         Intent act = new Intent(this, typeof(OrderEntryMainView));
                         this.StartActivity(act);
