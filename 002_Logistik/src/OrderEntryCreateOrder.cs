@@ -66,6 +66,7 @@ namespace Logistik
 
         // Dialog 
         List<Tuple<string, string, string>> items;
+        private AiCode dialogAiCodes;
         public Dialog dialog;
         public List<Logistik.Models.OrderEntry.View.Article> dialogArticlesList;
         public int nr_of_clicks_count;
@@ -420,8 +421,9 @@ namespace Logistik
 
         /// <summary>
         /// Handles one scan from start to finish. allowscan blocks scans that arrive while an
-        /// earlier one is still being looked up. The finally block always sets it back to true,
-        /// even on the early returns after no match or a lookup error.
+        /// earlier one is still being looked up. The finally block sets it back to true, even on
+        /// the early returns after no match or a lookup error, unless the article choice dialog
+        /// is open. That dialog sets it back when a choice is made or the dialog is cancelled.
         /// </summary>
         public async void FindBarcode(BarcodeEventArgs e)
         {
@@ -466,6 +468,7 @@ namespace Logistik
                     //create a dialog only if the items to be popup is more than one
                     if (artarray.Count() > 1)
                     {
+                        dialogAiCodes = aicodes;
                         PopulateDialogListView(artarray.ToList());
                     }
 
@@ -578,7 +581,10 @@ namespace Logistik
             }
             finally
             {
-                allowscan = true;
+                if (dialog == null || !dialog.IsShowing)
+                {
+                    allowscan = true;
+                }
             }
         }
 
@@ -705,6 +711,7 @@ namespace Logistik
             modebuilder.SetView(modeList);
 
             dialog = modebuilder.Create();
+            dialog.CancelEvent += (s, a) => allowscan = true;
         }
 
         /// <summary>
@@ -723,9 +730,8 @@ namespace Logistik
                 OOrderEntryListViewAdapter listViewAdapter = null;
                 List<Logistik.Models.OrderEntry.View.Order.OrderLine> orderLinesInView = new List<Logistik.Models.OrderEntry.View.Order.OrderLine>();
                 Logistik.Models.OrderEntry.View.Order.OrderLine match = null;
-                // aicodes is always null here, so for a GS1 scan the quantity below is worked out
-                // without the AI codes from the scan.
-                AiCode aicodes = null;
+                // aicodes holds the AI codes of the scan that opened the dialog.
+                AiCode aicodes = dialogAiCodes;
                 int positionScanned = -1;
 
                 // items and dialogArticlesList are filled together in PopulateDialogListView. The
@@ -1048,9 +1054,9 @@ namespace Logistik
             if ((OOApplication.OOApplicationData.Instance.SettingsOO4.ORDER_DUPLICATE_ARTICLE_MODE ?? 0) == 0)
 
             {
-                // This dereferences artdetails before the null check below, so a null result from
-                // GetArticle throws here whenever duplicate mode is 0.
-                orderline = SQLiteController.GetOrderLineByartNr(artdetails.ArtNr, loadedOrderId.ToString());
+                // The line is looked up by the scanned article's number, so this also works when
+                // GetArticle returned null.
+                orderline = SQLiteController.GetOrderLineByartNr(scannedarticle.ArtNr, loadedOrderId.ToString());
             }
 
             if (artdetails != null)
@@ -1422,17 +1428,18 @@ namespace Logistik
                 myremoveorderlinebtn.Click += (c, d) =>
                 {
 
-                    // The row is removed from the in-memory list by reference and from SQLite by
-                    // Id. The adapter then gets the global list back, so both copies must hold the
-                    // same object for the removal to show.
-                    Globals.Instance.CurrentOrderLines_OOrderEntry.Remove(Globals.Instance.CurrentOrder_OOrderEntry);
-                    SQLiteController.RemoveOrderLine(Globals.Instance.CurrentOrder_OOrderEntry.Id);
+                    // The row is removed from the in-memory list and from SQLite by Id. In preview
+                    // mode the adapter keeps its filtered list without the row. Otherwise it gets
+                    // the global list back.
+                    var removedId = Globals.Instance.CurrentOrder_OOrderEntry.Id;
+                    Globals.Instance.CurrentOrderLines_OOrderEntry.RemoveAll(x => x.Id == removedId);
+                    SQLiteController.RemoveOrderLine(removedId);
                     Globals.Instance.CurrentOrder_OOrderEntry = null;
 
                     if (getorientation == OrderEntryController.ScreenOrientation.Portrait)
                     {
                         var myorderentryadapter = (listViewarticles.Adapter as OOrderEntryListViewAdapter);
-                        myorderentryadapter.DataSource = Globals.Instance.CurrentOrderLines_OOrderEntry;
+                        myorderentryadapter.DataSource = preorderMode ? myorderentryadapter.DataSource.Where(x => x.Id != removedId).ToList() : Globals.Instance.CurrentOrderLines_OOrderEntry;
                         Globals.Instance.IsDataChanged = true;
 
                         myorderentryadapter.NotifyDataSetChanged();
@@ -1448,7 +1455,7 @@ namespace Logistik
                     else if (getorientation == OrderEntryController.ScreenOrientation.Landscape)
                     {
                         var myorderentryadapter = (gridViewarticles.Adapter as OOrderEntryGridViewAdapter);
-                        myorderentryadapter.DataSource = Globals.Instance.CurrentOrderLines_OOrderEntry;
+                        myorderentryadapter.DataSource = preorderMode ? myorderentryadapter.DataSource.Where(x => x.Id != removedId).ToList() : Globals.Instance.CurrentOrderLines_OOrderEntry;
                         Globals.Instance.IsDataChanged = true;
 
                         myorderentryadapter.NotifyDataSetChanged();
@@ -1479,7 +1486,7 @@ namespace Logistik
         /// <summary>
         /// Dialog that adds a free text row at the end of the order. The text row is saved to
         /// SQLite first, so it has a database Id before it joins the in-memory list. It uses the
-        /// list view adapter only.
+        /// adapter of whichever view the current layout has.
         /// </summary>
         private void ShowTextRowDialog()
         {
@@ -1516,7 +1523,8 @@ namespace Logistik
             // add the typed textrow
             mypopupupdatebtn.Click += (c, d) =>
             {
-            var orderentryadapter = (listViewarticles.Adapter as OOrderEntryListViewAdapter);
+            var orderentryadapter = (listViewarticles?.Adapter as OOrderEntryListViewAdapter);
+            var gridadapter = (gridViewarticles?.Adapter as OOrderEntryGridViewAdapter);
             // When the text is empty, no row is added, but the dialog still closes and the list is
             // refreshed.
             if (!string.IsNullOrEmpty(textRowTxt.Text))
@@ -1528,9 +1536,17 @@ namespace Logistik
                     orderline.Id = insertedorderLine;
                     Globals.Instance.CurrentOrderLines_OOrderEntry.Add(orderline);
                     }
-                    orderentryadapter.DataSource = Globals.Instance.CurrentOrderLines_OOrderEntry;
                     Globals.Instance.IsDataChanged = true;
-                    orderentryadapter.NotifyDataSetChanged();
+                    if (orderentryadapter != null)
+                    {
+                        orderentryadapter.DataSource = Globals.Instance.CurrentOrderLines_OOrderEntry;
+                        orderentryadapter.NotifyDataSetChanged();
+                    }
+                    else if (gridadapter != null)
+                    {
+                        gridadapter.DataSource = Globals.Instance.CurrentOrderLines_OOrderEntry;
+                        gridadapter.NotifyDataSetChanged();
+                    }
 
                     myDialog.Dismiss();
                     try
@@ -2307,6 +2323,7 @@ namespace Logistik
         /// </summary>
         private async Task<int> SaveOrderToGalbemex()
         {
+            bool orderCreated = false;
             try
             {
                 // nr_of_clicks_count is raised by the save button before this call, so only the
@@ -2352,6 +2369,7 @@ namespace Logistik
                             if (response != null && (response.Nr != -1))
                             {
                                 ordermessage = "Skapade order " + response.Nr;
+                                orderCreated = true;
 
                                 newline.AppendLine(ordermessage);
 
@@ -2459,7 +2477,11 @@ namespace Logistik
             }
             catch (System.Exception ex)
             {
-                nr_of_clicks_count = 0;
+                if (!orderCreated)
+                {
+                    nr_of_clicks_count = 0;
+                }
+                RunOnUiThread(() => DismissProgressDialog());
                 RunOnUiThread(() => Toast.MakeText(this, "Error " + ex.Message, ToastLength.Long).Show());
             }
             return 0;
