@@ -300,6 +300,10 @@ namespace Logistik
 
             scanBtn.Click += (sender, e) =>
             {
+                if (Globals.Instance.CurrentOrder_OOrderEntry == null)
+                {
+                    return;
+                }
                 GetarticleInfo(Globals.Instance.CurrentOrder_OOrderEntry.ArtNr);
             };
 
@@ -639,12 +643,15 @@ namespace Logistik
                         adapter.SetActiveBackground(pos);
                     });
 
-                    // The line is set before the save below, so a pending change is written on the
-                    // line that was just tapped.
-                    Globals.Instance.CurrentOrder_OOrderEntry = currentOrderLine;
-
+                    // A pending change is saved on the previously open line before the tapped
+                    // line is set.
                     // trigger a save if curr_order_order object has values
-                    SaveOrderLineinSQLiteAfterChanged();
+                    if (Globals.Instance.CurrentOrder_OOrderEntry != null)
+                    {
+                        SaveOrderLineinSQLiteAfterChanged();
+                    }
+
+                    Globals.Instance.CurrentOrder_OOrderEntry = currentOrderLine;
 
                     GetArticleInfoFromServerPopulateEditLayout(e, Globals.Instance.CurrentOrder_OOrderEntry);
                
@@ -1247,17 +1254,16 @@ namespace Logistik
 
         private void closeDialogBox(object sender, DialogClickEventArgs e)
         {
-            // Same as leaving through the confirm dialog, except that stored parcel rows are
-            // deleted before the filled ones are written again.
+            // Same as leaving through the confirm dialog.
             try
             {
                 
                 SaveAllCurrentOrderLinesSQLite();
                 if (Globals.Instance.KolliRowsPreview != null)
                 {
+                    SQLiteController.DeleteAllKolliRowsSqlite(loadedOrderId);
                     if (Globals.Instance.KolliRowsPreview.Count > 0)
                     {
-                        SQLiteController.DeleteAllKolliRowsSqlite(loadedOrderId);
                         SaveKolliInSqlite(Globals.Instance.KolliRowsPreview.Where(v => v.Articlenr != string.Empty).ToList());
                     }
                 }
@@ -2134,6 +2140,7 @@ namespace Logistik
                     SaveAllCurrentOrderLinesSQLite();
                     if (Globals.Instance.KolliRowsPreview != null)
                     {
+                        SQLiteController.DeleteAllKolliRowsSqlite(loadedOrderId);
                         if (Globals.Instance.KolliRowsPreview.Count > 0)
                         {
                             SaveKolliInSqlite(Globals.Instance.KolliRowsPreview.Where(v => v.Articlenr != string.Empty).ToList());
@@ -2236,6 +2243,7 @@ namespace Logistik
 
         internal async Task<int> SaveOrderToGalbemex()
         {
+            bool orderCreated = false;
             try
             {
                 orderSaveToGalbemexBtn.Enabled = false;
@@ -2252,6 +2260,13 @@ namespace Logistik
                 {
 
 
+                    // Lines are flushed to SQLite before the order is read by id, so edits not
+                    // yet saved are included.
+                    if (Globals.Instance.IsDataChanged)
+                    {
+                        SaveAllCurrentOrderLinesSQLite();
+                    }
+
                     Logistik.Models.OrderEntry.View.Order o = oController.Get_Loaded_Order_FromDatabase(loadedOrderId);
                     orderEntryObj = SQLiteController.Get_Loaded_Order(loadedOrderId);
 
@@ -2262,7 +2277,8 @@ namespace Logistik
 
                     // Only lines with a quantity above zero count. An order with none is stopped
                     // before anything is sent.
-                    bool hasRows = Globals.Instance.CurrentOrderLines_OOrderEntry.Where(x => x.QuantityOrdered > 0).Any();
+                    bool hasRows = Globals.Instance.CurrentOrderLines_OOrderEntry.Where(x => x.QuantityOrdered > 0).Any()
+                        || (o.OrderLines != null && o.OrderLines.Where(x => x.QuantityOrdered > 0).Any());
 
                     // Picklist on and delivered off are written to SQLite before sending, so the
                     // sent order carries these head flags.
@@ -2279,13 +2295,6 @@ namespace Logistik
                             StartProgressDialog("Sparar order till Galbemex...");
                         });
 
-                        // Lines are flushed to SQLite before CreateNewOrderGalbemex reads the order
-                        // by id, so edits not yet saved are included.
-                        if (Globals.Instance.IsDataChanged)
-                        {
-                            SaveAllCurrentOrderLinesSQLite();                            
-                        }
-
                         custmessage = string.Empty;
                         ordermessage = string.Empty;
 
@@ -2298,6 +2307,7 @@ namespace Logistik
                         if (response.Nr != -1)
                         {
                             ordermessage = "Skapade order " + response.Nr;
+                            orderCreated = true;
                             sb.AppendLine(ordermessage);
 
                             if (!string.IsNullOrEmpty(response.ErrorMessage))
@@ -2497,18 +2507,26 @@ namespace Logistik
                     });
                 }
 
-                // The button is enabled again on every path, including after a caught exception.
+                // The button is enabled again on every path, and after a caught exception unless
+                // the order was already created.
                 orderSaveToGalbemexBtn.Enabled = true;
             }
             catch (Exception ex)
             {
                 RunOnUiThread(() =>
                 {
+                    DismissProgressDialog();
+                });
+                RunOnUiThread(() =>
+                {
                     Toast.MakeText(this, "Error " + ex.Message, ToastLength.Long).Show();
                 });
 
             }
-            orderSaveToGalbemexBtn.Enabled = true;
+            if (!orderCreated)
+            {
+                orderSaveToGalbemexBtn.Enabled = true;
+            }
 
             return 0;
         }
