@@ -125,6 +125,7 @@ namespace Logistik
         List<Tuple<string, string, string>> items;
         public Dialog dialog;
         public List<Article> dialogArticlesList;
+        private AiCode pickerAiCodes;
         /// <summary>
         /// Guards FindBarcode against a second scan while one is still being processed. It is reset
         /// in finally blocks and in the article picker's finally.
@@ -505,8 +506,9 @@ namespace Logistik
                             // More than one article shares the barcode: the user picks one in a
                             // dialog, and ListView_ItemClicked continues from there. scannerBuffer
                             // is still read there, so it must not be replaced before the pick.
-                            // Note that aicodes is not handed over, so the picker path calls
-                            // SetQuantity_By_Settings_OrderOnline with null AI codes.
+                            // The AI codes are kept for the picker path, which passes them to
+                            // SetQuantity_By_Settings_OrderOnline.
+                            pickerAiCodes = aicodes;
                             PopulateDialogListView(result.ToList());
                         }
                         //Only one article found- check earlier code to see if this kind of article is allready added once
@@ -794,12 +796,23 @@ namespace Logistik
                         });
                     }
                 }
+                catch (Exception ex)
+                {
+                    Log.Error("OrderEntryLoadOrderDetail.FindBarcode", ex.Message);
+                    RunOnUiThread(() =>
+                    {
+                        Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
+                    });
+                }
                 finally
                 {
-                    // Runs on every exit, including the early return for no hit and the paths that
-                    // open the picker or the info screen. Picker handling therefore runs with
-                    // scanning already enabled again.
-                    allowscan = true;
+                    // Runs on every exit, including the early return for no hit and the path that
+                    // opens the info screen. While the picker is open, scanning stays off until a
+                    // choice is made or the picker is cancelled.
+                    if (dialog == null || !dialog.IsShowing)
+                    {
+                        allowscan = true;
+                    }
                 }
             }
         }
@@ -1055,8 +1068,8 @@ namespace Logistik
         }
 
         /// <summary>
-        /// Adds a free-text row to the end of the order. It reads listViewarticles directly, so it
-        /// needs the portrait layout; in landscape that field is null.
+        /// Adds a free-text row to the end of the order. It updates whichever of listViewarticles
+        /// and gridViewarticles is bound for the current layout.
         /// </summary>
         private void ShowTextRowDialog()
         {
@@ -1090,7 +1103,8 @@ namespace Logistik
 
             modifyBtn_TextRow.Click += (object sender, EventArgs eaa) =>
             {
-                var myadapter = listViewarticles.Adapter as OOrderEntryListViewAdapter;
+                var myadapter = listViewarticles?.Adapter as OOrderEntryListViewAdapter;
+                var mygridadapter = gridViewarticles?.Adapter as OOrderEntryGridViewAdapter;
 
                 // An empty text only refreshes the view; no row is inserted.
                 if (!string.IsNullOrEmpty(textRowTxt.Text))
@@ -1109,9 +1123,17 @@ namespace Logistik
                     Globals.Instance.CurrentOrderLines_OOrderEntry.Add(orderline);
                 }
                 
-                myadapter.DataSource = Globals.Instance.CurrentOrderLines_OOrderEntry;
+                if (myadapter != null)
+                {
+                    myadapter.DataSource = Globals.Instance.CurrentOrderLines_OOrderEntry;
+                    myadapter.NotifyDataSetChanged();
+                }
+                if (mygridadapter != null)
+                {
+                    mygridadapter.DataSource = Globals.Instance.CurrentOrderLines_OOrderEntry;
+                    mygridadapter.NotifyDataSetChanged();
+                }
                 Globals.Instance.IsDataChanged = true;
-                myadapter.NotifyDataSetChanged();
                 myDialog.Dismiss();
                 try
                 {
@@ -1665,14 +1687,14 @@ namespace Logistik
 
         #region Options menu
         /// <summary>
-        /// A reused instance gets the new Intent here. Note that it reads the Activity's Intent
-        /// property rather than the intent parameter, and the Activity's Intent is not replaced
-        /// with the new one.
+        /// A reused instance gets the new Intent here. The Activity's Intent is replaced with the
+        /// new one, and the order is created from it.
         /// </summary>
         protected override void OnNewIntent(Intent intent)
         {
             base.OnNewIntent(intent);
-            CreateOrderFromIntent(Intent);
+            Intent = intent;
+            CreateOrderFromIntent(intent);
         }
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
@@ -2062,12 +2084,13 @@ namespace Logistik
             mode.SetTitle("Välj artikel");
             mode.SetView(modeList);
             dialog = mode.Create();
+            dialog.CancelEvent += (s, a) => allowscan = true;
         }
 
         /// <summary>
         /// Continues a multi-match scan once the user has picked an article. It mirrors FindBarcode
-        /// from the quantity step on, but aicodes is null here and the article details are not
-        /// refreshed from the server on the direct add path.
+        /// from the quantity step on, with the AI codes kept from the scan, but the article details
+        /// are not refreshed from the server on the direct add path.
         /// </summary>
         private async void ListView_ItemClicked(object sender, AdapterView.ItemClickEventArgs e)
         {
@@ -2076,7 +2099,7 @@ namespace Logistik
                 List<OrderLine> orderLinesInView = new List<OrderLine>();
                 OrderLine match = null;
                 int positionScanned = -1;
-                AiCode aicodes = null;
+                AiCode aicodes = pickerAiCodes;
 
 
                 OOrderEntryGridViewAdapter gridViewAdapter = null;
@@ -2713,8 +2736,9 @@ namespace Logistik
                 OrderLine anOrderLine = (listViewarticles.Adapter as OOrderEntryListViewAdapter).DataSource[e.Position];
 
                 //Save if there has been changes in previous selected product- Art/Qty
+                if (Globals.Instance.CurrentOrder_OOrderEntry != null && Globals.Instance.CurrentOrder_OOrderEntry.OrderId == loadedOrderId)
+                    SaveOrderLineinSQLiteAfterChanged();
                 Globals.Instance.CurrentOrder_OOrderEntry = anOrderLine;
-                SaveOrderLineinSQLiteAfterChanged();
                 PopulateEditLayoutWithNewData(e.Position);
             }
             catch (Exception ee)
@@ -2742,8 +2766,9 @@ namespace Logistik
                 OrderLine anOrderLine = (gridViewarticles.Adapter as OOrderEntryGridViewAdapter).DataSource[e.Position];
 
                 //Save if there has been changes in previous selected product- Art/Qty
+                if (Globals.Instance.CurrentOrder_OOrderEntry != null && Globals.Instance.CurrentOrder_OOrderEntry.OrderId == loadedOrderId)
+                    SaveOrderLineinSQLiteAfterChanged();
                 Globals.Instance.CurrentOrder_OOrderEntry = anOrderLine;
-                SaveOrderLineinSQLiteAfterChanged();
                 PopulateEditLayoutWithNewData(e.Position);
             }
             catch (Exception ee)
@@ -2926,12 +2951,19 @@ namespace Logistik
         }
 
         /// <summary>
-        /// Grid counterpart of PopulateOrderFromDbPortrait, but with no null check on the loaded
+        /// Grid counterpart of PopulateOrderFromDbPortrait, with the same handling of a missing
         /// order. Here both the global list and the adapter get their own ToList copies.
         /// </summary>
         private void PopulateOrderFromDbLandscape(int orderId, int position)
         {
             var myOrder = oController.Get_Loaded_Order_FromDatabase(orderId);
+
+            if (myOrder == null)
+            {
+                Toast.MakeText(this, "No order was loaded for id" + loadedOrderId, ToastLength.Short).Show();
+                Finish();
+                return;
+            }
 
             customerName.Text = myOrder.CustomerName;
             customerNumber.Text = myOrder.CustomerNumber;
