@@ -188,7 +188,7 @@ namespace Logistik
             StartActivity(createOrder);
         }
 
-        private void StartNewOrderGrouppedActivity()
+        private async void StartNewOrderGrouppedActivity()
         {
             if (!OOApplicationData.Instance.SettingsOO4.hasData)
             {
@@ -197,9 +197,20 @@ namespace Logistik
 
             OOApplicationData.Instance.OrderData.ActiveOrderId = null; // try to remove the last instance
 
-            // Not awaited: the load-order status below is set before the group cache check and the
+            // Awaited: the load-order status below is set after the group cache check and the
             // screen switch have finished.
-            SearchArticlesAndGroupes();
+            try
+            {
+                await SearchArticlesAndGroupes();
+            }
+            catch (Exception ex)
+            {
+                RunOnUiThread(() =>
+                {
+                    Toast.MakeText(this, "Ett fel uppstod: " + ex.Message, ToastLength.Long).Show();
+                });
+                return;
+            }
 
             Globals.Instance.OrderOnline_LoadOrderStatus = Defs.OrderOnlineLoadOrderStatus.NewOrder;
         }
@@ -222,8 +233,12 @@ namespace Logistik
                 DismissProgressDialog();
                 StartActivity(intent);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DismissProgressDialog();
+                RunOnUiThread(() => {
+                    Toast.MakeText(this, "Fel att uppdatera OO4 inställningarna: " + ex.Message, ToastLength.Long).Show();
+                });
             }
         }
 
@@ -325,9 +340,17 @@ namespace Logistik
 
                     //Save to sqlite
                     OrderEntryController OOctrl = new OrderEntryController();
-                    // If the server returns null here, the foreach throws. The exception is
-                    // rethrown as a new Exception with only the message, which drops the stack
-                    // trace, and it is lost anyway because the caller does not await this task.
+                    // If the server returns null here, a message is shown and no screen opens.
+                    // Other exceptions are rethrown as a new Exception with only the message,
+                    // which drops the stack trace.
+                    if (res == null)
+                    {
+                        RunOnUiThread(() =>
+                        {
+                            Toast.MakeText(this, "Fel att hämta/uppdatera grupperade artiklar", ToastLength.Short).Show();
+                        });
+                        return 0;
+                    }
                     foreach (Models.OrderEntry.View.Article _gR in res)
                     {
                         OOctrl.AddorUpdateFavoriteToSqlite(_gR); //Save the products to sqlite                    
@@ -841,8 +864,8 @@ namespace Logistik
             {
                 case Resource.Id.HomeMenuitem:
                     // Home returns to the main menu only when the Logistik app is enabled.
-                    // ServerGeneralSettings is not null-checked here, unlike in OnCreate.
-                    if (Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
+                    // ServerGeneralSettings is null-checked here, as in OnCreate.
+                    if (Globals.Instance.ServerGeneralSettings != null && Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
                     {
                         Intent intent = new Intent(this, typeof(MainActivity));
                         StartActivity(intent);
