@@ -54,7 +54,7 @@ namespace Logistik
                 case Resource.Id.menu_main:
                     // The main screen opens only when the server settings enable the app.
                     // Otherwise this menu item does nothing.
-                    if (Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
+                    if (Globals.Instance.ServerGeneralSettings != null && Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
                     {
                         var mainIntent = new Intent(this, typeof(MainActivity));
                         StartActivity(mainIntent);
@@ -113,11 +113,11 @@ namespace Logistik
                 else
                 {
                     // Hardware Enter and some keyboards report Unspecified rather than Search.
-                    // Only the key-down event triggers a search, so one press does not search
-                    // twice on down and up.
+                    // A soft keyboard's action comes without a key event and searches once; a key
+                    // searches only on its down event, so one press does not search twice.
                     if (e.ActionId == ImeAction.Unspecified)
                     {
-                        if (e.Event.Action.Equals(KeyEventActions.Down))
+                        if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                         {
                             await PerformSearch(searchView.Query);
                         }
@@ -393,8 +393,11 @@ namespace Logistik
                 // preselects the last field actually used.
                 SaveSpinnerSelection();
             }
-            catch (AggregateException ex)
+            catch (Exception ex)
             {
+                searchOrderSpinner.Enabled = true;
+                DismissProgressDialog();
+                myEdittext.Enabled = true;
                 RunOnUiThread(() => Toast.MakeText(this, ex.Message, ToastLength.Long).Show());
             }
         }
