@@ -154,9 +154,8 @@ namespace Logistik
         {
             if (editSortMode)
             {
-                // The menu is restored before the question is asked. If the user then cancels,
+                // The menu is restored only when sort mode is actually left. If the user then cancels,
                 // CancelSaving reloads from the database, which drops the edits.
-                ShowItemsMenu();
                 sortLayout.Visibility = ViewStates.Gone;
                 sortList.SetBackgroundColor(Color.Transparent);
 
@@ -165,6 +164,7 @@ namespace Logistik
                     RunOnUiThread(() => displayDialogQuestions("Det finns ändringar som är inte sparats", "Vill du spara dem?"));
                 } else
                 {
+                    ShowItemsMenu();
                     RefreshToStandardView();
                     this.editSortMode = false;
                 }
@@ -204,6 +204,10 @@ namespace Logistik
             if (!_restoreMade && _onsaveState)
             {
                 PopulateListFromDb();
+                if (editDeleteMode)
+                {
+                    SetEditableListViewForDelete();
+                }
             }
             sortLayout.Visibility = ViewStates.Gone;
 
@@ -244,7 +248,11 @@ namespace Logistik
             // database.
             List<Logistik.Models.OrderEntry.View.Article> myarticles = OrderEntryController.DeserializeStringToarticles(mystringadapter);
 
-            // If nothing was stored, the adapter set up in OnCreate stays as it is.
+            // If nothing was stored, the adapter set up in OnCreate stays, except in delete mode.
+            if (myarticles.Count == 0 && editDeleteMode)
+            {
+                SetEditableListViewForDelete();
+            }
             if (myarticles.Count > 0)
             {
                 if (editDeleteMode)
@@ -357,8 +365,7 @@ namespace Logistik
         /// </summary>
         private void RefreshToStandardView()
         {
-            // Unlike PopulateListFromDb, this copies neither GroupNr nor GroupName, so those stay
-            // at their defaults on the models it builds.
+            // Like PopulateListFromDb, this copies GroupNr and GroupName onto the models it builds.
             Models.OrderEntry.Article[] articlesFromSqlite = oController.GetTemplatearticles((int)Globals.Instance.CurrentOrderTemplate);
 
 
@@ -374,6 +381,8 @@ namespace Logistik
                     Price=a.Price,
                     Weight=a.Weigth,
                     Unit=a.Unit,
+                    GroupNr = a.GroupNr,
+                    GroupName = a.GroupName,
                     Id = a.Id,
                     SortId = a.SortId,
                    
@@ -786,7 +795,7 @@ namespace Logistik
                 case Resource.Id.menu_sortby_artnr:
 
                     // The sort-by items cast to OOrderEntryListViewSorting_old.
-                    // ActionBarWhenDeleting makes these items visible, but in delete mode the
+                    // ActionBarWhenDeleting hides these items, because in delete mode the
                     // adapter is the other type.
                     List<Logistik.Models.OrderEntry.View.Article> artnrsortarticles = (sortList.Adapter as Logistik.Adapters.OOrderEntryListViewSorting_old).DataSource;
 
@@ -848,8 +857,8 @@ namespace Logistik
         {
             this.editDeleteMode = true;
             savemenuItem.SetVisible(true);
-            sortByArtnrmenuItem.SetVisible(true);
-            sortByArtNamemenuItem.SetVisible(true);
+            sortByArtnrmenuItem.SetVisible(false);
+            sortByArtNamemenuItem.SetVisible(false);
 
             sortmenuItem.SetVisible(false);
             searchmenuItem.SetVisible(false);
