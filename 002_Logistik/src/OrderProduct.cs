@@ -111,9 +111,9 @@ namespace Logistik
                 Toast.MakeText(this, "Misslyckades visa dialog:" + ex.Message, ToastLength.Long).Show();
             }
 
-            // Runs after the catch too. If setup failed before pickTxt was found, this line
-            // throws.
-            pickTxt.RequestFocus();
+            // Runs after the catch too. If setup failed before pickTxt was found, the focus
+            // call is skipped.
+            pickTxt?.RequestFocus();
         }
 
         void PopulateViewControllers(TextView ordNo, TextView artTxt, TextView NameTxt, TextView qtyLabel, TextView qtyTxt, TextView textRowTxt)
