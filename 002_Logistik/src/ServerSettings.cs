@@ -123,6 +123,8 @@ namespace Logistik
             // The access key is cleared so a value from an earlier edit in this session is not
             // saved with the new entry.
             accessKeyTxt.Text = "";
+            modelToUpdate = null;
+            saveState = SaveState.SaveNewAddress;
             ShowEditMode();
         }
 
@@ -156,7 +158,7 @@ namespace Logistik
             {
                 // With ImeNull the event comes from a hardware Enter key, which fires for both key
                 // down and key up; saving only on key down keeps one press from saving twice.
-                if (e.Event.Action.Equals(Android.Views.KeyEventActions.Down))
+                if (e.Event == null || e.Event.Action.Equals(Android.Views.KeyEventActions.Down))
                     SaveNewServerAddress();
             }
         }
