@@ -201,6 +201,20 @@ namespace Logistik.Tests
             Assert.Equal((int)Controllers.OrderSorting.ArtNrDescending, Controllers.OrderController.Instance.SortOrderBy);
         }
 
+        [Fact]
+        public void ServerAddedAfterAnAbandonedEditIsANewRow()
+        {
+            using var app = new AppHarness();
+            app.Run("start UserSettings", "item listView 0", "tap openLogitikaddressesBtn",
+                "longitem alldataServerList 0", "dialog positive", "tap allservers_btn",
+                "tap addserver_btn", "type address_txt 10.1.2.3", "type nameserver_txt andra", "tap saveserver_btn");
+            using var db = Controllers.SQLiteController.GetLogistikDbConn();
+            var servers = db.Table<Models.SettingsServerModel>().ToList();
+            Assert.Equal(2, servers.Count);
+            Assert.Contains(servers, s => s.ServerAddress == "127.0.0.1");
+            Assert.Contains(servers, s => s.ServerAddress == "10.1.2.3" && s.Name == "andra");
+        }
+
         // ---------------------------------------------------------------- helpers
 
         static byte[] PutUpdate(AppHarness app, string version, int size)
