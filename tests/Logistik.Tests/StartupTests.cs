@@ -215,6 +215,19 @@ namespace Logistik.Tests
             Assert.Contains(servers, s => s.ServerAddress == "10.1.2.3" && s.Name == "andra");
         }
 
+        [Fact]
+        public void UpdateWithAFileThatFailsToDownloadIsNotInstalled()
+        {
+            using var app = new AppHarness();
+            PutUpdate(app, "2.0.1", 1000);
+            var extra = Path.Combine(app.UpdatesFolder, "androidclient", "Logistik.extra.dat");
+            File.WriteAllBytes(extra, new byte[100]);
+            Assert.Contains("Uppdatering finns, hämta nu?", app.Start("MainActivity"));
+            File.Delete(extra);
+            app.Run("dialog positive");
+            Assert.DoesNotContain("handed to another app", app.Screen);
+        }
+
         // ---------------------------------------------------------------- helpers
 
         static byte[] PutUpdate(AppHarness app, string version, int size)
