@@ -228,6 +228,19 @@ namespace Logistik.Tests
             Assert.DoesNotContain("handed to another app", app.Screen);
         }
 
+        [Fact]
+        public void ArticleSearchOpensTheCardWithoutOrderOnlineSettings()
+        {
+            using var app = new AppHarness();
+            app.Start("MainActivity");
+            OOApplication.OOApplicationData.Instance.SettingsOO4 = null;
+            app.Run("menu btnSearchArticle", "type inputSearch 100", "tap Spinner_OKButton", "dialog item 1");
+            Assert.Contains("\"Artnr: 1002\"", app.Screen);
+            app.Run("back", "menu btnSearchArticle", "select SearchArticleSpinner 1", "type inputSearch Kabel", "tap Spinner_OKButton");
+            Assert.Contains("\"Artnr: 2001\"", app.Screen);
+            Assert.DoesNotContain("!!", app.Screen);
+        }
+
         // ---------------------------------------------------------------- helpers
 
         static byte[] PutUpdate(AppHarness app, string version, int size)
