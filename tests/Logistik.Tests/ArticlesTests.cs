@@ -161,6 +161,60 @@ namespace Logistik.Tests
             Assert.Contains("toast: Har raderat " + stockGoods + " artiklar", app.Screen);
             Assert.Contains("#offlineProdsTxtnr TextView \"0\"", app.Screen);
         }
+
+        [Fact]
+        public void InventoryOffline_SyncWithNoStockGoods_ClosesTheProgressDialog()
+        {
+            using var app = new AppHarness();
+            foreach (var a in app.Server.Store.Articles)
+                a.IsStockGoods = false;
+            app.Start("Inventory");
+            app.Run("menu action_inventorymodes", "check offlinemodeRadio", "tap savemodesBtn");
+            Assert.DoesNotContain("!! app crashed", app.Screen);
+            Assert.DoesNotContain("dialog ProgressDialog", app.Screen);
+            Assert.Contains("#offlineProdsTxtnr TextView \"0\"", app.Screen);
+        }
+
+        [Fact]
+        public void InventoryOnline_RefusedCount_CanBeCorrectedAndSentAgain()
+        {
+            using var app = new AppHarness();
+            app.Start("Inventory");
+            app.Run("tap searcharticle", "type dialogText 2001", "tap spinnerOk");
+            // The server refuses a negative count; the screen stays open for a new one.
+            app.Run("type InventoryProduct_quantityTxt -5", "tap InventoryProduct_ButtonSend");
+            Assert.Contains("[InventoryProduct]", app.Screen);
+            app.Run("type InventoryProduct_quantityTxt 5", "tap InventoryProduct_ButtonSend");
+            Assert.Contains("[0] #myOnscanArtNr TextView \"2001\" | #myOnscanQuantity TextView \"5\"", app.Screen);
+            Assert.Equal(5, app.Server.Store.Article("2001").Stock);
+        }
+
+        [Fact]
+        public void ManualDeliveryInAndOut_Gs1CountKept_WhenTheScreenIsLeftAndResumed()
+        {
+            using var app = new AppHarness(enterServer: false);
+            var store = app.Server.Store;
+            // Articles in "st" take the GS1 count (AI 37) as quantity.
+            var aiCodes = (JObject)store.LogistikSettings["AiCodes"];
+            aiCodes["MappedRowField"] = 1;
+            aiCodes["Items"] = JArray.Parse("[{\"Field\": 2, \"Value\": \"st\"}]");
+            app.EnterServer();
+
+            // Two labels of 3 and 5 add up; the settings screen and back keep the sum.
+            app.Start("DeliveryIn");
+            app.Run("scan 0107310000010026" + "373", "scan 0107310000010026" + "375");
+            Assert.Contains("#deliveryInProductQuantityTextView EditText \"8\"", app.Screen);
+            app.Run("menu menu_settings", "back", "tap SaveBtn");
+            Assert.Contains("toast: Inleverans OK", app.Screen);
+
+            // A typed quantity is kept in the same way.
+            app.Start("DeliveryOut");
+            app.Run("scan 0107310000010026" + "374", "type ArtikelQuantityDelOut 6", "menu menuSettings", "back", "tap SaveBtn");
+            Assert.Contains("toast: Lyckades att spara utleverans till Administration...", app.Screen);
+
+            Assert.Equal(8, store.StockTransactions.Single(t => t.Kind == "ManualIn").Quantity);
+            Assert.Equal(-6, store.StockTransactions.Single(t => t.Kind == "ManualOut").Quantity);
+        }
     }
 
     /// <summary>The rules the scans rest on: GS1 application identifiers and EAN/in-store codes.</summary>
