@@ -178,6 +178,26 @@ namespace Logistik.Tests
             Assert.Equal(("1001", -6d), (t.ArticleNo, t.Quantity));
         }
 
+        [Fact]
+        public void OrderProduct_WithoutAnOrderLine_ShowsTheErrorInsteadOfCrashing()
+        {
+            using var app = Open();
+            var screen = app.Start("OrderProduct");
+            Assert.Contains("[OrderProduct]", screen);
+            Assert.Contains("toast: Misslyckades visa dialog:", screen);
+            Assert.DoesNotContain("!! app crashed", screen);
+        }
+
+        [Fact]
+        public void PickingPager_BackOnThePickTab_ShowsWhatTheLineHasPicked()
+        {
+            using var app = Open(store => store.LogistikSettings["Picklist"]["IsEnabledBatchNo"] = 1);
+            app.Start("OrderList");
+            app.Run("item customRecyclerView 1", "item scr_orderdetails_list 0", "type et_batchnr B1", "type et_picked 3", "tap btnSaveTicket");
+            Assert.Contains("#quantityPicked TextView \"3\"", app.Run("item scr_orderdetails_list 0"));
+            Assert.Contains("#quantityPicked TextView \"3\"", app.Run("tab 2", "tab 0"));
+        }
+
         // ---------------------------------------------------------------- 4 finish with packages
 
         [Fact]
