@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Logistik.Controllers;
 using Logistik.Models;
+using Newtonsoft.Json.Linq;
 using Servers;
 using Xunit;
 
@@ -113,6 +114,30 @@ namespace Logistik.Tests
             Assert.Equal((1000.0, 0.0), (Row(app, 5001, "1001").QuantityReceived, Row(app, 5001, "1001").QuantityExpected));
             Assert.Equal((2.0, 3.0), (Row(app, 5003, "1001").QuantityReceived, Row(app, 5003, "1001").QuantityExpected));
             Assert.Equal(1502.0, Stock(app, "1001"));
+        }
+
+        [Fact]
+        public void GoodsReceipt_Gs1ItemCountScan_CountsTheContainedArticlesOnce()
+        {
+            using var app = new AppHarness(enterServer: false);
+            var store = app.Server.Store;
+            // "st" articles take their quantity from AI 37 (the item count); a GS1 carton label carries
+            // the contained trade item (AI 02, "0" + the EAN-13) and no GTIN (AI 01).
+            var aiCodes = (JObject)store.LogistikSettings["AiCodes"];
+            aiCodes["MappedRowField"] = 1;
+            aiCodes["Items"] = JArray.Parse("[{\"Field\": 2, \"Value\": \"st\"}]");
+            store.Article("1001").Barcode = "07310000010019";
+            app.EnterServer();
+            Globals.Instance.ServerGeneralSettings.DeliveryNoteSettings = new LogistikService.GetSettingsResponseDeliveryNote { IsEnabledBatchNo = 1 };
+            app.Start("Purchase");
+            var screen = app.Run("item purchaseitemsListView 0", "tap nextbtn", "scan 02073100000100193712");
+            Assert.Contains("[PurchaseProduct_Complex]", screen);
+            Assert.Contains("#scannedPartialTimesTxt TextView \"1\"", screen);
+
+            // A second carton of 12: the quantity and the scanned articles each rise by 12.
+            screen = app.Run("scan 02073100000100193712");
+            Assert.Contains("#PurchQty EditText \"24\"", screen);
+            Assert.Contains("#scannedPartialTimesTxt TextView \"13\"", screen);
         }
 
         static List<PurchaseLineModel> Spread(List<PurchaseLineModel> lines, PurchaseLineModel received)
