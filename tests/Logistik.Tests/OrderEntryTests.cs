@@ -212,5 +212,65 @@ namespace Logistik.Tests
             Assert.Contains("#ordermessage TextView \"Skapade order 1005\"", screen);
             Assert.Equal("1001:1", string.Join(",", store.Order(1005).Rows.Select(r => r.ArticleNo + ":" + r.QuantityOrdered)));
         }
+
+        /// <summary>Grouped mode with packages set by hand: 4 of the first article in package 1, 6 of the second in package 2,
+        /// then the package screen.</summary>
+        static string GroupedOrderWithTwoPackages(AppHarness app)
+        {
+            app.Run("start OrderEntrySettings", "check radioBtn_groupedMode", "check radioBtn_useKolliManually", "tap savemodeBtn");
+            NewOrder(app, "Bygg");
+            app.Run("menu menu_preview_order", "item to_from_article_table_articleGroup 0", "item to_from_article_table_artListGrouped 0", "type to_from_article_table_artQtyPopUpTxtGrouped 4",
+                "tap to_from_article_table_artPlusBtnGrouped", "item to_from_article_table_artListGrouped 1", "type to_from_article_table_artQtyPopUpTxtGrouped 6");
+            return app.Run("tap to_from_article_table_artQtyTotalTxtGrouped");
+        }
+
+        [Fact]
+        public void Packages_AResumeKeepsThemOnce_AndAnEmptyMergeChangesNothing()
+        {
+            using var app = Open();
+            GroupedOrderWithTwoPackages(app);
+
+            // Another screen on top and back again: the packages are not added a second time.
+            var screen = app.Run("start About", "back");
+            Assert.Contains("[OrderEntryKolliMain]", screen);
+            Assert.Equal(2, Regex.Matches(screen, "KolliButton \"").Count);
+
+            // The merge panel confirmed with its field emptied.
+            screen = app.Run("tap KolliButton[0]", "tap addKolliBtn", "type chooseKolliBtnTxt", "tap chooseKolliOkBtn");
+            Assert.DoesNotContain("!! app crashed", screen);
+            Assert.Contains("[OrderEntryKolliMain]", screen);
+            Assert.Contains("KolliButton \"Kolli 1\\nAntal: 4\"", screen);
+            Assert.Contains("KolliButton \"Kolli 2\\nAntal: 6\"", screen);
+
+            screen = app.Run("menu menu_saveandsend_kolli", "back", "tap to_from_article_table_saveOrder");
+            Assert.Contains("#ordermessage TextView \"Skapade order 1005\"", screen);
+            Assert.Equal("1:1001x4,2:1002x6", string.Join(",", app.Server.Store.Order(1005).Packages.Select(p => p.Number + ":" + string.Join("+", p.Lines.Select(l => l.ArticleNo + "x" + l.Quantity)))));
+        }
+
+        [Fact]
+        public void GroupedOrder_SavedAfterOpeningAGroupWithoutQuantities_AndAPackageRowTakenOutIsNotKeptOnLeaving()
+        {
+            using (var app = Open())
+            {
+                app.Run("start OrderEntrySettings", "check radioBtn_groupedMode", "tap savemodeBtn");
+                NewOrder(app, "Bygg");
+                app.Run("menu menu_preview_order", "item to_from_article_table_articleGroup 0", "item to_from_article_table_artListGrouped 0",
+                    "type to_from_article_table_artQtyPopUpTxtGrouped 4", "tap to_from_article_table_backBtnGrouped");
+                var screen = app.Run("item to_from_article_table_articleGroup 1", "tap to_from_article_table_backBtnGrouped", "tap to_from_article_table_saveOrder");
+                Assert.Contains("#ordermessage TextView \"Skapade order 1005\"", screen);
+                Assert.Equal("1001:4", string.Join(",", app.Server.Store.Order(1005).Rows.Select(r => r.ArticleNo + ":" + r.QuantityOrdered)));
+            }
+            using (var app = Open())
+            {
+                GroupedOrderWithTwoPackages(app);
+                int id = OOApplication.OOApplicationData.Instance.OrderData.ActiveOrderId.Value;
+                app.Run("back", "item to_from_article_table_articleGroup 0", "item to_from_article_table_artListGrouped 1", "type to_from_article_table_artQtyPopUpTxtGrouped",
+                    "item to_from_article_table_artListGrouped 0", "type to_from_article_table_artQtyPopUpTxtGrouped");
+                var screen = app.Run("back", "back", "dialog neutral");
+                Assert.DoesNotContain("[OrderEntryCreateOrderGroupedArticles]", screen);
+                using var db = Controllers.SQLiteController.GetLogistikDbConn();
+                Assert.Empty(db.Table<Models.KolliRowModel>().Where(r => r.OrderId == id).ToList());
+            }
+        }
     }
 }
