@@ -49,6 +49,20 @@ namespace Logistik.Tests
         }
 
         [Fact]
+        public void ExistingOrder_AQuantityEditedBeforeTappingAnotherRow_IsKeptAfterTheScreenReloads()
+        {
+            using var app = new AppHarness();
+            OpenOrder(app, "1001");
+            // The edited row is written when another row is tapped, so the reload on return from
+            // the article search still shows it.
+            app.Run("item OrderEntryOrderLinesListView 0", "type artCountTxt_popup 120", "item OrderEntryOrderLinesListView 1",
+                "menu search_orderArticles_ordersmenu", "back");
+            var screen = app.Run("tap buttonOrderEntryOrderCreateOrder");
+            Assert.Contains("#ordermessage TextView \"Order 1001 är uppdaterad \"", screen);
+            Assert.Equal("1 1001 x120 @1.5 | 2 1002 x100 @0.8 | 3 text | 4 2001 x25.5 @12", Rows(app.Server.Store.Order(1001)));
+        }
+
+        [Fact]
         public void SearchOrder_KeepsOnlyOrdersWhoseDeliveredStateIsAsTicked_AndOneHitOpensIt()
         {
             using var app = new AppHarness();
