@@ -291,5 +291,29 @@ namespace Logistik.Tests
             Assert.DoesNotContain("-- dialog", screen);
             Assert.Equal("1001 | 1002 | 4001", Favourites(screen));
         }
+
+        [Fact]
+        public void Favourites_SortedAgainAfterLeavingSortModeByBack_KeepTheirGroup()
+        {
+            using var app = new AppHarness();
+            app.Start("OrderEntryMainView");
+            app.Run("menu menusort", "menu menu_getfavetoserver", "dialog positive");
+            using (var db = Controllers.SQLiteController.GetLogistikDbConn())
+                foreach (var f in db.Table<Models.OrderEntry.Article>().ToList())
+                {
+                    f.GroupNr = "G" + f.artNr;
+                    f.GroupName = "Grupp " + f.artNr;
+                    db.Update(f);
+                }
+
+            var screen = app.Run("menu menu_sortnow", "back", "menu menu_sortnow", "menu menu_sortby_artname", "menu menu_saveSort");
+            Assert.Equal("4001 | 1002 | 1001", Favourites(screen));
+            using (var db = Controllers.SQLiteController.GetLogistikDbConn())
+                Assert.All(db.Table<Models.OrderEntry.Article>().ToList(), f =>
+                {
+                    Assert.Equal("G" + f.artNr, f.GroupNr);
+                    Assert.Equal("Grupp " + f.artNr, f.GroupName);
+                });
+        }
     }
 }
