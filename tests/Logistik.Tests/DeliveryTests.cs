@@ -216,6 +216,28 @@ namespace Logistik.Tests
         }
 
         [Fact]
+        public void DeliverOrder_EmailSettingTwo_EmailsTheOrderOrReportsOnceWithoutAddress()
+        {
+            using var app = new AppHarness();
+            // Email after reporting "2": sent when a default recipient exists, here the customer's address.
+            Globals.Instance.ServerGeneralSettings.DeliveryModuleSettings = new LogistikService.GetSettingsResponseDelivery { SendEmailAfterRepporting = 2, DefaultEmailRecepient = 1 };
+            app.Start("DeliverySignatureSearchOrdersList");
+            app.Run("item search_with_customer_listview 0", "tap takeSignature", "draw 10,10 50,40", "menu signatureSave");
+            var screen = app.Run("tap sendDeliveryBtn", "dialog positive");
+            Assert.Contains("Ordern är levererad\n  E-post skickat OK", screen);
+            Assert.Contains(app.Server.Store.PrintedDocuments, d => d.DocumentNo == 1003 && d.Emailed && d.MailTo == "erik@byggmontage.example");
+
+            // No default recipient: no email, but the delivery still ends with its result and leaves the order.
+            Globals.Instance.ServerGeneralSettings.DeliveryModuleSettings.DefaultEmailRecepient = 0;
+            app.Run("dialog neutral", "item search_with_customer_listview 0", "tap takeSignature", "draw 10,10 50,40", "menu signatureSave");
+            screen = app.Run("tap sendDeliveryBtn", "dialog positive");
+            Assert.Contains("Ordern är levererad", screen);
+            Assert.Contains("[DeliverySignatureSearchOrdersList]", app.Run("dialog neutral"));
+            Assert.Equal("Delivered", app.Server.Store.Order(1004).Status);
+            Assert.Single(app.Server.Store.Signatures, s => s.OrderNo == 1004);
+        }
+
+        [Fact]
         public void OrdersToDeliver_FilteredByDispatcherSearchedAndSorted()
         {
             using var app = new AppHarness();
