@@ -255,6 +255,20 @@ namespace Logistik.Tests
             Assert.Equal(new[] { "1003", "1000", "1004" }, OrderNumbers(app.Run("back", "start DeliverySignatureSearchOrdersList")));
         }
 
+        [Fact]
+        public void StartOver_ThenChangeAndLeave_KeepsTheNewChange()
+        {
+            using var app = new AppHarness();
+            app.Start("DeliverySignatureSearchOrdersList");
+            app.Run("item search_with_customer_listview 0", "item orderLines 1", "type ArtInfoOrderEntryQuantityOrdered 2", "tap ArtInfoOrderEntry_SaveChanges", "back", "dialog negative");
+
+            // Start over, change row 4001 (4 picked) by 1 and leave: the change is offered again next time.
+            app.Run("item search_with_customer_listview 0", "dialog negative", "item orderLines 1", "type ArtInfoOrderEntryQuantityOrdered 1", "tap ArtInfoOrderEntry_SaveChanges", "back", "dialog negative");
+            var screen = app.Run("item search_with_customer_listview 0");
+            Assert.Contains("Order har redan behandlats tidigare av handdator. Fortsätt eller börja om?", screen);
+            Assert.Contains("#txtArtnr TextView \"4001\" | #txtLagerplats TextView \"\" | #txtAntalPlockade TextView \"\" | #txtAntalOrdered TextView \"5\"", app.Run("dialog positive"));
+        }
+
         static string[] OrderNumbers(string screen) => screen.Split('\n')
             .Where(l => l.Contains("#textViewOrderId"))
             .Select(l => l.Split('"')[1]).ToArray();
