@@ -272,5 +272,24 @@ namespace Logistik.Tests
                 Assert.Empty(db.Table<Models.KolliRowModel>().Where(r => r.OrderId == id).ToList());
             }
         }
+
+        [Fact]
+        public void AFailureAfterTheOrderWasCreated_ClosesTheProgress_AndASecondTapSendsNoDuplicate()
+        {
+            using var app = Open(IncreaseMode(1));
+            NewOrder(app, "Bygg");
+            app.Run("scan 7310000010019", "tap orderEntry_create_order_cancelEditLine_Btn", "check orderUpdateCustomerCheck", "tap OrderCancelBtn");
+            // The customer update after the order answers nothing, so the app fails after the order was made.
+            app.Server.Post<OO4Service.UpdateCustomerRequest, OO4Service.UpdateCustomerResponse>("OO4Svc", "UpdateCustomer", req => null);
+            var store = app.Server.Store;
+            var orders = store.Orders.Count;
+
+            var screen = app.Run("tap orderEntry_create_order_saveOrder_btn");
+            Assert.NotNull(store.Order(1005));
+            Assert.DoesNotContain("dialog ProgressDialog", screen);
+            screen = app.Run("tap orderEntry_create_order_saveOrder_btn");
+            Assert.DoesNotContain("no view orderEntry_create_order_saveOrder_btn", screen);
+            Assert.Equal(orders + 1, store.Orders.Count);
+        }
     }
 }
