@@ -194,6 +194,27 @@ namespace Logistik.Tests
         }
 
         [Fact]
+        public void AScanWithSeveralMatches_KeepsTheLabelsQuantityForTheChosenArticle_AndTurnsAwayScansWhileChoosing()
+        {
+            // A GS1 label (GTIN, count 12) whose GTIN both screws and nuts carry.
+            using var app = Open(store =>
+            {
+                IncreaseMode(1)(store);
+                store.Article("1001").Barcode = store.Article("1002").Barcode = "07310000010019";
+            });
+            NewOrder(app, "Bygg");
+            var screen = app.Run("scan 0107310000010019" + "3712");
+            Assert.Contains("Välj artikel", screen);
+
+            screen = app.Run("scan 7310000020018");
+            Assert.Contains("toast: Aktiv scanning", screen);
+            screen = app.Run("dialog item 1");
+            Assert.Equal("1002:12:9,60", Rows(screen));
+            // Scanning works again once the article is chosen.
+            Assert.Equal("1002:12:9,60,2001:1,0:12,00", Rows(app.Run("scan 7310000020018")));
+        }
+
+        [Fact]
         public void ARefusedSave_ShowsTheServersReason_KeepsTheOrder_AndTheSaveButtonWorksAgain()
         {
             using var app = Open(IncreaseMode(1));
