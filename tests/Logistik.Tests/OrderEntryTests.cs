@@ -101,6 +101,22 @@ namespace Logistik.Tests
             Assert.Contains("#orderNoText TextView \"1005\"", app.Run("tap closeInfoBtn")); // the delivery module, as set
         }
 
+        [Fact]
+        public void ARowRemovedInThePreview_LeavesThePreviewAndTheOrder()
+        {
+            using var app = Open(IncreaseMode(1));
+            NewOrder(app, "Bygg");
+            app.Run("scan 7310000010019", "scan 7310000090028", "scan 7310000020018");
+            app.Run("item listView 1", "type orderentry_create_order_previewarticle_qty_Txt 0", "back");
+            Assert.Equal("1001:1:1,50,2001:1,0:12,00", Rows(app.Run("menu topmenu_preoreview_order")));
+
+            // A long press on the first row and remove: the preview keeps showing only the rows with a quantity.
+            var screen = app.Run("longitem listView 0", "tap order_entry_create_layout_updatebutton");
+            Assert.Equal("2001:1,0:12,00", Rows(screen));
+            // Back in the full list: the removed row is gone, the zero row is still there.
+            Assert.Equal("9002:0:0,00,2001:1,0:12,00", Rows(app.Run("menu topmenu_preoreview_order")));
+        }
+
         // ---------------------------------------------------------------- job 2
 
         [Fact]
