@@ -99,7 +99,7 @@ namespace Logistik.Activities
                 {
                     // ImeNull comes from a hardware Enter key, which sends both down and up
                     // events. Only the down event searches, so one key press runs one query.
-                    if (e.Event.Action.Equals(KeyEventActions.Down))
+                    if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                     {
                         Task.Run(async () => { await PerformSearchWithSearchView(mySearchView.Query); });
                     }
