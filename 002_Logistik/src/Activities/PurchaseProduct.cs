@@ -100,7 +100,7 @@ namespace Logistik.Activities
             }
             else if (e.ActionId == ImeAction.ImeNull)
             {
-                if (e.Event.Action.Equals(KeyEventActions.Down))
+                if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                 {
                     SavePickedPurchaseProduct();
                 }
