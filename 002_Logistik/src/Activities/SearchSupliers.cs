@@ -80,7 +80,7 @@ namespace Logistik.Activities
                     {
                         // ImeNull is what a hardware Enter key sends. Only the key-down event
                         // searches, so one press does not search twice through its up event.
-                        if (e.Event.Action.Equals(Android.Views.KeyEventActions.Down))
+                        if (e.Event == null || e.Event.Action.Equals(Android.Views.KeyEventActions.Down))
                         {
                             PeformSearchWithSearchView(mySearchView.Query);
                         }
