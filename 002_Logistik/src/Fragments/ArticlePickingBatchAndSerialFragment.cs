@@ -503,7 +503,7 @@ namespace Logistik.Fragments
             }
             else if (e.ActionId == ImeAction.ImeNull)
             {
-                if (e.Event.Action.Equals(KeyEventActions.Down))
+                if (e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                 {
                     SaveDataPickedAndClose();
                 }
@@ -1071,7 +1071,7 @@ namespace Logistik.Fragments
                         // already stored in the sub-rows. With a buffer value of 105 and a stored
                         // maximum of 107, 106 is not greater than 107, so 108 is used. With a
                         // buffer value of 110 and a maximum of 107, 111 is used.
-                        var k = lists.Select(x => x.SSCC).Max();
+                        var k = lists.Select(x => Convert.ToInt32(x.SSCC)).DefaultIfEmpty().Max();
                         if (result > Convert.ToInt32(k))
                         {                            
                             scannerBuffer.Items[DataType.SSCC].Value = result.ToString();
