@@ -314,7 +314,7 @@ namespace Logistik
             }
             else if(e.ActionId == Android.Views.InputMethods.ImeAction.ImeNull)
             {
-                if(e.Event.Action.Equals(KeyEventActions.Down))
+                if(e.Event == null || e.Event.Action.Equals(KeyEventActions.Down))
                 {
                     nr_of_clicks++;
 
