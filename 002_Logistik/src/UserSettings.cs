@@ -142,6 +142,8 @@ namespace Logistik
 	            case Resource.Id.mOkBtn:
 	                // Logistik takes precedence when both app-status flags are set. If neither is
 	                // set, OK does nothing and the menu stays open.
+	                if (Globals.Instance.ServerGeneralSettings == null)
+	                    break;
 	                if (Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
 	                {
 	                    var intentMain = new Intent(this, typeof(MainActivity));
