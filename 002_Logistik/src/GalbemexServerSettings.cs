@@ -629,14 +629,14 @@ namespace Logistik
             switch (item.ItemId)
             {
                 case Resource.Id.mOkBtn:
-                    if (Globals.Instance.ServerGeneralSettings.LogistikAppStatus)
+                    if (Globals.Instance.ServerGeneralSettings?.LogistikAppStatus == true)
                     {
                         var intentMain = new Intent(this, typeof(MainActivity));
                         StartActivity(intentMain);
                     }
                     else
                     {
-                        if (Globals.Instance.ServerGeneralSettings.OrderOnlineAppStatus)
+                        if (Globals.Instance.ServerGeneralSettings?.OrderOnlineAppStatus == true)
                         {
                             var intent = new Intent(this, typeof(OrderEntryMainView));
                             StartActivity(intent);
