@@ -10,8 +10,8 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>Issue 11 (search an article, its card, its stock place and barcode) and issue 13
-    /// (inventory online and offline), run through the app on the host.</summary>
+    /// <summary>Search an article, its card, its stock place and barcode, and inventory online and
+    /// offline, run through the app on the host.</summary>
     public class ArticlesTests
     {
         const string GS = "\u001d";

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>Issues 14 and 15: manual delivery in and out, delivery of an order with the customer's signature.</summary>
+    /// <summary>Manual delivery in and out, delivery of an order with the customer's signature.</summary>
     public class DeliveryTests
     {
         static double Stock(AppHarness app, string articleNo) => app.Server.Store.Article(articleNo).Stock;
@@ -17,7 +17,7 @@ namespace Logistik.Tests
         static string[] SearchArticle(string articleNo) =>
             new[] { "tap searcharticlebtn", "type spinnerText " + articleNo, "tap button3" };
 
-        // ---------------------------------------------------------------- 14.1 manual delivery in
+        // ---------------------------------------------------------------- manual delivery in
 
         [Fact]
         public void DeliveryIn_BooksTheArticleInAndRemembersProjectAndProfitCentre()
@@ -107,7 +107,7 @@ namespace Logistik.Tests
             Assert.Equal(("1002", 4.0, "LOT7"), (t.ArticleNo, t.Quantity, t.BatchNo));
         }
 
-        // ---------------------------------------------------------------- 14.2 manual delivery out
+        // ---------------------------------------------------------------- manual delivery out
 
         [Fact]
         public void DeliveryOut_TakesTheArticleOutAndDeleteHistoryEmptiesTheList()
@@ -130,7 +130,7 @@ namespace Logistik.Tests
             Assert.Empty(new SQLiteController().GetDeliveryOutHistory());
         }
 
-        // ---------------------------------------------------------------- 14.3 refused input
+        // ---------------------------------------------------------------- refused input
 
         [Fact]
         public void EmptyQuantityOrUnknownProjectOrProfitCentre_StoresNothing()
@@ -172,7 +172,7 @@ namespace Logistik.Tests
             Assert.Equal("UT", new SQLiteController().GetDeliveryOutHistory().Single().ProdNo);
         }
 
-        // ---------------------------------------------------------------- 15 delivery with signature
+        // ---------------------------------------------------------------- delivery with signature
 
         [Fact]
         public void DeliverOrder_WithSignatureEmailAndReceipt()

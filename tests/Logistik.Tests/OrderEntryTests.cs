@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>Issue 17: order entry creates an order (OrderEntryCreateOrder with its search, article,
+    /// <summary>Order entry creates an order (OrderEntryCreateOrder with its search, article,
     /// head, contacts and printing screens), a new customer, and a grouped order with packages.</summary>
     public class OrderEntryTests
     {
@@ -51,7 +51,7 @@ namespace Logistik.Tests
             return app.Run("tap okArtButton", "back");
         }
 
-        // ---------------------------------------------------------------- job 1
+        // ---------------------------------------------------------------- create an order
 
         [Fact]
         public void CreateOrder_ScannedSearchedAndCameraRows_HeadContactsAndDocuments_ReachTheServer()
@@ -117,7 +117,7 @@ namespace Logistik.Tests
             Assert.Equal("9002:0:0,00,2001:1,0:12,00", Rows(app.Run("menu topmenu_preoreview_order")));
         }
 
-        // ---------------------------------------------------------------- job 2
+        // ---------------------------------------------------------------- new customer
 
         [Fact]
         public void NewCustomer_WithoutNameSendsNothing_ElseCreateCustomerStoresIt()
@@ -138,7 +138,7 @@ namespace Logistik.Tests
                 (customer.Name, customer.Email, customer.Address.Address1, customer.Address.City));
         }
 
-        // ---------------------------------------------------------------- job 3
+        // ---------------------------------------------------------------- grouped order with packages
 
         [Fact]
         public void GroupedOrder_QuantitiesPerGroupAndPackages_ReachTheServer()

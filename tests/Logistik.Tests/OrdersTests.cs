@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>Issue 18: existing orders (search, load, update, copy), their packages, saved orders and favourites.</summary>
+    /// <summary>Existing orders (search, load, update, copy), their packages, saved orders and favourites.</summary>
     public class OrdersTests
     {
         static string Rows(Servers.Order o) =>
@@ -18,7 +18,7 @@ namespace Logistik.Tests
             return app.Run("tap searchOrderButton", "select orderentrySearchOrderSpinner 0", "type ooMainSearchView " + orderNo, "enter ooMainSearchView");
         }
 
-        // ---------------------------------------------------------------- 18.1 search, load, update, copy
+        // ---------------------------------------------------------------- search, load, update, copy
 
         [Fact]
         public void ExistingOrder_SearchedChangedAndSaved_UpdatesTheServerOrder_AndACopyBecomesANewOrder()
@@ -146,7 +146,7 @@ namespace Logistik.Tests
             }
         }
 
-        // ---------------------------------------------------------------- 18.2 packages of a loaded order
+        // ---------------------------------------------------------------- packages of a loaded order
 
         static string Kolli(string screen) =>
             string.Join(" | ", screen.Split('\n').Where(l => l.Contains("KolliButton \"") || l.Contains("ArticleButton \"")).Select(l => l.Trim().Replace("\\n", " ")));
@@ -199,7 +199,7 @@ namespace Logistik.Tests
             Assert.Contains("#textViewTotalQty TextView \"3\"", screen);
         }
 
-        // ---------------------------------------------------------------- 18.3 saved orders
+        // ---------------------------------------------------------------- saved orders
 
         [Fact]
         public void SavedOrders_AnOrderLeftUnsavedIsListedReopenedAndDeletedAfterConfirming()
@@ -236,7 +236,7 @@ namespace Logistik.Tests
             Assert.Equal(4, app.Server.Store.Orders.Count);
         }
 
-        // ---------------------------------------------------------------- 18.4 favourites
+        // ---------------------------------------------------------------- favourites
 
         static string Favourites(string screen) =>
             string.Join(" | ", screen.Split('\n').Where(l => l.Contains("#artNrTxt")).Select(l => l.Substring(l.IndexOf("#artNrTxt TextView \"") + 20, 4)));

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>Issue 12: pick an order from the picklist (OrderList, OrderDetails, OrderProduct, the picking
+    /// <summary>Pick an order from the picklist (OrderList, OrderDetails, OrderProduct, the picking
     /// pager) and finish it with packages (KolliActivity, OrderDetailsKolli).</summary>
     public class PickingTests
     {
@@ -49,7 +49,7 @@ namespace Logistik.Tests
         static void Picklist(AppHarness app, string mode) =>
             app.Run("start PicklistSettings", "check " + mode, "tap modalbtn");
 
-        // ---------------------------------------------------------------- 1 OrderList
+        // ---------------------------------------------------------------- OrderList
 
         [Fact]
         public void OrderList_SearchesAndSortsOrders_AndAScannedOrderNumberOpensThatOrder()
@@ -104,7 +104,7 @@ namespace Logistik.Tests
             Assert.Null(app.Server.Store.Order(1001).LockedBy);
         }
 
-        // ---------------------------------------------------------------- 2 OrderDetails
+        // ---------------------------------------------------------------- OrderDetails
 
         [Fact]
         public void OrderDetails_SortsRowsAsThePicklistSortSettingsSay()
@@ -129,7 +129,7 @@ namespace Logistik.Tests
             Assert.Equal(0, app.Server.Store.Order(1001).Rows.Sum(r => r.QuantityPicked + r.PickedNow));
         }
 
-        // ---------------------------------------------------------------- 3 OrderProduct, picking pager
+        // ---------------------------------------------------------------- OrderProduct, picking pager
 
         [Fact]
         public void OrderProduct_AddsWhatIsPicked_WarnsOnOverPick_AndDeleteSetsItBackToZero()
@@ -198,7 +198,7 @@ namespace Logistik.Tests
             Assert.Contains("#quantityPicked TextView \"3\"", app.Run("tab 2", "tab 0"));
         }
 
-        // ---------------------------------------------------------------- 4 finish with packages
+        // ---------------------------------------------------------------- finish with packages
 
         [Fact]
         public void KolliActivity_WriteToOrderRows_ReportsRowsAndPackages_AndDeletesTheLocalCopy()

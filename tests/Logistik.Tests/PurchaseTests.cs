@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>Issue 16: goods receipt of purchase orders, new purchase orders, dispatch notes without order.</summary>
+    /// <summary>Goods receipt of purchase orders, new purchase orders, dispatch notes without order.</summary>
     public class PurchaseTests
     {
         static double Stock(AppHarness app, string articleNo) => app.Server.Store.Article(articleNo).Stock;
@@ -18,7 +18,7 @@ namespace Logistik.Tests
         static BookingRow Row(AppHarness app, long bookingNo, string articleNo) =>
             app.Server.Store.Booking(bookingNo).Rows.Single(r => r.ArticleNo == articleNo);
 
-        // ---------------------------------------------------------------- 16.1 goods receipt
+        // ---------------------------------------------------------------- goods receipt
 
         [Fact]
         public void GoodsReceipt_CreatesTheDeliveryNoteAndReceivesOnTheOrder()
@@ -169,7 +169,7 @@ namespace Logistik.Tests
                 lines.Where(x => x.ProductNo == "A").Select(x => (x.PurchaseNo, x.QuantityPicked)).ToArray());
         }
 
-        // ---------------------------------------------------------------- 16.2 purchase order
+        // ---------------------------------------------------------------- purchase order
 
         [Fact]
         public void PurchaseOrder_ForTheChosenSupplier_SameArticleAddsUp()
@@ -204,7 +204,7 @@ namespace Logistik.Tests
             Assert.Equal(new[] { ("L200", "2001=4"), ("L100", "1001=8") }, created);
         }
 
-        // ---------------------------------------------------------------- 16.3 dispatch note without order
+        // ---------------------------------------------------------------- dispatch note without order
 
         [Fact]
         public void DispatchNote_WithoutOrder_GivesItsNumberAndRaisesTheStock()

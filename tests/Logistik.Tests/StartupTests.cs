@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>Issue 10: start-up, server settings, log in and out, settings screens, About, update check.</summary>
+    /// <summary>Start-up, server settings, log in and out, settings screens, About, update check.</summary>
     public class StartupTests
     {
         // ---------------------------------------------------------------- jobs
