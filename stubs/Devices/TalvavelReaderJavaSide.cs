@@ -1,4 +1,4 @@
-// Stand-in for the Java side of the handheld's barcode-reader library (the .jar that 001_ComTalvavel
+// Stand-in for the Java side of the handheld's barcode-reader library (the .jar that ComTalvavel
 // binds: com.talvavel.barcode.ReaderManagerAPI and the settings classes it fills). It keeps the
 // reader's settings in memory and answers S_OK; the JNI stand-in of stubs/Mono.Android finds it by
 // reflection (a JavaSide in the assembly "Devices") and sends it the calls of the binding.

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>001: the reader binding's settings go to the reader and come back through JNI.</summary>
+    /// <summary>ComTalvavel: the reader binding's settings go to the reader and come back through JNI.</summary>
     public class ReaderBindingTests
     {
         [Fact]

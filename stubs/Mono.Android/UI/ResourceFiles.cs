@@ -1,5 +1,5 @@
 // Stands in for Android's packaged resources (the compiled res/ of an APK): the host reads the app's
-// own 002_Logistik/Resources folder (layout/, menu/, values/) and names resource ids through the
+// own Logistik/Resources folder (layout/, menu/, values/) and names resource ids through the
 // app's generated Resource class (Logistik.Resource), found by reflection.
 using System;
 using System.Collections.Generic;
@@ -21,7 +21,7 @@ namespace Android.Views
         static Dictionary<string, string[]> arrays;
 
         /// <summary>The app's Resources folder: $LOGISTIK_RESOURCES, else a Resources folder next
-        /// to the program or 002_Logistik/Resources above the program's or current folder.</summary>
+        /// to the program or Logistik/Resources above the program's or current folder.</summary>
         internal static string Directory
         {
             get
@@ -43,7 +43,7 @@ namespace Android.Views
             {
                 for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
                 {
-                    var own = Path.Combine(dir.FullName, "002_Logistik", "Resources");
+                    var own = Path.Combine(dir.FullName, "Logistik", "Resources");
                     if (System.IO.Directory.Exists(Path.Combine(own, "layout"))) return own;
                     var near = Path.Combine(dir.FullName, "Resources");
                     if (System.IO.Directory.Exists(Path.Combine(near, "layout"))) return near;

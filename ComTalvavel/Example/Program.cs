@@ -1,4 +1,4 @@
-// Example of 001_ComTalvavel: gets the reader for a context, turns one symbology off and reads it
+// Example of ComTalvavel: gets the reader for a context, turns one symbology off and reads it
 // back, sets a user preference and reads it back, printing each ClResult on the way.
 using System;
 using Com.Talvavel.Barcode;
