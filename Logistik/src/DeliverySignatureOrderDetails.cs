@@ -565,7 +565,7 @@ namespace Logistik
                                 foreach (var item in product)
                                 {
                                     // Rows from scanning or searching get the entered quantity as
-                                    // ordered, delivered and picked quantity. ActivityCall 2 keeps
+                                    // ordered, delivered and picked quantity. ActivityCall Delivery keeps
                                     // them in the saved state check.
                                     OrderLineModel newOrderRow = new OrderLineModel()
                                     {
@@ -573,7 +573,7 @@ namespace Logistik
                                         ProductNo = item.ArtNr,
                                         BarCode = item.Barcode,
                                         ChangesMade = true,
-                                        ActivityCall = 2,
+                                        ActivityCall = (int)Defs.ActivityCall.Delivery,
                                         OrderNo = order.OrderNo,
                                         PickedItems = item.Quantity,
                                         QtyDeliveredOriginal = item.Quantity,
@@ -1381,9 +1381,9 @@ namespace Logistik
                     OrderRows = sqlite_controller.GetOrderSqlite(order)
                 };
                 // Only rows that were changed on this device (ChangesMade) and that carry
-                // ActivityCall 2 count as saved earlier work. Rows loaded fresh from the order
+                // ActivityCall Delivery count as saved earlier work. Rows loaded fresh from the order
                 // never have ChangesMade set here, so they never trigger the question.
-                var checkForRows = Globals.Instance.OrderToDeliverSaved.OrderRows.Where(x => x.ChangesMade).Where(x=>x.ActivityCall==2).ToList();
+                var checkForRows = Globals.Instance.OrderToDeliverSaved.OrderRows.Where(x => x.ChangesMade).Where(x=>x.ActivityCall==(int)Defs.ActivityCall.Delivery).ToList();
                 if (checkForRows != null && checkForRows.Any())
                 {
                     // Here the fresh order rows are not written to SQLite. What happens to them
@@ -1401,10 +1401,10 @@ namespace Logistik
 
                     //Delete from Sqlite and and insert. This is needed in order to keeo potential changes made from HH.
                     SQLiteController.DeleteOrderFromSqlite(order);
-                    // Every row is tagged ActivityCall 2 before it is saved. The check above
+                    // Every row is tagged ActivityCall Delivery before it is saved. The check above
                     // relies on this tag to recognise rows that belong to this delivery screen.
                     order.OrderRows.ForEach(x => {
-                        x.ActivityCall = 2;
+                        x.ActivityCall = (int)Defs.ActivityCall.Delivery;
                     });
                     SQLiteController.SaveOrderLineItemsSQLite(order.OrderRows);
                 }
@@ -1454,7 +1454,7 @@ namespace Logistik
                 {
                     PopulateListViewWithItems(order.OrderRows);
                     order.OrderRows.ForEach(x => {
-                        x.ActivityCall = 2;
+                        x.ActivityCall = (int)Defs.ActivityCall.Delivery;
                     });
                     SQLiteController.SaveOrderLineItemsSQLite(order.OrderRows);
                     SQLiteController.DeleteOrderSubModules(order.OrderNo);
