@@ -171,7 +171,7 @@ namespace Logistik
             try
             {
                 // The tapped row is copied with its ordered quantity. Its line number and product
-                // number identify the row when the quantity screen returns with request code 4.
+                // number identify the row when the quantity screen returns with DeliverySignature_ExistingItem.
                 lastRowClicked = new OrderLineModel();
                 var selectedItemData = orderLinesItems[e.Position];
                 // Rows without an article number, such as text rows, do not open the quantity
@@ -191,7 +191,7 @@ namespace Logistik
                     string serializedArticle = JsonConvert.SerializeObject(ConvertOrderLineToArticleModel(lastRowClicked).FirstOrDefault());
                     SearchArticleInfo.PutExtra("articleInfo", serializedArticle);
                     SearchArticleInfo.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(buffer));
-                    StartActivityForResult(SearchArticleInfo, 4);
+                    StartActivityForResult(SearchArticleInfo, (int)Defs.ActivitiesIntentRequest.DeliverySignature_ExistingItem);
                 }
             }
             catch (Exception ex)
@@ -433,7 +433,7 @@ namespace Logistik
                         });
                         intent.PutExtra("ArticleInformation", string.Empty);
                         intent.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(search.buffer));
-                        StartActivityForResult(intent, 3);
+                        StartActivityForResult(intent, (int)Defs.ActivitiesIntentRequest.DeliverySignature_NewItem);
                         DismissProgressDialog();
                         return;
                     }
@@ -469,7 +469,7 @@ namespace Logistik
                         string serializedArticle = JsonConvert.SerializeObject(ConvertProductInfoToArticleModel(_products).FirstOrDefault());
                         intent.PutExtra("articleInfo", serializedArticle);
                         intent.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(res.buffer));
-                        StartActivityForResult(intent, 3);
+                        StartActivityForResult(intent, (int)Defs.ActivitiesIntentRequest.DeliverySignature_NewItem);
                         DismissProgressDialog();
                         return;
                     }
@@ -552,7 +552,7 @@ namespace Logistik
 
                     }
                 }
-                else if (requestCode == 3)
+                else if (requestCode == (int)Defs.ActivitiesIntentRequest.DeliverySignature_NewItem)
                 {
                     if (resultCode == Result.Ok)
                     {
@@ -589,7 +589,7 @@ namespace Logistik
                         }
                     }
                 }
-                else if (requestCode == 4) //Back from SearchArticleInformationQuantityLogistik activity
+                else if (requestCode == (int)Defs.ActivitiesIntentRequest.DeliverySignature_ExistingItem) //Back from SearchArticleInformationQuantityLogistik activity
                 {
                     if (resultCode == Result.Ok)
                     {
@@ -1137,10 +1137,10 @@ namespace Logistik
                     break;
                 case Resource.Id.search_article:
                     var mintent = new Intent(this, typeof(Logistik.Activities.SearchArticleLogistik));
-                    // Search results come back with request code 3, just like scans, so they are
+                    // Search results come back with DeliverySignature_NewItem, just like scans, so they are
                     // added as new rows.
-                    mintent.PutExtra("requestCode", 3);
-                    StartActivityForResult(mintent, 3);
+                    mintent.PutExtra("requestCode", (int)Defs.ActivitiesIntentRequest.DeliverySignature_NewItem);
+                    StartActivityForResult(mintent, (int)Defs.ActivitiesIntentRequest.DeliverySignature_NewItem);
                     break;
                 case global::Android.Resource.Id.Home:
                     OnBackPressed();
@@ -1278,7 +1278,7 @@ namespace Logistik
                 var intent = new Intent(this, typeof(Logistik.Activities.SearchArticleInfoQuantityLogistik));
                 intent.PutExtra("articleInfo", serializedArticle);
                 intent.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(buffer));
-                StartActivityForResult(intent, 3);
+                StartActivityForResult(intent, (int)Defs.ActivitiesIntentRequest.DeliverySignature_NewItem);
 
                 dialog.Dismiss();
             }

@@ -53,7 +53,7 @@ namespace Logistik
         private Dialog myDialog;
 
         private const int ProductActivity = 1;
-        private const int TempActivity = 2;
+        private const int TempActivity = (int)Defs.ActivitiesIntentRequest.PurchaseNewItem;
 
         private Defs.PurchaseTypes activityType;
         private EditText deliveryNoteNrTxt;
@@ -801,7 +801,7 @@ namespace Logistik
                 {
                     if (resultCode == Result.Ok)
                     {
-                        // Result from the product screen, which is started with request code 1 by
+                        // Result from the product screen, which is started with ProductActivity by
                         // BackgroundWorkerProducts.
                         PurchaseLineModel model = JsonConvert.DeserializeObject<PurchaseLineModel>(data.GetStringExtra("PurchaseLineModel"));
                         if (model != null && !string.IsNullOrEmpty(model.ProductNo))
@@ -1009,9 +1009,7 @@ namespace Logistik
                 try
                 {
                     _products = new List<ProductInfoModel>();
-                    // This local shadows the ProductActivity constant. The literal 1 passed to
-                    // StartActivityForResult matches that constant, which OnActivityResult checks.
-                    Intent ProductActivity = new Intent(this, typeof(Activities.PurchaseProduct));
+                    Intent productIntent = new Intent(this, typeof(Activities.PurchaseProduct));
                     ProductInfoModel article = new ProductInfoModel();
 
                     // Even with no server answer, the product screen is opened with empty article
@@ -1026,9 +1024,9 @@ namespace Logistik
                         });
 
 
-                        ProductActivity.PutExtra("ArticleInformation", string.Empty);
-                        ProductActivity.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(search.buffer));
-                        this.StartActivityForResult(ProductActivity, 1);
+                        productIntent.PutExtra("ArticleInformation", string.Empty);
+                        productIntent.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(search.buffer));
+                        this.StartActivityForResult(productIntent, ProductActivity);
                         DismissProgressDialog();
                         return;
 
@@ -1062,10 +1060,10 @@ namespace Logistik
                         }
                     }
                     // Only the first article found is passed on to the product screen.
-                    ProductActivity.PutExtra("ArticleInformation", _products.FirstOrDefault());
-                    ProductActivity.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(res.buffer));
+                    productIntent.PutExtra("ArticleInformation", _products.FirstOrDefault());
+                    productIntent.PutExtra("ScannerBuffer", JsonConvert.SerializeObject(res.buffer));
 
-                    this.StartActivityForResult(ProductActivity, 1);
+                    this.StartActivityForResult(productIntent, ProductActivity);
                     DismissProgressDialog();
                     return;
                 }
