@@ -326,20 +326,20 @@ namespace Logistik.Adapters
             }
 
 
-            // The sort order decides which column group is visible: 1 and 4 show the name group, 3
-            // and every other value show the location group. This runs after the colour branches,
+            // The sort order decides which column group is visible: ArtNr and ArtNrDescending show
+            // the name group, OnlyLastPicked and every other value show the location group. This runs after the colour branches,
             // so header rows have their column visibility overridden here.
             switch (OrderController.Instance.SortOrderBy)
             {
-                case 3:
+                case (int)OrderSorting.OnlyLastPicked:
                     holder.StockPlaceLayout.Visibility = ViewStates.Visible;
                     holder.ArtNameLayout.Visibility = ViewStates.Gone;
                     break;
-                case 1:
+                case (int)OrderSorting.ArtNr:
                     holder.ArtNameLayout.Visibility = ViewStates.Visible;
                     holder.StockPlaceLayout.Visibility = ViewStates.Gone;
                     break;
-                case 4:
+                case (int)OrderSorting.ArtNrDescending:
                     holder.ArtNameLayout.Visibility = ViewStates.Visible;
                     holder.StockPlaceLayout.Visibility = ViewStates.Gone;
                     break;

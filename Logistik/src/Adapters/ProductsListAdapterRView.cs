@@ -250,27 +250,29 @@ namespace Logistik.Adapters
 
 
 
-            // The sort mode decides which header layout is visible. Modes 3, 6 and any unlisted
-            // value show the stock place layout. Modes 1, 4 and 7 show the article name layout.
+            // The sort mode decides which header layout is visible. OnlyLastPicked,
+            // PrimaryIsInPickOrder_SortingOrderBy_Lokation and any unlisted value show the stock
+            // place layout. ArtNr, ArtNrDescending and PrimaryIsInPickOrder_SortingOrderBy_ArtNr
+            // show the article name layout.
             switch (Controllers.OrderController.Instance.SortOrderBy)
             {
-                case 3:
+                case (int)Controllers.OrderSorting.OnlyLastPicked:
                     viewHolder.StockPlaceLayout.Visibility = ViewStates.Visible;
                     viewHolder.ArtNameLayout.Visibility = ViewStates.Gone;
                     break;
-                case 1:
+                case (int)Controllers.OrderSorting.ArtNr:
                     viewHolder.ArtNameLayout.Visibility = ViewStates.Visible;
                     viewHolder.StockPlaceLayout.Visibility = ViewStates.Gone;
                     break;
-                case 4:
+                case (int)Controllers.OrderSorting.ArtNrDescending:
                     viewHolder.ArtNameLayout.Visibility = ViewStates.Visible;
                     viewHolder.StockPlaceLayout.Visibility = ViewStates.Gone;
                     break;
-                case 6:
+                case (int)Controllers.OrderSorting.PrimaryIsInPickOrder_SortingOrderBy_Lokation:
                     viewHolder.ArtNameLayout.Visibility = ViewStates.Gone;
                     viewHolder.StockPlaceLayout.Visibility = ViewStates.Visible;
                     break;
-                case 7:
+                case (int)Controllers.OrderSorting.PrimaryIsInPickOrder_SortingOrderBy_ArtNr:
                     viewHolder.ArtNameLayout.Visibility = ViewStates.Visible;
                     viewHolder.StockPlaceLayout.Visibility = ViewStates.Gone;
                     break;

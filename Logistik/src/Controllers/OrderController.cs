@@ -11,8 +11,8 @@ namespace Logistik.Controllers
         public OrderController()
         {
             ListKolli = new List<KolliModel>();
-            // Rows start with sort order 5; SortingMode is left at its default of zero.
-            SortOrderBy = 5;
+            // Rows start unsorted; SortingMode is left at its default of zero.
+            SortOrderBy = (int)OrderSorting.Unsorted;
             OrderRowsReturnToMode = OrderListReturnMode.None;
         }
 
