@@ -106,8 +106,8 @@ namespace Logistik.Adapters
                 if (holder.ProductNrColors != null)
                     holder.ProductNr.SetTextColor(holder.ProductNrColors);
 
-                // Compares against the enum value zero; only that type gets pick-status colours.
-                if (this.purchaseType == 0)
+                // Only PurchaseTypes.None gets pick-status colours.
+                if (this.purchaseType == Defs.PurchaseTypes.None)
                 {
 
                     // "Artnr." marks the header row, which hides the quantity block.
