@@ -457,15 +457,15 @@ namespace Logistik.Activities
         }
         #region Dialog spinner and search edittext methods
         /// <summary>
-        /// Reads the mode stored under Defs.SharedPrefs.InventoryModes. A missing value means 1,
-        /// which is online; 2 is offline. Any other value leaves the static inventoryModeState
+        /// Reads the mode stored under Defs.SharedPrefs.InventoryModes. A missing value means
+        /// NormalState, which is online; OfflineState is offline. Any other value leaves the static inventoryModeState
         /// unchanged. Offline mode also triggers the article resync.
         /// </summary>
         private void PopulateInventoryStateMode()
         {
             _prefs = PreferenceManager.GetDefaultSharedPreferences(this);
-            int mode = _prefs.GetInt(Defs.SharedPrefs.InventoryModes, 1);
-            if (mode == 1)
+            int mode = _prefs.GetInt(Defs.SharedPrefs.InventoryModes, (int)Defs.InventoryModeStates.NormalState);
+            if (mode == (int)Defs.InventoryModeStates.NormalState)
             {
                 inventoryModeState = Defs.InventoryModeStates.NormalState;
                 inventoryMode.Text = "Onlineläge";
@@ -478,7 +478,7 @@ namespace Logistik.Activities
                     sendOfflineArticlesMenuItem.SetVisible(false);
                 }
             }
-            else if (mode == 2)
+            else if (mode == (int)Defs.InventoryModeStates.OfflineState)
             {
                 inventoryModeState = Defs.InventoryModeStates.OfflineState;
                 inventoryMode.Text = "Offlineläge";
@@ -1078,13 +1078,13 @@ namespace Logistik.Activities
                 _prefs = PreferenceManager.GetDefaultSharedPreferences(this);
                 eraseOfflineArticlesMenuItem = menu.FindItem(Resource.Id.action_erase_articles);
                 sendOfflineArticlesMenuItem = menu.FindItem(Resource.Id.action_sendarticles);
-                int mode = _prefs.GetInt(Defs.SharedPrefs.InventoryModes, 1);
-                if (mode == 1)
+                int mode = _prefs.GetInt(Defs.SharedPrefs.InventoryModes, (int)Defs.InventoryModeStates.NormalState);
+                if (mode == (int)Defs.InventoryModeStates.NormalState)
                 {
                     eraseOfflineArticlesMenuItem.SetVisible(false);
                     sendOfflineArticlesMenuItem.SetVisible(false);
                 }
-                else if (mode == 2)
+                else if (mode == (int)Defs.InventoryModeStates.OfflineState)
                 {
                     eraseOfflineArticlesMenuItem.SetVisible(true);
                     sendOfflineArticlesMenuItem.SetVisible(true);

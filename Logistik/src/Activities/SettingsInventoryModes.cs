@@ -37,8 +37,8 @@ namespace Logistik.Activities
             cancelBtn.Click += cancelmodelBtn_Click;
             
             _prefs = PreferenceManager.GetDefaultSharedPreferences(this);
-            int inventoryModeState = _prefs.GetInt(Defs.SharedPrefs.InventoryModes, 1);
-            // Default 1 is used when nothing is saved yet; a stored value matching neither state
+            int inventoryModeState = _prefs.GetInt(Defs.SharedPrefs.InventoryModes, (int)Defs.InventoryModeStates.NormalState);
+            // NormalState is used when nothing is saved yet; a stored value matching neither state
             // checks no radio and leaves Inventory.inventoryModeState as it was.
             PopulateDefaultRadioByState(inventoryModeState);
 
