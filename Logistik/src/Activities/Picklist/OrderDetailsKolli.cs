@@ -2578,20 +2578,20 @@ namespace Logistik.Activities.Picklist
             // Quantities are scaled by 100 so the split works on hundredths. Example: quantity 10
             // and 3 per parcel give 1000 / 300, which is 3 full parcels, and 1000 % 300 = 100,
             // which is a remainder of 1.00 for one more parcel.
-            decimal helper = artButton.Quantity * 100;
-            decimal helper2 = SVCultureInvaraint.ConvertToDecimalCultureInfo(artQtyPerKolliTxt) * 100;
-            if (helper2 == 0)
+            decimal scaledQuantity = artButton.Quantity * 100;
+            decimal qtyPerKolli = SVCultureInvaraint.ConvertToDecimalCultureInfo(artQtyPerKolliTxt) * 100;
+            if (qtyPerKolli == 0)
             {
                 return;
             }
             // The number of full parcels: the quotient without its fraction.
-            int hele = (int)decimal.Truncate(helper / helper2);
+            int hele = (int)decimal.Truncate(scaledQuantity / qtyPerKolli);
             // The remainder is turned back into whole units; a value above zero adds one extra
             // parcel holding just that remainder.
-            decimal hele3 = Convert.ToInt32(helper % helper2) / (decimal)100;
-            // From here helper2 holds the per-parcel quantity in normal units again and is used as
+            decimal restQuantity = Convert.ToInt32(scaledQuantity % qtyPerKolli) / (decimal)100;
+            // From here qtyPerKolli holds the per-parcel quantity in normal units again and is used as
             // the quantity of each new parcel.
-            helper2 /= 100;
+            qtyPerKolli /= 100;
 
             List<ArticleButton> artsInKolli = listOfArticleBtns.Where(x => x.Kollinr == artButton.Kollinr).ToList();
 
@@ -2621,7 +2621,7 @@ namespace Logistik.Activities.Picklist
                         KolliArticlesContentLayout newLayout = GetSetInneLayout();
                         newLayout.KolliNr = kolliIndex;
 
-                        KolliRowModel artBtn = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = helper2, Weight = artButton.Weight, Articlename = artButton.ArticleName, KolliNr = kolliIndex, OrderNo = artButton.OrderNo, GalbemexRowNumber = artButton.GalbemexRowNumber };
+                        KolliRowModel artBtn = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = qtyPerKolli, Weight = artButton.Weight, Articlename = artButton.ArticleName, KolliNr = kolliIndex, OrderNo = artButton.OrderNo, GalbemexRowNumber = artButton.GalbemexRowNumber };
                         newbtn = GetKolliButton(artBtn);
                         articleBtn = GetArticleBtn(artBtn);
                         newbtn.kolliHead = PopulateValuesFromDefaultKolli(Globals.Instance.ServerGeneralSettings.KolliDefaultSettings, null, true);
@@ -2635,7 +2635,7 @@ namespace Logistik.Activities.Picklist
 
                 // The remainder parcel is created even when hele is zero, so splitting by a size
                 // larger than the quantity still yields one parcel of the remainder.
-                if (hele3 > 0)
+                if (restQuantity > 0)
                 {
                     kolliIndex++;
 
@@ -2646,7 +2646,7 @@ namespace Logistik.Activities.Picklist
 
                     KolliArticlesContentLayout newLayout = GetSetInneLayout();
                     newLayout.KolliNr = kolliIndex;
-                    KolliRowModel artBtn = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = hele3, Weight = artButton.Weight, Articlename = artButton.ArticleName, KolliNr = kolliIndex, OrderNo = artButton.OrderNo, GalbemexRowNumber = artButton.GalbemexRowNumber };
+                    KolliRowModel artBtn = new KolliRowModel() { Articlenr = artButton.ArticleNr, Quantity = restQuantity, Weight = artButton.Weight, Articlename = artButton.ArticleName, KolliNr = kolliIndex, OrderNo = artButton.OrderNo, GalbemexRowNumber = artButton.GalbemexRowNumber };
                     newbtn = GetKolliButton(artBtn);
                     articleBtn = GetArticleBtn(artBtn);
 
