@@ -606,8 +606,7 @@ namespace Logistik
             {
                 // The shown label is mapped back to the full address. It returns null if the label
                 // is not found or nothing is selected.
-                var selectedAdress = myserverList.Where(x => x.AddressToShow == addressesSpinner.SelectedItem?.ToString()).Select(x => x.ServersFullAddress).FirstOrDefault();
-                return selectedAdress;
+                return myserverList.Where(x => x.AddressToShow == addressesSpinner.SelectedItem?.ToString()).Select(x => x.ServersFullAddress).FirstOrDefault();
             }
             else
             {

@@ -1198,16 +1198,12 @@ namespace Logistik
 
         private List<Logistik.Models.OrderEntry.View.Order.OrderLine> OrderLinesForGridViewFromAdapter(OOrderEntryGridViewAdapter gridadapter)
         {
-            List<Logistik.Models.OrderEntry.View.Order.OrderLine> myitems = gridadapter.DataSource;
-
-            return myitems;
+            return gridadapter.DataSource;
         }
 
         private List<Logistik.Models.OrderEntry.View.Order.OrderLine> OrderLinesForListViewFromAdapter()
         {
-            List<Logistik.Models.OrderEntry.View.Order.OrderLine> myitems = (listViewarticles.Adapter as OOrderEntryListViewAdapter).DataSource;
-
-            return myitems;
+            return (listViewarticles.Adapter as OOrderEntryListViewAdapter).DataSource;
         }
 
         private void ShowarticleQtyDialog(Logistik.Models.OrderEntry.View.Article article)

@@ -300,8 +300,7 @@ namespace Logistik.Adapters
             View itemView = LayoutInflater.From(parent.Context).
                         Inflate(Resource.Layout.your_card_view, parent, false);
 
-            var vh = new ProductsListRViewHolder(itemView, OnClick, OnLongClick);
-            return vh;
+            return new ProductsListRViewHolder(itemView, OnClick, OnLongClick);
         }
     }
 

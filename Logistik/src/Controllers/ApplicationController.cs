@@ -1096,8 +1096,7 @@ namespace Logistik.Controllers
         {
             try
             {
-                var res = await LogistikCustomerHelper.GetCustomerAsync(custNr);
-                return res;
+                return await LogistikCustomerHelper.GetCustomerAsync(custNr);
             }
             catch (Exception ex)
             {
@@ -1152,8 +1151,7 @@ namespace Logistik.Controllers
         {
             try
             {
-                var response = await OrderHelper2.ReportOrderDelivery(order);
-                return response;
+                return await OrderHelper2.ReportOrderDelivery(order);
             }
             catch (Exception ex)
             {
@@ -1204,8 +1202,7 @@ namespace Logistik.Controllers
 
             string[] delimiters = new string[] { "###" };
             string[] parts = row.Split(delimiters, StringSplitOptions.None);
-            string total = string.Join("\n", parts);
-            return total;
+            return string.Join("\n", parts);
         }
 
         #region Overloading old shit
@@ -2805,8 +2802,7 @@ namespace Logistik.Controllers
 
                 request = Helpers.OrderHelper.CreateCustomerRequestFromObject(customer);
 
-                var response = await OO4Helper.CreateCustomer(request);
-                return response;
+                return await OO4Helper.CreateCustomer(request);
             }
             catch (Exception ex)
             {
@@ -3155,9 +3151,7 @@ namespace Logistik.Controllers
                     // save loaded user orderlines to special list
                     Globals.Instance.CurrentOrderLines_OOrderEntry = orderlines.ToList();
                 }
-                var res = await SaveOrderToGalbemex(orderId);
-
-                return res;
+                return await SaveOrderToGalbemex(orderId);
             }
             catch (Exception ex)
             {
@@ -3511,8 +3505,7 @@ namespace Logistik.Controllers
                     favoritesTemplate = favoriteTemplate,
                 };
 
-                var resp = await OO4Helper.GetFavorites(req);
-                return resp;
+                return await OO4Helper.GetFavorites(req);
             }
             catch (Exception ex)
             {
@@ -4069,8 +4062,7 @@ namespace Logistik.Controllers
                 var req = OrderHelper.ReportPicklistCreateFrom(orderItems, order, listKolli);
                 // isMaster defaults to true. Pass false for follow-up reports on the same order.
                 req.IsMaster = isMaster;
-                var response = await OrderHelper2.ReportPicklist(req);
-                return response;
+                return await OrderHelper2.ReportPicklist(req);
             }
 
             catch (Exception ex)
@@ -4085,8 +4077,7 @@ namespace Logistik.Controllers
 
             try
             {
-                var response = await PrintHelper.GetTemplates();
-                return response;
+                return await PrintHelper.GetTemplates();
             }
             catch (Exception ex)
             {
@@ -4115,8 +4106,7 @@ namespace Logistik.Controllers
                     Printer = "",
                     Template = job.Template,
                 };
-                var response = await Logistik.WS.PrintHelper.PrintArticleLabel(request);
-                return response;
+                return await Logistik.WS.PrintHelper.PrintArticleLabel(request);
             }
             catch (Exception ex)
             {

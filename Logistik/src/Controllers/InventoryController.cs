@@ -24,8 +24,7 @@ namespace Logistik.Controllers
             };
             var json = JsonConvert.SerializeObject(request);
             // The raw reply is turned into a string before it is deserialized.
-            var response = JsonConvert.DeserializeObject<InventoryArticleResponse>((await Logistik.Helpers.ServiceHelper.PostRequestAsync(Logistik.Helpers.ServiceHelper.GetMethodUrl(Logistik.Helpers.ERPMethods.InventoryArticle, server.ServersFullAddress), json)).ToString());
-            return response;
+            return JsonConvert.DeserializeObject<InventoryArticleResponse>((await Logistik.Helpers.ServiceHelper.PostRequestAsync(Logistik.Helpers.ServiceHelper.GetMethodUrl(Logistik.Helpers.ERPMethods.InventoryArticle, server.ServersFullAddress), json)).ToString());
         }
     }
 }

@@ -49,8 +49,7 @@ namespace Logistik.Controllers
 
         public int CreateOrderInDatabaseUsingStrategy(Models.OrderEntry.View.Customer cust)
         {
-            var insertId = SQLiteController.CreateOrder(OrderHelper.GeneraterOrderUsingStrategy(cust));
-            return insertId;
+            return SQLiteController.CreateOrder(OrderHelper.GeneraterOrderUsingStrategy(cust));
             
 
         }
@@ -159,9 +158,7 @@ namespace Logistik.Controllers
 
             // Both modes end in Create_Loaded_Order, so the copied order is always stored as a
             // loaded order.
-            var insertId = SQLiteController.Create_Loaded_Order(order);
-
-            return insertId;
+            return SQLiteController.Create_Loaded_Order(order);
         }
        
         /// <summary>
@@ -174,9 +171,7 @@ namespace Logistik.Controllers
 
             var orderEntryOrder = SQLiteController.Save_Loaded_Order_FromGalbemex_To_Sqlite(orderModel);
 
-            var insertId = SQLiteController.Create_Loaded_Order(orderEntryOrder);
-
-            return insertId;
+            return SQLiteController.Create_Loaded_Order(orderEntryOrder);
 
 
         }

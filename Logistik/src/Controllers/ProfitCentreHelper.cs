@@ -27,8 +27,7 @@ namespace Logistik.Controllers
             // rather than ISO 8601.
             var jsonSerializerSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat };
             var json = JsonConvert.SerializeObject(request, jsonSerializerSettings);
-            var response = JsonConvert.DeserializeObject<GetProfitCentresResponse>((await PostRequestAsync(GetMethodUrl(LogistikMethods.GetProfitCentres, server.ServersFullAddress), json)).ToString());
-            return response;
+            return JsonConvert.DeserializeObject<GetProfitCentresResponse>((await PostRequestAsync(GetMethodUrl(LogistikMethods.GetProfitCentres, server.ServersFullAddress), json)).ToString());
         }
     }
 }

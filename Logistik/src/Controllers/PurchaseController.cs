@@ -70,9 +70,7 @@ namespace Logistik.Controllers
             {
                 SQLiteController sQLiteController = new SQLiteController();
 
-                var OriginalPurchaseItems = sQLiteController.GetOriginalSavedPurchaseSQLite(list);
-
-                return OriginalPurchaseItems;
+                return sQLiteController.GetOriginalSavedPurchaseSQLite(list);
             }
             catch (Exception ex)
             {

@@ -2822,8 +2822,7 @@ namespace Logistik.Controllers
 
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             string filename = "Logistik.db";
-            string path = System.IO.Path.Combine(folder, filename);
-            return path;
+            return System.IO.Path.Combine(folder, filename);
         }
 
 

@@ -31,9 +31,7 @@ namespace Logistik.Helpers
             // The picker opens on today; Android months are 0-based, hence Month - 1.
             DateTime currently = DateTime.Now;
             // set widget methods for the DatePicker init (year, month, day)
-            DatePickerDialog dialog = new DatePickerDialog(Activity,this, currently.Year, currently.Month - 1, currently.Day);
-
-            return dialog;
+            return new DatePickerDialog(Activity,this, currently.Year, currently.Month - 1, currently.Day);
         }
 
         public void OnDateSet(DatePicker view, int year, int monthOfYear, int dayOfMonth)

@@ -425,8 +425,7 @@ namespace Logistik.Helpers
 
 		internal static SettingsServerModel GetActiveServer()
 		{
-			SettingsServerModel model = SQLiteController.GetActiveServer1();
-			return model;
+			return SQLiteController.GetActiveServer1();
 		}
 
 		internal static void RemoveOldAddressesToNewServer()

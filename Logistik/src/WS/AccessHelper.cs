@@ -15,15 +15,13 @@ namespace Logistik.WS
         {
             var server = SQLiteController.GetActiveServer(ServerStaticPrefix.OO4Svc);
             r.AccessKey = server.AccessKey;
-            var url = ServiceHelper.GetMethodUrl(meth, server.ServersFullAddress);
-            return url;
+            return ServiceHelper.GetMethodUrl(meth, server.ServersFullAddress);
         }
         public static string ToJSON(this OO4Service.GenericRequest req)
         {
             // Dates are serialized in the Microsoft "\/Date(ms)\/" form.
             var settings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat };
-            string json = JsonConvert.SerializeObject(req, settings);
-            return json;
+            return JsonConvert.SerializeObject(req, settings);
         }
     }
 }

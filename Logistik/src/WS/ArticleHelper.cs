@@ -27,9 +27,7 @@ namespace Logistik.WS
             req.SearchField = (int)searchField;
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<SearchArticleResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SearchArticle, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<SearchArticleResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SearchArticle, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -43,9 +41,7 @@ namespace Logistik.WS
             req.UserId = ApplicationController.GetCurrentUsersID();
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<GetOfflineArticlesResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOfflineArticles, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetOfflineArticlesResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOfflineArticles, server.ServersFullAddress), content)).ToString());
         }
 
         internal static async Task<SetArticleBarcodeResponse> SetArticleBarcode(SetArticleBarcodeRequest req)
@@ -55,9 +51,7 @@ namespace Logistik.WS
             req.UserId = ApplicationController.GetCurrentUsersID();
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<SetArticleBarcodeResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SetArticleBarcode, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<SetArticleBarcodeResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SetArticleBarcode, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -70,9 +64,7 @@ namespace Logistik.WS
             req.UserId = ApplicationController.GetCurrentUsersID();
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<SetArticleStockplaceResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SetArticleStockplace, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<SetArticleStockplaceResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SetArticleStockplace, server.ServersFullAddress), content)).ToString());
         }
     }
 }

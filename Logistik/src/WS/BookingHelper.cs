@@ -25,9 +25,7 @@ namespace Logistik.WS
             req.UserId = ApplicationController.GetCurrentUsersID();
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<GetBookingsResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetBookings, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetBookingsResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetBookings, server.ServersFullAddress), content)).ToString());
         }
 
         internal static async Task<GetSingleBookingResponse> GetSingleBooking(long bookingNo)
@@ -38,9 +36,7 @@ namespace Logistik.WS
             req.UserId = ApplicationController.GetCurrentUsersID();
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<GetSingleBookingResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetSingleBooking, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetSingleBookingResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetSingleBooking, server.ServersFullAddress), content)).ToString());
         }
     }
 }

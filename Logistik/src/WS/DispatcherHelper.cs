@@ -21,8 +21,7 @@ namespace Logistik.WS
             string json = JsonConvert.SerializeObject(request, settings);
             // Posts the JSON, then deserializes the response text; failures in the post or in
             // parsing propagate to the caller.
-            var obj = JsonConvert.DeserializeObject<GetDispatchersResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetDispatchers, server.ServersFullAddress), json)).ToString());
-            return obj;
+            return JsonConvert.DeserializeObject<GetDispatchersResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetDispatchers, server.ServersFullAddress), json)).ToString());
         }
     }
 }

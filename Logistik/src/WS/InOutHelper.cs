@@ -24,9 +24,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<CreateManualDeliveryOutResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateManualDeliveryOut, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<CreateManualDeliveryOutResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateManualDeliveryOut, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -63,9 +61,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<CreateManualDeliveryInResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateManualDeliveryIn, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<CreateManualDeliveryInResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateManualDeliveryIn, server.ServersFullAddress), content)).ToString());
         }
     }
 }

@@ -21,8 +21,7 @@ namespace Logistik.WS
             string json = JsonConvert.SerializeObject(request, settings);
             // The response text is deserialized directly; exceptions from the post or from parsing
             // reach the caller.
-            var obj = JsonConvert.DeserializeObject<GetCustomerResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetCustomer, server.ServersFullAddress), json)).ToString());
-            return obj;
+            return JsonConvert.DeserializeObject<GetCustomerResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetCustomer, server.ServersFullAddress), json)).ToString());
         }
     }
 }

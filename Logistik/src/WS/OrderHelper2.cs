@@ -33,9 +33,7 @@ namespace Logistik.WS
             // whatever the serializer defaults are.
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<ReportPicklistResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.ReportPicklist2, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<ReportPicklistResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.ReportPicklist2, server.ServersFullAddress), content)).ToString());
         }
 
         internal static async Task<CancelPicklistOrderResponse> CancelPicklistOrder(long orderNo)
@@ -50,9 +48,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<CancelPicklistOrderResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CancelPicklistOrder, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<CancelPicklistOrderResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CancelPicklistOrder, server.ServersFullAddress), content)).ToString());
         }
 
         internal static async Task<GetDeliveryOrderResponse> GetOrderForDelivery(long orderno)
@@ -64,9 +60,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<GetDeliveryOrderResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetDeliveryOrder, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetDeliveryOrderResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetDeliveryOrder, server.ServersFullAddress), content)).ToString());
         }
 
         internal static async Task<GetOrdersForDeliveryResponse> GetOrdersForDelivery(string searchValue, int searchfield)
@@ -80,9 +74,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<GetOrdersForDeliveryResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOrdersForDelivery, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetOrdersForDeliveryResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOrdersForDelivery, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -100,9 +92,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<GetOrdersForDeliveryResponse>((ServiceHelper.PostRequestSync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOrdersForDelivery, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetOrdersForDeliveryResponse>((ServiceHelper.PostRequestSync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOrdersForDelivery, server.ServersFullAddress), content)).ToString());
         }
 
 
@@ -117,9 +107,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<GetOrdersForPickResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOrdersForPick, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetOrdersForPickResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOrdersForPick, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -136,9 +124,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<GetOrdersForPickResponse>((ServiceHelper.PostRequestSync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOrdersForPick, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetOrdersForPickResponse>((ServiceHelper.PostRequestSync(ServiceHelper.GetMethodUrl(LogistikMethods.GetOrdersForPick, server.ServersFullAddress), content)).ToString());
         }
 
 
@@ -154,9 +140,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<GetSinglePicklistResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetSinglePicklist, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetSinglePicklistResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetSinglePicklist, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -172,9 +156,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<GetSinglePicklistResponse>((ServiceHelper.PostRequestSync(ServiceHelper.GetMethodUrl(LogistikMethods.GetSinglePicklist, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetSinglePicklistResponse>((ServiceHelper.PostRequestSync(ServiceHelper.GetMethodUrl(LogistikMethods.GetSinglePicklist, server.ServersFullAddress), content)).ToString());
         }
         internal static async Task<ReportBackDeliveryResponse> ReportOrderDelivery(OrderModel order)
         {
@@ -193,9 +175,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<ReportBackDeliveryResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.ReportBackDelivery, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<ReportBackDeliveryResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.ReportBackDelivery, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -245,9 +225,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<ReportPicklistResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.ReportPicklist, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<ReportPicklistResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.ReportPicklist, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -273,9 +251,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<ReportPicklistRowResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.ReportPicklistRow, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<ReportPicklistRowResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.ReportPicklistRow, server.ServersFullAddress), content)).ToString());
         }
 
         internal static async Task<SearchArticleResponse> SearchArticle(string fieldname, TLogArtikelsokFalt searchField)
@@ -289,9 +265,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<SearchArticleResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SearchArticle, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<SearchArticleResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SearchArticle, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -309,9 +283,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<SetDispatcherForOrderResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SetDispatcherForOrder, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<SetDispatcherForOrderResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SetDispatcherForOrder, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -328,9 +300,7 @@ namespace Logistik.WS
 
             var content = JsonConvert.SerializeObject(req);
 
-            var x = JsonConvert.DeserializeObject<SetOrderWayOfDeliveryResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SetOrderWayOfDelivery, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<SetOrderWayOfDeliveryResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SetOrderWayOfDelivery, server.ServersFullAddress), content)).ToString());
         }
     }
 

@@ -36,9 +36,7 @@ namespace Logistik.WS
             req.AccessKey = server.AccessKey;
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<PrintResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(PrintServiceMethods.PrintArticle, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<PrintResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(PrintServiceMethods.PrintArticle, server.ServersFullAddress), content)).ToString());
         }
     }
 }

@@ -25,9 +25,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<GetProjectsResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetProjects, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetProjectsResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetProjects, server.ServersFullAddress), content)).ToString());
         }
     }
 }

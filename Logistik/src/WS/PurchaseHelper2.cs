@@ -29,9 +29,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<CreateBookingResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateBooking, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<CreateBookingResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateBooking, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -73,9 +71,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<CreateDeliveryNoteResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateDeliveryNote, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<CreateDeliveryNoteResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateDeliveryNote, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -88,9 +84,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<CreateDeliveryNoteResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateDeliveryNote, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<CreateDeliveryNoteResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.CreateDeliveryNote, server.ServersFullAddress), content)).ToString());
         }
     }
 }

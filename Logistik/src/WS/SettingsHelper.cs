@@ -28,9 +28,7 @@ namespace Logistik.WS
 			// ToString() is called on the result before parsing, so a null result throws here
 			// rather than giving a null response; unknown JSON fields are ignored and missing ones
 			// keep their defaults.
-			GetSettingsResponse response = Newtonsoft.Json.JsonConvert.DeserializeObject<GetSettingsResponse>(result.ToString());
-
-			return response;
+			return Newtonsoft.Json.JsonConvert.DeserializeObject<GetSettingsResponse>(result.ToString());
 		}
 
 		public static GetSettingsResponse GetLogistikSettingsSync()
@@ -47,9 +45,7 @@ namespace Logistik.WS
 			// This call blocks the calling thread until the reply arrives, so running it on the
 			// Android UI thread freezes the screen for the whole round trip.
 			var result = ServiceHelper.PostRequestSync(ServiceHelper.GetMethodUrl(LogistikMethods.GetSettings, activeServer.ServersFullAddress), postRequestParam);
-			GetSettingsResponse response = Newtonsoft.Json.JsonConvert.DeserializeObject<GetSettingsResponse>(result.ToString());
-
-			return response;
+			return Newtonsoft.Json.JsonConvert.DeserializeObject<GetSettingsResponse>(result.ToString());
 		}
 
 
@@ -65,9 +61,7 @@ namespace Logistik.WS
 			string postRequestParam = Newtonsoft.Json.JsonConvert.SerializeObject(request, jsonSettings);
 
 			var result = await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetPackageTypes, activeServer.ServersFullAddress), postRequestParam);
-			GetPackageTypesResponse response = Newtonsoft.Json.JsonConvert.DeserializeObject<GetPackageTypesResponse>(result.ToString());
-
-			return response;
+			return Newtonsoft.Json.JsonConvert.DeserializeObject<GetPackageTypesResponse>(result.ToString());
 		}
     }
 }

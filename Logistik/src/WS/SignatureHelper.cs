@@ -27,9 +27,7 @@ namespace Logistik.WS
             req.Signature = image;
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<StoreSignatureResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.StoreSignature, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<StoreSignatureResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.StoreSignature, server.ServersFullAddress), content)).ToString());
         }
     }
 }

@@ -27,9 +27,7 @@ namespace Logistik.WS
             req.SearchField = searchField;
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<SearchSupplierResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SearchSupplier, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<SearchSupplierResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.SearchSupplier, server.ServersFullAddress), content)).ToString());
         }
     }
 }

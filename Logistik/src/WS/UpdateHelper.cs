@@ -21,9 +21,7 @@ namespace Logistik.WS
             MainSvc.GetUpdateInformationRequest req = new MainSvc.GetUpdateInformationRequest { Application = application };
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<MainSvc.GetUpdateInformationResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(Helpers.MainSvc.GetUpdateInformation, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<MainSvc.GetUpdateInformationResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(Helpers.MainSvc.GetUpdateInformation, server.ServersFullAddress), content)).ToString());
         }
 
         /// <summary>
@@ -40,9 +38,7 @@ namespace Logistik.WS
             };
 
             var content = JsonConvert.SerializeObject(req);
-            var x = JsonConvert.DeserializeObject<MainSvc.GetUpdateFileResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(Helpers.MainSvc.GetUpdateFile, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<MainSvc.GetUpdateFileResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(Helpers.MainSvc.GetUpdateFile, server.ServersFullAddress), content)).ToString());
         }
     }
 }

@@ -27,9 +27,7 @@ namespace Logistik.WS
 
             var jsonSettings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.IsoDateFormat };
             var content = JsonConvert.SerializeObject(req, jsonSettings);
-            var x = JsonConvert.DeserializeObject<GetWaysOfDeliveryResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetWaysOfDelivery, server.ServersFullAddress), content)).ToString());
-
-            return x;
+            return JsonConvert.DeserializeObject<GetWaysOfDeliveryResponse>((await ServiceHelper.PostRequestAsync(ServiceHelper.GetMethodUrl(LogistikMethods.GetWaysOfDelivery, server.ServersFullAddress), content)).ToString());
         }
     }
 }
