@@ -1043,11 +1043,11 @@ namespace Logistik
                 ActiveOne = true,
                 OurServer = Defs.Activity_Request_ScannerBuffer_Settings.OrderOnline.ToString(),
                 ServerAddress = "gate.belnolio.example",
-                Port = "8733",
-                Port1 = "8099",
+                Port = Defs.ServicePort,
+                Port1 = Defs.ServerROPort,
                 Protocol = Defs.ServerProtocol.http.ToString(),
-                Name = "BELNOLIO demo",
-                Suffix = "DPServices/" + ServerStaticPrefix.OO4Svc,
+                Name = Defs.ServerName,
+                Suffix = Defs.ServiceSuffix + "/" + ServerStaticPrefix.OO4Svc,
                 AccessKey = string.Empty
             };
             // A trailing slash is added to the suffix once, so the address always ends in "/". For
@@ -1093,8 +1093,8 @@ namespace Logistik
                 Port = "8099",
                 Port1 = "8733",
                 Protocol = Defs.ServerProtocol.http.ToString(),
-                Name = "BELNOLIO demo",
-                Suffix = "json",
+                Name = Defs.ServerName,
+                Suffix = Defs.ServerSuffixJson,
                 AccessKey = string.Empty
             };
             if (!m.Suffix.EndsWith("/"))

@@ -1042,7 +1042,7 @@ namespace Logistik
             {
                 // The installer is started only if the downloaded package exists at this fixed
                 // path.
-                var outputFolder = Path.Combine("/sdcard/Download/", "Logistik.Logistik-Signed.apk");
+                var outputFolder = Path.Combine("/sdcard/Download/", Defs.AndroidApplicationName);
 
                 if (System.IO.File.Exists(outputFolder))
                 {

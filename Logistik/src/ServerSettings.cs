@@ -114,8 +114,8 @@ namespace Logistik
 
             // The add form is prefilled with default values that the user can change before
             // saving.
-            portServer.Text = "8733";
-            portROServer.Text = "8099";
+            portServer.Text = Defs.ServicePort;
+            portROServer.Text = Defs.ServerROPort;
             ourServerNameTxt.Text = "Server" ;
             addressServer.Text = "192.168.11.190";
             nameServer.Text = "release";
@@ -389,11 +389,11 @@ namespace Logistik
             saveState = SaveState.SaveNewAddress;
 
             addressServer.Text = "demo-gateway.example";
-            portServer.Text = "8733";
-            portROServer.Text = "8099";
+            portServer.Text = Defs.ServicePort;
+            portROServer.Text = Defs.ServerROPort;
             // No slashes are needed here: the save step adds the trailing one and the separator
             // before the suffix.
-            suffixServer.Text = "DPServices";
+            suffixServer.Text = Defs.ServiceSuffix;
             nameServer.Text = "Demo server";
         }
 

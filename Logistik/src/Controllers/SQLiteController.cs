@@ -2821,7 +2821,7 @@ namespace Logistik.Controllers
         {
 
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string filename = "Logistik.db";
+            string filename = Defs.Logistik_sqlite_db_name;
             return System.IO.Path.Combine(folder, filename);
         }
 
@@ -3518,7 +3518,7 @@ namespace Logistik.Controllers
                             case ServerStaticPrefix.LogistikRO:
                                 settings.Port = settings.Port1;
                                 sb = new System.Text.StringBuilder();
-                                sb.Append("json");
+                                sb.Append(Defs.ServerSuffixJson);
                                 break;
                             case ServerStaticPrefix.OO4Svc:
                                 sb.Append(ServerStaticPrefix.OO4Svc.ToString());
@@ -3580,9 +3580,9 @@ namespace Logistik.Controllers
                     if (list.Any())
                     {
                         settings = list.FirstOrDefault();
-                        if(settings.Suffix.StartsWith("OO4"))
+                        if(settings.Suffix.StartsWith(Defs.Old_ServiceSuffix))
                         {
-                            settings.Suffix = settings.Suffix.Replace("OO4", "DPServices");
+                            settings.Suffix = settings.Suffix.Replace(Defs.Old_ServiceSuffix, Defs.ServiceSuffix);
                         }
                         
 

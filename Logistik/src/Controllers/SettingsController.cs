@@ -57,7 +57,7 @@ namespace Logistik.Controllers
             try
             {
                 string destinationFileName = SQLiteController.SqliteConnectionString();
-                string sourceFilename = Path.Combine(Defs.AndroidBackupFilesPath, "Logistik.db");
+                string sourceFilename = Path.Combine(Defs.AndroidBackupFilesPath, Defs.Logistik_sqlite_db_name);
                 if(!File.Exists(destinationFileName))
                 {
                     if(!File.Exists(sourceFilename))
@@ -89,7 +89,7 @@ namespace Logistik.Controllers
             {
                 string souceFileName = SQLiteController.SqliteConnectionString();
                 string destinationPath = Defs.AndroidBackupFilesPath;
-                string destinationFileName = Path.Combine(destinationPath, "Logistik.db");
+                string destinationFileName = Path.Combine(destinationPath, Defs.Logistik_sqlite_db_name);
                 if (!Directory.Exists(destinationPath))
                 {
                     Directory.CreateDirectory(destinationPath);

@@ -227,17 +227,17 @@ namespace Logistik.Controllers
 
         static string GetSoftwareName()
         {
-			string softwareName = "androidclient";
+			string softwareName = Defs.UpdateSoftwareName;
 			switch (Globals.Instance.RS30BarcodeReaderVersion)
 			{
 				case Defs.RS30BarcodeReader.OldRS30:
-					softwareName = "legacy1";
+					softwareName = Defs.UpdateSoftwareName1;
 					break;
 				case Defs.RS30BarcodeReader.NewRS30:
-					softwareName = "androidclient";
+					softwareName = Defs.UpdateSoftwareName;
 					break;
                 default:
-				    softwareName = "androidclient";
+				    softwareName = Defs.UpdateSoftwareName;
                     break;
 			}
             return softwareName;

@@ -437,7 +437,7 @@ namespace Logistik.Helpers
 			{
 				logmodel.Port1 = logmodel.Port;
 
-				logmodel.Suffix = "DPServices";
+				logmodel.Suffix = Defs.ServiceSuffix;
 				logmodel.NewAddress = true;
 				if (oomodel != null)
 				{
@@ -445,7 +445,7 @@ namespace Logistik.Helpers
 				}
 				else
 				{
-					logmodel.Port = "8733";
+					logmodel.Port = Defs.ServicePort;
 				}
 
 
@@ -460,7 +460,7 @@ namespace Logistik.Helpers
 				logmodel = logmodel ?? oomodel;
 				logmodel.Port = oomodel.Port;
 
-				logmodel.Suffix = "DPServices";
+				logmodel.Suffix = Defs.ServiceSuffix;
 				logmodel.NewAddress = true;
 				logmodel.ServersFullAddress = CreateFullAddress(logmodel);
 				SQLiteController.DeleteAllServerAddresses();
