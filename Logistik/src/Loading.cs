@@ -977,11 +977,9 @@ namespace Logistik
         /// </summary>
         private double GetServerTimeOut()
         {
-            double x = Convert.ToDouble(Android.Preferences.PreferenceManager.
+            return Convert.ToDouble(Android.Preferences.PreferenceManager.
                 GetDefaultSharedPreferences(this).
                     GetInt(Defs.SharedPrefs.serverTimeout, 0));
-
-            return x;
         }
 
         private void StartOOMainActivity()

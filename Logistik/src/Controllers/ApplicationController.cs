@@ -2760,14 +2760,13 @@ namespace Logistik.Controllers
         public async Task<Logistik.Models.OrderEntry.Version> GetServerVersion(string baseUrl)
         {
             var resp = await Logistik.Helpers.ServiceHelper.GetServerVersion(baseUrl);
-            Logistik.Models.OrderEntry.Version v = new Models.OrderEntry.Version()
+            return new Models.OrderEntry.Version()
             {
                 Build = resp.Build,
                 Major = resp.Major,
                 Minor = resp.Minor,
                 Release = resp.Revision,
             };
-            return v;
         }
 
         public static async Task<Logistik.Models.OrderEntry.View.Customer> GetCustomer(string custNr)
@@ -2815,7 +2814,7 @@ namespace Logistik.Controllers
         {
             try
             {
-                var response = await OO4Helper.UpdateCustomer(new OO4Service.UpdateCustomerRequest()
+                return await OO4Helper.UpdateCustomer(new OO4Service.UpdateCustomerRequest()
                 {
                     Nr = orderHead.kundnr,
                     EmailAddress = orderHead.epost,
@@ -2838,8 +2837,6 @@ namespace Logistik.Controllers
                     DeliveryName = orderHead.levnamn,
                     OrganisationNo = orderHead.orgNr
                 });
-
-                return response;
             }
             catch (Exception ex)
             {

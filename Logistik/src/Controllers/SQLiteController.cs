@@ -698,9 +698,8 @@ namespace Logistik.Controllers
                 using (var conn = GetLogistikDbConn())
                 {
                     conn.CreateTable<KolliRowModel>();
-                    var list = conn.Table<KolliRowModel>()
+                    return conn.Table<KolliRowModel>()
                         .Where(v => v.OrderId == orderid).ToList();
-                    return list;
                 }
             }
             catch (Exception e)
@@ -717,9 +716,8 @@ namespace Logistik.Controllers
                 using (var conn = GetLogistikDbConn())
                 {
                     conn.CreateTable<KolliRowModel>();
-                    var list = conn.Table<KolliRowModel>()
+                    return conn.Table<KolliRowModel>()
                         .Where(v => v.OrderNo == orderno).ToList();
-                    return list;
                 }
             }
             catch (Exception e)
@@ -785,12 +783,11 @@ namespace Logistik.Controllers
                     conn.CreateIndex("OrderSubModuleLineNo", "OrderSubModule", new List<string>()
                     { "Ordernr", "OrderLineNr", "ArtNr" }
                     .ToArray());
-                    var modules = conn.Table<OrderSubModule>()
+                    return conn.Table<OrderSubModule>()
                         .Where(v => v.Ordernr == ordernr)
                         .Where(v => v.OrderLineNr == orderLinenr)
                         .Where(v=>v.ArtNr.ToUpper()==artnr.ToUpper())
                         .ToList();
-                    return modules;
                 }
             }
             catch (Exception e)

@@ -1158,7 +1158,7 @@ namespace Logistik.Helpers
             SettingsServerModel server = ServiceHelper.GetActiveOO4Server();
 
 
-            OO4Service.CreateCustomerRequest response = new OO4Service.CreateCustomerRequest()
+            return new OO4Service.CreateCustomerRequest()
             {
                 //Request fields
                 AccessKey = server.AccessKey,
@@ -1189,8 +1189,6 @@ namespace Logistik.Helpers
 
             };
 
-
-            return response;
         }
         #endregion
 
@@ -1457,7 +1455,7 @@ namespace Logistik.Helpers
             if (Globals.Instance.PicklistSettingsWriteOrderRowMode != Defs.PickListSettingsWritMode.WriteToKolliRows)
             {
                 //WRITE SOLUTION
-                var test1 = subModules.GroupBy(t => new
+                return subModules.GroupBy(t => new
                 {
                     t.BatchNumber,
                     t.SerialNumber,
@@ -1476,13 +1474,12 @@ namespace Logistik.Helpers
                     ArticlesScanned = (int)grp.Sum(t => t.ArticlesScanned),
 
                 }).ToList();
-                return test1;
             }
             else
             {
                 //KOLLI SOLUTION
 
-                var test1 = subModules.GroupBy(t => new
+                return subModules.GroupBy(t => new
                 {
                     t.SSCC,
                     t.BatchNumber
@@ -1501,7 +1498,6 @@ namespace Logistik.Helpers
                     ArticlesScanned = (int)grp.Sum(t => t.ArticlesScanned),
 
                 }).ToList();
-                return test1;
             }
 
         }
@@ -2425,7 +2421,7 @@ namespace Logistik.Helpers
         {
             try
             {
-                LogistikService.ReportPicklistItem result = new LogistikService.ReportPicklistItem()
+                return new LogistikService.ReportPicklistItem()
                 {
                     ArticleNo = item1.ProductNo,
                     Mode = (int)edit,
@@ -2436,7 +2432,6 @@ namespace Logistik.Helpers
                     RowNo = item1.OrderLineNo,
                     SerialNo = string.Empty,
                 };
-                return result;
             }
             catch (Exception ex)
             {

@@ -2069,7 +2069,7 @@ namespace Logistik.Activities.Picklist
             {
                 // The join is on article number only, so two lines for the same article share
                 // every button of that article in their subtraction.
-                List<KolliRowModel> returnList = allOrderLines.GroupJoin(listOfArticleBtns, p => p.ProductNo, y => y.ArticleNr,
+                return allOrderLines.GroupJoin(listOfArticleBtns, p => p.ProductNo, y => y.ArticleNr,
                     (x, newGroup) => new KolliRowModel()
                     {
                         Articlenr = x.ProductNo,
@@ -2077,8 +2077,6 @@ namespace Logistik.Activities.Picklist
                         Articlename = x.ProductName,
                         OrderNo = Convert.ToInt32(x.OrderNo)
                     }).ToList();
-
-                return returnList;
             }
 
             return new List<KolliRowModel>();
