@@ -1436,7 +1436,7 @@ namespace Logistik
             if(articleQty!=null)
                 artQty_PopUpTxt.Text = SVCultureInvaraint.ToString_With_Predefinied_Decimals(articleQty, UnitHelper.NrOfDecimalsFromArticle(Globals.Instance.CurrentOrder_OOrderEntry));
             if (!string.IsNullOrEmpty(artQty_PopUpTxt.Text)) {
-                myorderline.QuantityOrdered = (decimal)SVCultureInvaraint.ConvertToDecimalCultureInfo(artQty_PopUpTxt.Text);
+                myorderline.QuantityOrdered = SVCultureInvaraint.ConvertToDecimalCultureInfo(artQty_PopUpTxt.Text);
                 Globals.Instance.CurrentOrder_OOrderEntry = new OrderLine();
                 Globals.Instance.CurrentOrder_OOrderEntry = myorderline;
             }
@@ -1454,7 +1454,7 @@ namespace Logistik
             artQty_PopUpTxt.Text = SVCultureInvaraint.ToString_With_Predefinied_Decimals(articleQty, UnitHelper.NrOfDecimalsFromArticle(myorderline));
             if (!string.IsNullOrEmpty(artQty_PopUpTxt.Text))
             {
-                myorderline.QuantityOrdered = (decimal)SVCultureInvaraint.ConvertToDecimalCultureInfo(artQty_PopUpTxt.Text);
+                myorderline.QuantityOrdered = SVCultureInvaraint.ConvertToDecimalCultureInfo(artQty_PopUpTxt.Text);
                 Globals.Instance.CurrentOrder_OOrderEntry = new OrderLine();
                 Globals.Instance.CurrentOrder_OOrderEntry = myorderline;
 
@@ -1482,7 +1482,7 @@ namespace Logistik
                             Globals.Instance.IsDataChanged = true;
                             if (!string.IsNullOrEmpty(artQty_PopUpTxt.Text))
                             {
-                                Globals.Instance.CurrentOrder_OOrderEntry.QuantityOrdered = (decimal)SVCultureInvaraint.ConvertToDecimalCultureInfo(artQty_PopUpTxt.Text);
+                                Globals.Instance.CurrentOrder_OOrderEntry.QuantityOrdered = SVCultureInvaraint.ConvertToDecimalCultureInfo(artQty_PopUpTxt.Text);
                                 OrderLine updateorderlinematchigningOrderId = Globals.Instance.CurrentOrderLines_OOrderEntry.Where(x => x.ArtNr == Globals.Instance.CurrentOrder_OOrderEntry.ArtNr && x.Id == Globals.Instance.CurrentOrder_OOrderEntry.Id && x.GalbemexRowNumber == Globals.Instance.CurrentOrder_OOrderEntry.GalbemexRowNumber).FirstOrDefault();
                                 updateorderlinematchigningOrderId.QuantityOrdered = Globals.Instance.CurrentOrder_OOrderEntry.QuantityOrdered;
                                 // The row total is recomputed from the selected line's price data

@@ -1463,7 +1463,7 @@ namespace Logistik.Helpers
                 {
                     BatchNumber = grp.Key.BatchNumber,
                     SerialNumber = grp.Key.SerialNumber,
-                    PickedItems = (decimal)grp.Sum(t => t.PickedItems),
+                    PickedItems = grp.Sum(t => t.PickedItems),
                     ArtNr = grp.Select(t => t.ArtNr).FirstOrDefault(),
                     ArtName = grp.Select(t => t.ArtName).FirstOrDefault(),
                     OrderLineNr = grp.Select(t => t.OrderLineNr).FirstOrDefault(),
@@ -1471,7 +1471,7 @@ namespace Logistik.Helpers
                     Ordernr = grp.Select(t => t.Ordernr).FirstOrDefault(),
                     SSCC = grp.Select(t => t.SSCC).FirstOrDefault(),
                     Unit = grp.Select(t => t.Unit).FirstOrDefault(),
-                    ArticlesScanned = (int)grp.Sum(t => t.ArticlesScanned),
+                    ArticlesScanned = grp.Sum(t => t.ArticlesScanned),
 
                 }).ToList();
             }
@@ -1487,7 +1487,7 @@ namespace Logistik.Helpers
                 {
                     BatchNumber = grp.Select(t => t.BatchNumber).FirstOrDefault(),
                     SerialNumber = grp.Select(t => t.SerialNumber).FirstOrDefault(),
-                    PickedItems = (decimal)grp.Sum(t => t.PickedItems),
+                    PickedItems = grp.Sum(t => t.PickedItems),
                     ArtNr = grp.Select(t => t.ArtNr).FirstOrDefault(),
                     ArtName = grp.Select(t => t.ArtName).FirstOrDefault(),
                     OrderLineNr = grp.Select(t => t.OrderLineNr).FirstOrDefault(),
@@ -1495,7 +1495,7 @@ namespace Logistik.Helpers
                     Ordernr = grp.Select(t => t.Ordernr).FirstOrDefault(),
                     SSCC = grp.Key.SSCC,
                     Unit = grp.Select(t => t.Unit).FirstOrDefault(),
-                    ArticlesScanned = (int)grp.Sum(t => t.ArticlesScanned),
+                    ArticlesScanned = grp.Sum(t => t.ArticlesScanned),
 
                 }).ToList();
             }

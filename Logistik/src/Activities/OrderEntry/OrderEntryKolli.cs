@@ -1094,7 +1094,7 @@ namespace Logistik.Activities.OrderEntry
             int antalHelaKolli = Convert.ToInt32(Math.Floor(artButtonQty / qtyPerKolli));
             // The remainder is cut to whole hundredths by Convert.ToInt32 before scaling back, so
             // a third decimal in the input is dropped from the rest.
-            decimal resteratikeltkolli = (decimal)(Convert.ToInt32((artButtonQty % qtyPerKolli)) / 100m);
+            decimal resteratikeltkolli = Convert.ToInt32((artButtonQty % qtyPerKolli)) / 100m;
             qtyPerKolli = qtyPerKolli / 100m;
             // Splitting is only done when the article is alone in its parcel. With several
             // articles a message is shown, and with none nothing changes.
