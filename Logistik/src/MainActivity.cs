@@ -1042,12 +1042,12 @@ namespace Logistik
             {
                 // The installer is started only if the downloaded package exists at this fixed
                 // path.
-                var outputFolder = Path.Combine("/sdcard/Download/", Defs.AndroidApplicationName);
+                var apkPath = Path.Combine("/sdcard/Download/", Defs.AndroidApplicationName);
 
-                if (System.IO.File.Exists(outputFolder))
+                if (System.IO.File.Exists(apkPath))
                 {
                     Android.Content.Intent intent = new Android.Content.Intent(Android.Content.Intent.ActionView);
-                    intent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(outputFolder)), "application/vnd.android.package-archive");
+                    intent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(apkPath)), "application/vnd.android.package-archive");
                     intent.SetFlags(Android.Content.ActivityFlags.NewTask);
                     StartActivity(intent);
                 }

@@ -78,7 +78,7 @@ namespace Logistik.Adapters
         /// Customer number that filters the list; when not empty, rows of other customers are
         /// hidden.
         /// </summary>
-        private string aux = string.Empty;
+        private string activeCustomer = string.Empty;
 
         public OrderListAdapter(Activity context, List<OrderListAdapterItem> lines) : base(context, Android.Resource.Id.Text1, lines)
         {
@@ -126,7 +126,7 @@ namespace Logistik.Adapters
                     if (holder.IsSelected.Checked == true)
                     {
                         // Ticking a box limits the list to that customer's orders.
-                        aux = holder.Customernr.Text;
+                        activeCustomer = holder.Customernr.Text;
                         lines[tagPosition].auxSelected = lines[tagPosition].CustomerNo;                        
                     }
                     else
@@ -137,7 +137,7 @@ namespace Logistik.Adapters
                            .Any();
                         if (!anySelected)
                         {
-                            aux = string.Empty;
+                            activeCustomer = string.Empty;
                         }
                         NotifyDataSetChanged();
                     }
@@ -163,9 +163,9 @@ namespace Logistik.Adapters
 
             holder.IsSelected.Tag = position;
             // Hidden rows keep their position but collapse every section.
-            if (!string.IsNullOrEmpty(aux))
+            if (!string.IsNullOrEmpty(activeCustomer))
             {
-                if (holder.Customernr.Text.Equals(aux))
+                if (holder.Customernr.Text.Equals(activeCustomer))
                 {
                     holder.relativeLayout.Visibility = ViewStates.Visible;
                     holder.linearLayout2.Visibility = ViewStates.Visible;
@@ -196,9 +196,9 @@ namespace Logistik.Adapters
         /// <summary>
         /// Sets the customer filter directly; an empty string shows all rows again.
         /// </summary>
-        public void SetActiveCustomer(string pos)
+        public void SetActiveCustomer(string customerNo)
         {
-            aux = pos;
+            activeCustomer = customerNo;
             this.NotifyDataSetChanged();
         }
 

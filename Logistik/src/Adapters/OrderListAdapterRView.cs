@@ -29,7 +29,7 @@ namespace Logistik.Adapters
     }
 
     /// <summary>
-    /// RecyclerView adapter for orders. Selecting an order saves its customer number in aux, and
+    /// RecyclerView adapter for orders. Selecting an order saves its customer number in activeCustomer, and
     /// then only rows for that customer stay visible. This limits multiple picking to one customer.
     /// </summary>
     public class OrderListAdapterRView : RecyclerView.Adapter
@@ -76,7 +76,7 @@ namespace Logistik.Adapters
         }
         #endregion
 
-        string aux = string.Empty;
+        string activeCustomer = string.Empty;
         public OrderListAdapterRView(List<OrderListAdapterModelRView> objects)
         {
             this.lines = objects;
@@ -107,11 +107,11 @@ namespace Logistik.Adapters
             }
             
 
-            // When aux is set, rows for other customers are collapsed to Gone instead of being
+            // When activeCustomer is set, rows for other customers are collapsed to Gone instead of being
             // removed, so positions and ItemCount stay unchanged.
-            if (!string.IsNullOrEmpty(aux))
+            if (!string.IsNullOrEmpty(activeCustomer))
             {
-                if (vh.Customernr.Text.Equals(aux))
+                if (vh.Customernr.Text.Equals(activeCustomer))
                 {
                     //allow visibility
                     vh.relativeLayout.Visibility = ViewStates.Visible;
@@ -181,9 +181,9 @@ namespace Logistik.Adapters
         /// <summary>
         /// Sets the customer filter directly. An empty or null value shows all rows again.
         /// </summary>
-        public void SetActiveCustomer(string pos)
+        public void SetActiveCustomer(string customerNo)
         {
-            this.aux = pos;
+            this.activeCustomer = customerNo;
             this.NotifyDataSetChanged();
         }
 
@@ -198,7 +198,7 @@ namespace Logistik.Adapters
                 this.lines[position].IsSelected = vh.IsSelected.Checked;
                 if (vh.IsSelected.Checked)
                 {
-                    aux = vh.Customernr.Text;
+                    activeCustomer = vh.Customernr.Text;
                     lines[position].auxSelected = lines[position].CustomerNo;
                 }
                 else
@@ -207,7 +207,7 @@ namespace Logistik.Adapters
                     // of several orders keeps the customer filter.
                     if (!lines.Where(x => x.IsSelected).ToList().Any())
                     {
-                        aux = string.Empty;
+                        activeCustomer = string.Empty;
                     }
                 }
 
