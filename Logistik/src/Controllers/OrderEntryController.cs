@@ -709,7 +709,7 @@ namespace Logistik.Controllers
         /// </summary>
         internal int AddToOrderLineInDatabase(Models.OrderEntry.View.Article art, int orderId, decimal qty)
         {
-            var ll = new Models.OrderEntry.Order.OrderLine()
+            var orderLine = new Models.OrderEntry.Order.OrderLine()
             {
                 ArtNr = art.ArtNr,
                 Description = art.Description,
@@ -729,8 +729,8 @@ namespace Logistik.Controllers
 
             // Recomputes the total from the line itself; the value set in the initializer from the
             // current order is always overwritten.
-            ll.TotalSumma = OrderHelper.CalcRowTotalAfterChanged(Models.OrderEntry.View.Order.OrderLine.CreateFrom(ll), qty);
-            return SQLiteController.AddOrderLineToOrder(ll);
+            orderLine.TotalSumma = OrderHelper.CalcRowTotalAfterChanged(Models.OrderEntry.View.Order.OrderLine.CreateFrom(orderLine), qty);
+            return SQLiteController.AddOrderLineToOrder(orderLine);
         }
 
         /// <summary>
