@@ -365,24 +365,29 @@ namespace Logistik.Activities
                         decimal quantityReported = SVCultureInvaraint.ConvertToDecimalCultureInfo(currentProduct.QuantityAlreadyReported);
                         this.alreadyInvQty.Text = SVCultureInvaraint.ToString_With_Predefinied_Decimals(quantityReported, UnitHelper.NrOfDecimalsFromArticle(currentProduct)); ;
                         this.stockPlace.Text = currentProduct.StockPlace;
-                        try
-                        {
-                            // A date in 2010 or earlier is treated as unset. In that case the
-                            // older inventory date is shown instead, and if neither qualifies the
-                            // field keeps its layout text.
-                            if (currentProduct.LastInventoryDate != null && currentProduct.LastInventoryDate.Value.Year > 2010)
-                            {
-                                this.lastInventoriedDateTxt.Text = currentProduct.LastInventoryDate.Value.ToString("yyyy-MM-dd");
-                            }
-                            else if (currentProduct.InventoryDateOld != null && currentProduct.InventoryDateOld.Value.Year > 2010)
-                            {
-                                this.lastInventoriedDateTxt.Text = currentProduct.InventoryDateOld.Value.ToString("yyyy-MM-dd");
-                            }
-                        }
-                        catch { }
+                        ShowLastInventoryDate(currentProduct);
                     });
                 }
             }
+        }
+
+        private void ShowLastInventoryDate(InventoryModel product)
+        {
+            try
+            {
+                // A date in 2010 or earlier is treated as unset. In that case the
+                // older inventory date is shown instead, and if neither qualifies the
+                // field keeps its layout text.
+                if (product.LastInventoryDate != null && product.LastInventoryDate.Value.Year > 2010)
+                {
+                    this.lastInventoriedDateTxt.Text = product.LastInventoryDate.Value.ToString("yyyy-MM-dd");
+                }
+                else if (product.InventoryDateOld != null && product.InventoryDateOld.Value.Year > 2010)
+                {
+                    this.lastInventoriedDateTxt.Text = product.InventoryDateOld.Value.ToString("yyyy-MM-dd");
+                }
+            }
+            catch { }
         }
         private void CreateDialog(ListView modeList)
         {
@@ -604,18 +609,7 @@ namespace Logistik.Activities
                 alreadyInvQty.Text = item.QuantityAlreadyReported;
                 stockPlace.Text = item.StockPlace;
                 unitTB.Text = item.Unit;
-                try
-                {
-                    if (item.LastInventoryDate != null && item.LastInventoryDate.Value.Year > 2010)
-                    {
-                        this.lastInventoriedDateTxt.Text = item.LastInventoryDate.Value.ToString("yyyy-MM-dd");
-                    }
-                    else if (item.InventoryDateOld != null && item.InventoryDateOld.Value.Year > 2010)
-                    {
-                        this.lastInventoriedDateTxt.Text = item.InventoryDateOld.Value.ToString("yyyy-MM-dd");
-                    }
-                }
-                catch { }
+                ShowLastInventoryDate(item);
 
                 if (dialog != null)
                     dialog.Dismiss();
