@@ -767,11 +767,7 @@ namespace Logistik
 
                     if (EmailRequest == null)
                     {
-                        EmailRequest = new PrintDeliveryClaimRequest()
-                        {
-                            SendEmail = false,
-                            DocumentNo = Convert.ToInt64(order.OrderNo)
-                        };
+                        EmailRequest = RequestWithoutEmail();
                     }
                     if (EmailRequest.SendEmail || printServerPrinterDelivery.GetValueOrDefault(false))
                     {
@@ -942,11 +938,7 @@ namespace Logistik
                         // the call whenever server printing is enabled.
                         if (EmailRequest == null)
                         {
-                            EmailRequest = new PrintDeliveryClaimRequest()
-                            {
-                                SendEmail = false,
-                                DocumentNo = Convert.ToInt64(order.OrderNo)
-                            };
+                            EmailRequest = RequestWithoutEmail();
                         }
                         if (EmailRequest.SendEmail || printServerPrinterDelivery.GetValueOrDefault(false))
                         {
@@ -1183,11 +1175,7 @@ namespace Logistik
                     }
                     else if (Globals.Instance.ServerGeneralSettings != null && Globals.Instance.ServerGeneralSettings.DeliveryModuleSettings.SendEmailAfterRepporting == 0)
                     {
-                        EmailRequest = new PrintDeliveryClaimRequest()
-                        {
-                            SendEmail = false,
-                            DocumentNo = Convert.ToInt64(order.OrderNo)
-                        };
+                        EmailRequest = RequestWithoutEmail();
                     }
                 }
             }
@@ -1198,6 +1186,18 @@ namespace Logistik
                     Toast.MakeText(this, "PopulateEmailRequestFromDefault fel: " + ex.Message, ToastLength.Short).Show();
                 });
             }
+        }
+
+        /// <summary>
+        /// A request for this order's document that sends no e-mail.
+        /// </summary>
+        private PrintDeliveryClaimRequest RequestWithoutEmail()
+        {
+            return new PrintDeliveryClaimRequest()
+            {
+                SendEmail = false,
+                DocumentNo = Convert.ToInt64(order.OrderNo)
+            };
         }
         private void PopulatePrintRequestFromDefault()
         {
