@@ -775,9 +775,8 @@ namespace Logistik.Activities.OrderEntry
         }
 
         /// <summary>
-        /// Appends selectedLines to the parcel with this number and returns early. The counter
-        /// refresh at the end of the loop runs for parcels that do not match, and a match
-        /// refreshes before returning.
+        /// Appends selectedLines to the parcel with this number. The counters are refreshed at the
+        /// end of each pass of the loop, so also after the matching parcel.
         /// </summary>
         private void AddArticlesToKolliLayoutByKolliNr(int kolliNr)
         {
@@ -799,11 +798,6 @@ namespace Logistik.Activities.OrderEntry
                     // was just edited.
                     scrollToEnd = true;
                     horizontalLayout.Invalidate();
-                    totalKolliTxt.Text = listOfKolli.Count.ToString();
-                    var leftToPick = GetArticlesLeftToPick();
-                    totalNotPickedArticles.Text = SVCultureInvaraint.ToString_With_Predefinied_Decimals(leftToPick.Sum(x => x.QuantityOrdered));
-                    SetQuantityOnKolliText();
-                    return;
                 }
                 totalKolliTxt.Text = listOfKolli.Count.ToString();
                 var orderlines = GetArticlesLeftToPick();
