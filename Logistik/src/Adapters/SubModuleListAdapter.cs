@@ -106,8 +106,8 @@ namespace Logistik.Adapters
                             // SSCC strings are parsed as integers. A non-numeric value throws and
                             // is caught below, leaving the codes unchanged. An empty list also
                             // throws, because Min has no elements.
-                            var min = Convert.ToInt32(listItems.OrderBy(x => x.SSCC).Select(x => Convert.ToInt32(x.SSCC)).Min());
-                            var max = Convert.ToInt32(listItems.OrderBy(x => x.SSCC).Select(x => Convert.ToInt32(x.SSCC)).Max());
+                            var min = listItems.Select(x => Convert.ToInt32(x.SSCC)).Min();
+                            var max = listItems.Select(x => Convert.ToInt32(x.SSCC)).Max();
                             var i = min;
                             // Renumber consecutively from the lowest code in list order. For
                             // example, codes 5, 7, 8 with 7 deleted become 5 and 6.
