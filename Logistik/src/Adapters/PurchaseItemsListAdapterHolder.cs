@@ -103,8 +103,7 @@ namespace Logistik.Adapters
                 holder.ExpectedQty.Text = item.ExpectedQuantity;
                 holder.PickedQty.Text = item.PickedQuantity;
                 holder.linearLayout2.Visibility = ViewStates.Visible;
-                if (holder.ProductNrColors != null)
-                    holder.ProductNr.SetTextColor(holder.ProductNrColors);
+                holder.ProductNr.SetTextColor(holder.ProductNrColors);
 
                 // Only PurchaseTypes.None gets pick-status colours.
                 if (this.purchaseType == Defs.PurchaseTypes.None)
