@@ -1,6 +1,6 @@
 // Stands in for the DPServices server that the app calls (services MainService, Logistik,
 // LogistikRO, OO4Svc, AuthService, PrintService under /DPServices/<Service>/<Method>).
-// A small ASP.NET Core host: JSON in and out with Newtonsoft.Json, MainService answered by MainSvc's
+// A small ASP.NET Core host: JSON in and out with Newtonsoft.Json, MainService answered by the
 // MainSvc class, every other service answered from the store loaded from data.json.
 using System;
 using System.Collections.Generic;

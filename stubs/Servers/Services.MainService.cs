@@ -1,4 +1,4 @@
-// Stands in for the DPServices server: MainService, answered by MainSvc's MainSvc class.
+// Stands in for the DPServices server: MainService, answered by the MainSvc class.
 using MainSvcTypes = MainSvc;
 
 namespace Servers

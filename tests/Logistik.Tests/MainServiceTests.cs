@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Logistik.Tests
 {
-    /// <summary>The update job's server side: MainSvc's MainSvc served by the server replacement.</summary>
+    /// <summary>The update job's server side: the MainSvc class served by the server replacement.</summary>
     public class MainServiceTests
     {
         static string Post(HttpClient http, string url, object body, out HttpStatusCode status)
