@@ -192,7 +192,6 @@ namespace Logistik.Activities
                         offlineProdsNr.Text = offlineProducts.Count.ToString();
                     });
                 }
-                DismissProgressDialog();
             }
             else if (offlineProducts == null)
             {
@@ -200,12 +199,8 @@ namespace Logistik.Activities
                 {
                     Toast.MakeText(this, "Anslutningen till servern misslyckades, ingen artikel hittades", ToastLength.Short).Show();
                 });
-                DismissProgressDialog();
             }
-            else
-            {
-                DismissProgressDialog();
-            }
+            DismissProgressDialog();
         }
         #endregion
         # region Offline products to report dialog
