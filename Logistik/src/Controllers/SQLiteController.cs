@@ -1884,7 +1884,7 @@ namespace Logistik.Controllers
 
                         conn.Update(dbHead);
                     }
-                    else if (dbHead == null && order.orderHead != null)
+                    else if (order.orderHead != null)
                     {
                         conn.Insert(order.orderHead);
                     }
