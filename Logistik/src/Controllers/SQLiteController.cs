@@ -2818,8 +2818,7 @@ namespace Logistik.Controllers
         {
 
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string filename = Defs.Logistik_sqlite_db_name;
-            return System.IO.Path.Combine(folder, filename);
+            return System.IO.Path.Combine(folder, Defs.Logistik_sqlite_db_name);
         }
 
 
