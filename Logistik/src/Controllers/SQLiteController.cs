@@ -2562,7 +2562,8 @@ namespace Logistik.Controllers
                     conn.Insert(new LoginModel()
                     {
                         Username = user.Username,
-                        Password = pass,
+                        // Kept only for a remembered user, whose password Login fills in again.
+                        Password = user.RememberMe ? pass : null,
                         LoginDate = user.LastTimeLoggedIn.Value,
                         SalesMan = user.Salesman_User,
                         Email = user.Email,
