@@ -49,6 +49,22 @@ namespace Logistik.Tests
         }
 
         [Fact]
+        public void GroupedMode_ALoadedOrderKeepsItsRowsOutsideTheArticleGroups()
+        {
+            using var app = new AppHarness();
+            app.Run("start OrderEntrySettings", "check radioBtn_groupedMode", "tap savemodeBtn");
+            // A grouped order for the customer first: the screen fetches the article groups.
+            app.Start("OrderEntryMainView");
+            app.Run("tap createOrder", "type SearchViewCustomer Bygg", "enter SearchViewCustomer");
+            Assert.Contains("[OrderEntryCreateOrderGroupedArticles]", OpenOrder(app, "1001"));
+            int id = OOApplication.OOApplicationData.Instance.OrderData.ActiveOrderId.Value;
+            using var db = Controllers.SQLiteController.GetLogistikDbConn();
+            var lines = db.Table<Models.OrderEntry.Order.OrderLine>().Where(l => l.OrderId == id).ToList();
+            // The order's rows, the text row among them, then the group articles it lacks.
+            Assert.Equal("1001,1002,Packas i samma kartong,2001,3001,3002,4001,9001,9002", string.Join(",", lines.Select(l => l.RowType == Defs.TypeOfRow.Text ? l.Description : l.ArtNr)));
+        }
+
+        [Fact]
         public void ExistingOrder_AQuantityEditedBeforeTappingAnotherRow_IsKeptAfterTheScreenReloads()
         {
             using var app = new AppHarness();

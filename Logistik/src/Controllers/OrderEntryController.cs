@@ -366,12 +366,14 @@ namespace Logistik.Controllers
 
                     // Cross join of order lines against template articles, kept only where ArtNr
                     // matches artNr; GroupNr and GroupName come from the template, every other
-                    // field from the order line. A line matching two template entries with the
-                    // same artNr appears twice.
+                    // field, the line's Id and OrderId among them, from the order line. A line
+                    // matching two template entries with the same artNr appears twice.
                     var ctfavarts = data.OrderLines.SelectMany(x => favarts,
                     (x, y) => new { x, y }).Where(c => c.x.ArtNr == c.y.artNr).Select(c => new Models.OrderEntry.View.Order.OrderLine()
                     {
                         ArtNr = c.x.ArtNr,
+                        Id = c.x.Id,
+                        OrderId = c.x.OrderId,
                         CalculatedPrice = c.x.CalculatedPrice,
                         QuantityOrdered = c.x.QuantityOrdered,
                         Currency = OOApplicationData.Instance.OrderData.CurrentOOCustomer.Currency,
@@ -393,24 +395,26 @@ namespace Logistik.Controllers
                     });
 
 
+                    var otherLines = data.OrderLines.Where(l => !favarts.Any(f => f.artNr == l.ArtNr)).ToList();
+
                     // When no line matches a template article, the original lines are kept
-                    // unchanged; when at least one matches, every non-matching line is dropped
-                    // from the order.
+                    // unchanged; when at least one matches, the matched lines are replaced by
+                    // their grouped copies and the other lines are kept, in row order.
                     if (ctfavarts.Any())
                     {
                         // The new list is replaced immediately on the next line, so this
                         // assignment has no lasting effect.
                         data.OrderLines = new List<Models.OrderEntry.View.Order.OrderLine>();
 
-                        data.OrderLines = ctfavarts.ToList();
+                        data.OrderLines = ctfavarts.Concat(otherLines).OrderBy(l => l.RowNumber).ToList();
                     }
 
                     //This part removes art lines if it matches a favourite tempalte article so that no duplicates are present
                     foreach (var item in data.OrderLines)
                     {
-                        // Because data.OrderLines now holds only matched lines, this loop removes
-                        // from favartslst every template article already present, leaving only the
-                        // ones the order does not contain yet.
+                        // This loop removes from favartslst every template article already
+                        // present on the order, leaving only the ones the order does not contain
+                        // yet.
                         var remAr = favarts.Where(x => x.artNr == item.ArtNr).FirstOrDefault();
                         if (remAr != null)
                         {
