@@ -226,7 +226,8 @@ namespace Logistik.Fragments
         /// <summary>
         /// When the tab is hidden, whatever is on screen is pushed into the shared buffer and
         /// handed to the activity, so the other tab sees the edits. When the tab becomes visible,
-        /// the view is rebuilt from that buffer. Only keys already in the buffer are written.
+        /// the view, once created, is rebuilt from that buffer. Only keys already in the buffer are
+        /// written.
         /// </summary>
         public override bool UserVisibleHint
         {
@@ -264,7 +265,7 @@ namespace Logistik.Fragments
                         ((ProductPickingMainView)Activity).Set_ScannerBuffer(scannerBuffer);
                     }
                 }
-                else
+                else if (pickTxt != null)
                 {
                     Repopulate_ArticlesScanned_View();
                     PopulateViewFrom_ScannerBuffer(scannerBuffer);
