@@ -182,8 +182,7 @@ namespace Logistik.Fragments
 
             // Assigning view object to the variable
             articleScannedValue = new EditText(context);
-            // The entry box accepts decimal input, but the value is converted to an integer on
-            // save.
+            // The entry box accepts decimal input, but only a whole number is taken on save.
             articleScannedValue.InputType = InputTypes.NumberFlagDecimal;
 
             // Alert dialog set title
@@ -213,11 +212,14 @@ namespace Logistik.Fragments
         private void SaveChanges(object sender, DialogClickEventArgs e)
         {
             // The entered count replaces the current pick's count rather than adding to it. Text
-            // that is not an integer throws here.
-            scannerBuffer.ArticlesScanned = Convert.ToInt32(articleScannedValue.Text);
-            scannedPartialTimesTxt.Text = articleScannedValue.Text;
-            ((ProductPickingMainView)Activity).Set_ScannerBuffer(scannerBuffer);
-            UpdateScannedTimes();
+            // that is not an integer is ignored and the dialog still closes.
+            if (int.TryParse(articleScannedValue.Text, out int scannedArticles))
+            {
+                scannerBuffer.ArticlesScanned = scannedArticles;
+                scannedPartialTimesTxt.Text = articleScannedValue.Text;
+                ((ProductPickingMainView)Activity).Set_ScannerBuffer(scannerBuffer);
+                UpdateScannedTimes();
+            }
             d.Dismiss();
             d.Dispose();
         }
