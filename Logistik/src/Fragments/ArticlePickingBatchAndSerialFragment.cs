@@ -1499,7 +1499,8 @@ namespace Logistik.Fragments
         }
         /// <summary>
         /// The view is copied into the buffer before the sub-row is added. The buffer is reset only
-        /// after that, and the screen is cleared last, so typed values are not lost.
+        /// after that, and the screen is cleared last, so typed values are not lost. Without a
+        /// quantity no sub-row is added, and the buffer and the screen are kept.
         /// </summary>
         private void AddNewItemBtn_Click(object sender, EventArgs e)
         {
@@ -1507,6 +1508,7 @@ namespace Logistik.Fragments
             //option create new qty on SSCC kolli nr. 
             Verify_ScannerBuffer_WithView();
             AddNewSubModuleFromScannerBuffer(scannerBuffer);           
+            if (string.IsNullOrEmpty(scannerBuffer.Items[DataType.QUANTITY].Value)) return;
             SetScannerBufferValuesToDefault();
                         
             ClearTheView();
