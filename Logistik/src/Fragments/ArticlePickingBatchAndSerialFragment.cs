@@ -1074,15 +1074,15 @@ namespace Logistik.Fragments
                         // already stored in the sub-rows. With a buffer value of 105 and a stored
                         // maximum of 107, 106 is not greater than 107, so 108 is used. With a
                         // buffer value of 110 and a maximum of 107, 111 is used.
-                        var k = lists.Select(x => Convert.ToInt32(x.SSCC)).DefaultIfEmpty().Max();
-                        if (result > Convert.ToInt32(k))
+                        var k = lists.Select(x => Convert.ToInt64(x.SSCC)).DefaultIfEmpty().Max();
+                        if (result > k)
                         {                            
                             scannerBuffer.Items[DataType.SSCC].Value = result.ToString();
                             SSCCTxt.Text = result.ToString();
                         }
                         else
                         {                            
-                            result = Convert.ToInt32(k);
+                            result = k;
                             result++;
                             scannerBuffer.Items[DataType.SSCC].Value = result.ToString();
                             SSCCTxt.Text = result.ToString();
