@@ -198,6 +198,29 @@ namespace Logistik.Tests
             Assert.Contains("#quantityPicked TextView \"3\"", app.Run("tab 2", "tab 0"));
         }
 
+        [Fact]
+        public void PickingPager_BatchTab_KeepsWhatIsTypedWithoutAQuantity_TakesOnlyWholeScanCounts_AndCountsPackageCodesOn()
+        {
+            // The pager sets a page's visible hint before it makes the page's view.
+            new Logistik.Fragments.ArticlePickingBatchAndSerialFragment().UserVisibleHint = true;
+
+            using var app = Open(store => store.LogistikSettings["Picklist"]["IsEnabledBatchNo"] = 1);
+            app.Run("start PicklistSettings", "check writeToKolliRowsCheck", "check createAutomaticalyKolli", "tap modalbtn");
+            app.Start("OrderList");
+            var screen = app.Run("item customRecyclerView 1", "item scr_orderdetails_list 0", "tab 1", "type et_batchnr B1", "tap btnPickMoreItems");
+            Assert.Contains("toast: Tomt plockat antal", screen);
+            Assert.Contains("#et_batchnr EditText \"B1\"", screen);
+            Assert.Contains("#etSSCC EditText \"1\"", screen);
+
+            screen = app.Run("longtap ivScannerImage", "type EditText 2,5", "dialog positive", "longtap ivScannerImage", "type EditText", "dialog positive");
+            Assert.DoesNotContain("!! app crashed", screen);
+            Assert.Contains("#tvscannedNumberOfTimes TextView \"0\"", screen);
+            Assert.Contains("#tvscannedNumberOfTimes TextView \"3\"", app.Run("longtap ivScannerImage", "type EditText 3", "dialog positive"));
+
+            screen = app.Run("type etSSCC 735000000000000017", "type et_picked 1", "tap btnPickMoreItems");
+            Assert.Contains("#etSSCC EditText \"735000000000000018\"", screen);
+        }
+
         // ---------------------------------------------------------------- finish with packages
 
         [Fact]
