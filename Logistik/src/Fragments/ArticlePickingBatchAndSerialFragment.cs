@@ -182,8 +182,7 @@ namespace Logistik.Fragments
 
             // Assigning view object to the variable
             articleScannedValue = new EditText(context);
-            // The entry box accepts decimal input, but the value is converted to an integer on
-            // save.
+            // The entry box accepts decimal input, but only a whole number is taken on save.
             articleScannedValue.InputType = InputTypes.NumberFlagDecimal;
 
             // Alert dialog set title
@@ -213,11 +212,14 @@ namespace Logistik.Fragments
         private void SaveChanges(object sender, DialogClickEventArgs e)
         {
             // The entered count replaces the current pick's count rather than adding to it. Text
-            // that is not an integer throws here.
-            scannerBuffer.ArticlesScanned = Convert.ToInt32(articleScannedValue.Text);
-            scannedPartialTimesTxt.Text = articleScannedValue.Text;
-            ((ProductPickingMainView)Activity).Set_ScannerBuffer(scannerBuffer);
-            UpdateScannedTimes();
+            // that is not an integer is ignored and the dialog still closes.
+            if (int.TryParse(articleScannedValue.Text, out int scannedArticles))
+            {
+                scannerBuffer.ArticlesScanned = scannedArticles;
+                scannedPartialTimesTxt.Text = articleScannedValue.Text;
+                ((ProductPickingMainView)Activity).Set_ScannerBuffer(scannerBuffer);
+                UpdateScannedTimes();
+            }
             d.Dismiss();
             d.Dispose();
         }
@@ -226,7 +228,8 @@ namespace Logistik.Fragments
         /// <summary>
         /// When the tab is hidden, whatever is on screen is pushed into the shared buffer and
         /// handed to the activity, so the other tab sees the edits. When the tab becomes visible,
-        /// the view is rebuilt from that buffer. Only keys already in the buffer are written.
+        /// the view, once created, is rebuilt from that buffer. Only keys already in the buffer are
+        /// written.
         /// </summary>
         public override bool UserVisibleHint
         {
@@ -264,7 +267,7 @@ namespace Logistik.Fragments
                         ((ProductPickingMainView)Activity).Set_ScannerBuffer(scannerBuffer);
                     }
                 }
-                else
+                else if (pickTxt != null)
                 {
                     Repopulate_ArticlesScanned_View();
                     PopulateViewFrom_ScannerBuffer(scannerBuffer);
@@ -1071,15 +1074,15 @@ namespace Logistik.Fragments
                         // already stored in the sub-rows. With a buffer value of 105 and a stored
                         // maximum of 107, 106 is not greater than 107, so 108 is used. With a
                         // buffer value of 110 and a maximum of 107, 111 is used.
-                        var k = lists.Select(x => Convert.ToInt32(x.SSCC)).DefaultIfEmpty().Max();
-                        if (result > Convert.ToInt32(k))
+                        var k = lists.Select(x => Convert.ToInt64(x.SSCC)).DefaultIfEmpty().Max();
+                        if (result > k)
                         {                            
                             scannerBuffer.Items[DataType.SSCC].Value = result.ToString();
                             SSCCTxt.Text = result.ToString();
                         }
                         else
                         {                            
-                            result = Convert.ToInt32(k);
+                            result = k;
                             result++;
                             scannerBuffer.Items[DataType.SSCC].Value = result.ToString();
                             SSCCTxt.Text = result.ToString();
@@ -1496,7 +1499,8 @@ namespace Logistik.Fragments
         }
         /// <summary>
         /// The view is copied into the buffer before the sub-row is added. The buffer is reset only
-        /// after that, and the screen is cleared last, so typed values are not lost.
+        /// after that, and the screen is cleared last, so typed values are not lost. Without a
+        /// quantity no sub-row is added, and the buffer and the screen are kept.
         /// </summary>
         private void AddNewItemBtn_Click(object sender, EventArgs e)
         {
@@ -1504,6 +1508,7 @@ namespace Logistik.Fragments
             //option create new qty on SSCC kolli nr. 
             Verify_ScannerBuffer_WithView();
             AddNewSubModuleFromScannerBuffer(scannerBuffer);           
+            if (string.IsNullOrEmpty(scannerBuffer.Items[DataType.QUANTITY].Value)) return;
             SetScannerBufferValuesToDefault();
                         
             ClearTheView();
