@@ -219,6 +219,9 @@ namespace Logistik.Tests
 
             screen = app.Run("type etSSCC 735000000000000017", "type et_picked 1", "tap btnPickMoreItems");
             Assert.Contains("#etSSCC EditText \"735000000000000018\"", screen);
+            // A package row deleted: the others are numbered on from the lowest code.
+            screen = app.Run("type et_picked 1", "tap btnPickMoreItems", "type et_picked 1", "tap btnPickMoreItems", "tab 2", "tap deleteItemPickList[1]");
+            Assert.Equal("735000000000000017,735000000000000018", string.Join(",", Regex.Matches(screen, "#SSCCPickList TextView \"(\\d+)\"").Select(m => m.Groups[1].Value)));
         }
 
         // ---------------------------------------------------------------- finish with packages

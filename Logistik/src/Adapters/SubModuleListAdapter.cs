@@ -103,11 +103,11 @@ namespace Logistik.Adapters
                     if (Globals.Instance.Picklist_Kolli_SSCCMode == Defs.PicklistKolliMode_SSCC.CreateAutomatically_IgnoreSSCC)
                     {
                         try {   
-                            // SSCC strings are parsed as integers. A non-numeric value throws and
+                            // SSCC strings are parsed as long integers. A non-numeric value throws and
                             // is caught below, leaving the codes unchanged. An empty list also
                             // throws, because Min has no elements.
-                            var min = listItems.Select(x => Convert.ToInt32(x.SSCC)).Min();
-                            var max = listItems.Select(x => Convert.ToInt32(x.SSCC)).Max();
+                            var min = listItems.Select(x => Convert.ToInt64(x.SSCC)).Min();
+                            var max = listItems.Select(x => Convert.ToInt64(x.SSCC)).Max();
                             var i = min;
                             // Renumber consecutively from the lowest code in list order. For
                             // example, codes 5, 7, 8 with 7 deleted become 5 and 6.
@@ -116,7 +116,7 @@ namespace Logistik.Adapters
                                 listItems[Ian].SSCC = Convert.ToString(i);
                                 i++;
                             }
-                            var j = Convert.ToInt32(i);
+                            var j = Convert.ToInt64(i);
                             // The scanner's next SSCC is set to one past the last assigned code, 7
                             // in the example above.
                             ArticlePickingBatchAndSerialFragment.scannerBuffer.Items[DataType.SSCC].Value = Convert.ToString(j);
