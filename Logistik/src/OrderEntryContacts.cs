@@ -24,6 +24,7 @@ namespace Logistik
         private OrderEntryController oController;
         private Defs.OrderEntryActivities actionState;
         private Order order;
+        private System.Threading.Tasks.Task loading;
         
         EditText email;
         EditText telephone1;
@@ -99,7 +100,7 @@ namespace Logistik
             updatecustomerChk.Visibility = Android.Views.ViewStates.Gone;
             // Not awaited, so OnCreate goes on while the customer lookup may still be running.
             // Fields can fill in after the handlers below are attached.
-            GetOrderAndPopulateView();
+            loading = GetOrderAndPopulateView();
 
             // The details panel is hidden whatever the checkbox state loaded above. It opens only
             // when the checkbox is clicked.
@@ -107,12 +108,12 @@ namespace Logistik
 
             okBtn.Click += (s, a) =>
             {
+                SaveOrderHeadFromView();
                 this.Finish();
             };
 
             cancelBtn.Click += (s, a) =>
             {
-                SaveOrderHeadFromView();
                 this.Finish();
             };
 
@@ -146,7 +147,7 @@ namespace Logistik
         }
 
         /// <summary>
-        /// The edited fields are written to the local database before the screen closes.
+        /// The edited fields are written to the local database before the screen closes, once the order is loaded.
         /// </summary>
         public override void OnBackPressed()
         {
@@ -194,11 +195,18 @@ namespace Logistik
                 // earlier edits.
                 if (OOApplicationData.Instance.OrderData.CurrentOOCustomer == null)
                 {
-                    OOApplicationData.Instance.OrderData.CurrentOOCustomer =
-                            await System.Threading.Tasks.Task.Run(() =>
-                            ApplicationController.GetCustomer(order.CustomerNumber));
+                    try
+                    {
+                        OOApplicationData.Instance.OrderData.CurrentOOCustomer =
+                                await System.Threading.Tasks.Task.Run(() =>
+                                ApplicationController.GetCustomer(order.CustomerNumber));
 
-                    PopulateOrderHeadFromCustomerInfo(OOApplicationData.Instance.OrderData.CurrentOOCustomer);
+                        PopulateOrderHeadFromCustomerInfo(OOApplicationData.Instance.OrderData.CurrentOOCustomer);
+                    }
+                    catch (Exception ex)
+                    {
+                        Toast.MakeText(this, "Kunde inte hämta kunddata - " + ex.Message, ToastLength.Long).Show();
+                    }
                 }
 
                 PopulateView(order.orderHead);
@@ -233,6 +241,8 @@ namespace Logistik
 
         private void SaveOrderHeadFromView()
         {
+            // Until the order is loaded the fields are not filled in yet.
+            if (!loading.IsCompleted) return;
            order.orderHead.orgNr = orgNrTxt.Text;
            order.orderHead.epost = email.Text;
            order.orderHead.telefon1 = telephone1.Text;

@@ -80,7 +80,7 @@ namespace Logistik.Tests
 
             app.Run("tap orderEntry_create_order_editOrder_Btn", "type scr_ohead_varref Anna", "type scr_ohead_ertordernr PO-77",
                 "select scr_ohead_seller 2", "select scr_ohead_wayofdelivery 2", "tap scr_ohead_savebtn");
-            app.Run("tap orderEntry_create_order_cancelEditLine_Btn", "type OrderEmailTxt inkop@bygg.example", "check orderUpdateCustomerCheck", "tap OrderCancelBtn");
+            app.Run("tap orderEntry_create_order_cancelEditLine_Btn", "type OrderEmailTxt inkop@bygg.example", "check orderUpdateCustomerCheck", "tap OrderOkBtn");
             app.Run("tap orderEntry_create_order_printOrder_Btn", "check orderackChk", "check orderackPrintChk",
                 "check pickListChk", "check picklistEmailChk", "type picklistEmailAddressTxt lager@bygg.example", "tap orderCreateBtn");
             screen = app.Run("tap orderEntry_create_order_saveOrder_btn");
@@ -99,6 +99,39 @@ namespace Logistik.Tests
                 .Select(d => d.Kind + (d.Printed ? " printed " + d.Printer : "") + (d.Emailed ? " mailed " + d.MailTo : "")).OrderBy(s => s));
             Assert.Equal("inkop@bygg.example", store.Customer("100").Email);
             Assert.Contains("#orderNoText TextView \"1005\"", app.Run("tap closeInfoBtn")); // the delivery module, as set
+        }
+
+        [Fact]
+        public void Contacts_CancelDiscardsEdits_AndAFailedOrUnfinishedCustomerLookupKeepsTheSavedHead()
+        {
+            using var app = Open();
+            NewOrder(app, "Bygg");
+            int id = OOApplication.OOApplicationData.Instance.OrderData.ActiveOrderId.Value;
+            string Email() { using var db = Controllers.SQLiteController.GetLogistikDbConn(); return db.Table<Models.OrderEntry.Order.OrderHead>().First(h => h.orderId == id).epost; }
+            app.Run("tap orderEntry_create_order_cancelEditLine_Btn", "type OrderEmailTxt inkop@bygg.example", "tap OrderOkBtn");
+            app.Run("tap orderEntry_create_order_cancelEditLine_Btn", "type OrderEmailTxt fel@bygg.example", "tap OrderCancelBtn");
+            Assert.Equal("inkop@bygg.example", Email());
+
+            // No customer cached (as after a restart), so the screen looks it up: the server no longer has it.
+            var store = app.Server.Store;
+            var customer = store.Customer("100");
+            store.Customers.Remove(customer);
+            OOApplication.OOApplicationData.Instance.OrderData.CurrentOOCustomer = null;
+            var screen = app.Run("tap orderEntry_create_order_cancelEditLine_Btn");
+            Assert.Contains("toast: Kunde inte hämta kunddata - Kunden finns inte: 100", screen);
+            Assert.Contains("#OrderEmailTxt EditText \"inkop@bygg.example\"", screen);
+            app.Run("back");
+
+            // Back while the lookup is still running.
+            store.Customers.Add(customer);
+            using var gate = new System.Threading.ManualResetEventSlim();
+            app.Server.Post<OO4Service.GetCustomerRequest, OO4Service.GetCustomerResponse>("OO4Svc", "GetCustomer", req => { gate.Wait(10000); return new OO4Service.GetCustomerResponse { Nr = req.Nr }; });
+            app.Device.IdleTimeoutMs = 500;
+            app.Run("tap orderEntry_create_order_cancelEditLine_Btn", "back");
+            gate.Set();
+            app.Device.IdleTimeoutMs = 30000;
+            app.Run("screen");
+            Assert.Equal("inkop@bygg.example", Email());
         }
 
         [Fact]
