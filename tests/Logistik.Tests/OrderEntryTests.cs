@@ -132,6 +132,9 @@ namespace Logistik.Tests
             app.Device.IdleTimeoutMs = 30000;
             app.Run("screen");
             Assert.Equal("inkop@bygg.example", Email());
+
+            // The Logistik service's customer lookup asks for the customer given.
+            Assert.Equal("Bygg & Montage AB", System.Threading.Tasks.Task.Run(() => Controllers.ApplicationController.GetCustomerLog("100")).Result.Name);
         }
 
         [Fact]

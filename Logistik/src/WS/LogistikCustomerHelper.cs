@@ -17,6 +17,7 @@ namespace Logistik.WS
             GetCustomerRequest request = new GetCustomerRequest();
             request.AccessKey = server.AccessKey;
             request.UserId = ApplicationController.GetCurrentUsersID();
+            request.CustomerNo = custNr;
             var settings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat };
             string json = JsonConvert.SerializeObject(request, settings);
             // The response text is deserialized directly; exceptions from the post or from parsing
