@@ -264,5 +264,29 @@ namespace Logistik.Tests
             Assert.Equal("1001:10,1001:10,1001:10,1001:10,1001:20,1001:40,1002:50".Split(',').OrderBy(x => x),
                 order.Packages.SelectMany(p => p.Lines).Select(l => l.ArticleNo + ":" + l.Quantity).OrderBy(x => x));
         }
+
+        [Fact]
+        public void OrderDetailsKolli_MergesMarkedPackages_AndMergesNothingWhenOnlyTheFirstOrNoneIsMarked()
+        {
+            using var app = Open();
+            Picklist(app, "writeToKolliRowsCheck");
+            app.Start("OrderList");
+            app.Run("item customRecyclerView 1", "scan 7310000010019", "tap saveBtn", "item scr_orderdetails_list 1", "type orderPickingNewQTY 50", "tap saveBtn");
+            // Packages 1: Mutter 50, 2: Skruv 40, 3: Skruv 40, 4: Skruv 20.
+            app.Run("tap scr_orderdetails_finishbtn", "tap ArticleButton[1]", "tap OpenDialogMoveArticleToKolli", "tap moveartOkbtn",
+                "tap ArticleButton[0]", "tap OpenDialogCreateBranch", "type NrOfArtPerKolli 40", "tap startprocessBtn");
+
+            // The first package marked twice, or the numbers cleared, merges nothing.
+            app.Run("tap KolliButton[0]", "tap OpenDialogMerge", "tap KolliButton[0]", "tap btnMergeKolliOk");
+            var screen = app.Run("tap KolliButton[0]", "tap OpenDialogMerge", "type txtKolliNrsToBeMerged ", "tap btnMergeKolliOk");
+            Assert.DoesNotContain("!! app crashed", screen);
+            Assert.Contains("#TxtTotalKolli TextView \"4\"", screen);
+            screen = app.Run("tap KolliButton[0]", "tap OpenDialogMerge", "tap KolliButton[1]", "tap KolliButton[2]", "tap btnMergeKolliOk");
+            Assert.Contains("#TxtTotalKolli TextView \"2\"", screen);
+
+            Assert.Contains("Återrapporterade order:\n  1001", app.Run("menu orderpickmoduleitem2"));
+            Assert.Equal(new[] { "1001:20", "1001:40,1001:40,1002:50" }, app.Server.Store.Order(1001).Packages
+                .Select(p => string.Join(",", p.Lines.Select(l => l.ArticleNo + ":" + l.Quantity).OrderBy(x => x))).OrderBy(x => x));
+        }
     }
 }

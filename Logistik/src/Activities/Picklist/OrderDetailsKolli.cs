@@ -800,10 +800,10 @@ namespace Logistik.Activities.Picklist
 
             // This keeps the parcels whose number appears among the comma-separated entries. The
             // trailing comma gives an empty entry, which matches nothing, and a number entered
-            // twice keeps its parcel twice.
+            // twice keeps its parcel once.
             List<KolliButton> KolliList = listOfKolli.SelectMany(x => result, (x, y) => new { x, y })
                     .Where(c => c.x.KolliNr.ToString() == c.y)
-                    .Select(c => c.x).ToList();
+                    .Select(c => c.x).Distinct().ToList();
 
             List<ArticleButton> artButtons = listOfArticleBtns.SelectMany(x => KolliList, (x, y) => new { x, y })
                 .Where(c => c.x.Kollinr == c.y.KolliNr)
@@ -813,10 +813,13 @@ namespace Logistik.Activities.Picklist
 
             KolliButton newKolliBtn = new KolliButton(this);
             // The first selected parcel survives as the merge target; the instance created on the
-            // line above is discarded.
+            // line above is discarded. With no valid number, the panel closes with nothing merged.
             newKolliBtn = KolliList.FirstOrDefault();
-            // Only the first occurrence is removed, so a number selected twice would also delete
-            // the target in the loop below.
+            if (newKolliBtn == null)
+            {
+                MergeKolliBtnCancel(sender, e);
+                return;
+            }
             KolliList.Remove(newKolliBtn);
 
             foreach (KolliButton kolliBtn in KolliList)
@@ -846,9 +849,6 @@ namespace Logistik.Activities.Picklist
             }
 
             AddArticlesToKolliLayoutByKolliNr(newKolliBtn.KolliNr);
-            // The target button is added to the list again even though it is already there;
-            // ResetButtons, run when a child layout is removed, rebuilds the list from the views.
-            listOfKolli.Add(newKolliBtn);
 
             totalKolliTxt.Text = listOfKolli.Count.ToString();
             List<KolliRowModel> itemsLeft = GetArticlesLeftToPick();
