@@ -148,7 +148,11 @@ namespace Logistik.Tests
             Assert.Equal(3, app.Screen.Split('\n').Count(l => l.Contains("ImageView [file_to_upload]")));
             Assert.Equal(40.25, store.Article("3001").Stock);
 
-            app.Run("menu action_sendarticles", "dialog positive");
+            // Back with unreported counts asks what to do with them, and the screen stays open for the answer.
+            app.Run("back");
+            Assert.Contains("[Inventory]", app.Screen);
+            Assert.Contains("Offline inventerade artiklar", app.Screen);
+            app.Run("back", "menu action_sendarticles", "dialog positive");
             Assert.Contains("toast: Lyckades att återrapportera alla artiklar till Administration", app.Screen);
             Assert.Equal(3, app.Screen.Split('\n').Count(l => l.Contains("ImageView [check]")));
             Assert.Equal(39.5, store.Article("3001").Stock);

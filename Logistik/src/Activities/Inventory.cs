@@ -428,14 +428,16 @@ namespace Logistik.Activities
             base.Finish();
         }
         /// <summary>
-        /// Back first checks for unreported offline counts. base.OnKeyDown still runs, so the
-        /// activity can close while the dialog is being shown.
+        /// Back first checks for unreported offline counts. While their dialog is shown the key
+        /// is taken here, so the activity stays open until the dialog is answered.
         /// </summary>
         public override bool OnKeyDown(Keycode keyCode, KeyEvent e)
         {
             if (keyCode == Keycode.Back)
             {
                 UnreportedOfflineInventoriedProducts();
+                if (dialog != null && dialog.IsShowing)
+                    return true;
             }
             return base.OnKeyDown(keyCode, e);  
         }
