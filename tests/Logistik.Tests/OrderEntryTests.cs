@@ -285,6 +285,23 @@ namespace Logistik.Tests
         }
 
         [Fact]
+        public void Packages_SplitByWeight_AndASplitLargerThanTheQuantity_LeaveTheQuantityAsItIs()
+        {
+            using var app = Open();
+            app.Run("start OrderEntrySettings", "check radioBtn_groupedMode", "check radioBtn_useKolliManually", "tap savemodeBtn", "start OrderEntryMainView");
+            // Order 1001 loaded: its lines carry the articles' weights; 100 Skruv M6x20 (0,01 each) in a new package.
+            app.Run("tap searchOrderButton", "select orderentrySearchOrderSpinner 0", "type ooMainSearchView 1001", "enter ooMainSearchView",
+                "tap to_from_article_table_artQtyTotalTxtGrouped", "menu menu_add_kolli_Addkolli", "item gridview1 0", "tap AddKolliOKBtn");
+            static string Packages(string screen) => string.Join(",", Regex.Matches(screen, "KolliButton \"Kolli \\d+\\\\nAntal: ([^\"]*)\"").Select(m => m.Groups[1].Value));
+
+            var screen = app.Run("tap ArticleButton[0]", "tap splitArticleBtn", "type artQtyPerKolliTxt 150", "tap splitArticleBtn");
+            Assert.Equal("100.0", Packages(screen));
+            screen = app.Run("tap ArticleButton[0]", "tap splitArticleByWeightBtn", "type artWeightPerKolliTxt 0,4", "tap splitArticleBtn");
+            Assert.Equal("40,40,20", Packages(screen));
+            Assert.DoesNotContain("-- dialog", screen);
+        }
+
+        [Fact]
         public void GroupedOrder_SavedAfterOpeningAGroupWithoutQuantities_AndAPackageRowTakenOutIsNotKeptOnLeaving()
         {
             using (var app = Open())

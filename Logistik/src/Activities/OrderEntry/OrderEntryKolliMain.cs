@@ -1264,11 +1264,12 @@ namespace Logistik.Activities.OrderEntry
                         }
                 }
 
-                // Both split modes run the quantity split on the quantity field's text. The weight
-                // field's text is not read here.
+                // Both split modes run the quantity split. By weight, the weight per kolli over the
+                // article's weight gives the quantity per kolli.
                 executeDialog.Click += (object c, EventArgs d) =>
                 {
-                    CreateKolliByQtyPerKolli(artButton, artQtyPerKolliTxt.Text);
+                    CreateKolliByQtyPerKolli(artButton, split == Defs.SplitArticlesBy.Weight && artButton.Weight > 0
+                        ? (artWeightPerKollixt.Text.ConvertToDecimalCultureInfo() / artButton.Weight).ToString(System.Globalization.CultureInfo.InvariantCulture) : artQtyPerKolliTxt.Text);
                 };
                 closeDialog.Click += (object c, EventArgs d) =>
                 {
@@ -1351,7 +1352,7 @@ namespace Logistik.Activities.OrderEntry
                 }
 
                 //rest of qty
-                if (restOfArtQtyAsLongValue > 0)
+                if (kolliCount > 0 && restOfArtQtyAsLongValue > 0)
                 {
                     kolliIndex++;
                     var kolliLayout = GetSetKolliLayout();
