@@ -1056,7 +1056,9 @@ namespace Logistik.Activities.OrderEntry
                         }
                 }
 
-                splitOk.Click += (object c, EventArgs d) => CreateKolliByQtyPerKolli(artButton, artQtyPerKolliTxt.Text);
+                // By weight, the weight per kolli over the article's weight gives the quantity per kolli.
+                splitOk.Click += (object c, EventArgs d) => CreateKolliByQtyPerKolli(artButton, split == Defs.SplitArticlesBy.Weight && artButton.Weight > 0
+                    ? (SVCultureInvaraint.ConvertToDecimalCultureInfo(artWeightPerKollixt.Text) / artButton.Weight).ToString(System.Globalization.CultureInfo.InvariantCulture) : artQtyPerKolliTxt.Text);
                 splitCancel.Click += (object c, EventArgs d) => { };
                 myDialog.Show();
             }
