@@ -271,6 +271,8 @@ namespace Logistik.Tests
             // Mutter to a new package; the screws split by 40 a package (2 x 40 + 20), then one of the
             // 40 by weight, 0,1 kg a package (0,01 kg each: 4 x 10).
             app.Run("tap ArticleButton[1]", "tap OpenDialogMoveArticleToKolli", "tap moveartOkbtn");
+            // A split larger than the quantity leaves the package as it is.
+            Assert.Contains("#TxtTotalKolli TextView \"2\"", app.Run("tap ArticleButton[1]", "tap OpenDialogCreateBranch", "type NrOfArtPerKolli 60", "tap startprocessBtn"));
             screen = app.Run("tap ArticleButton[0]", "tap OpenDialogCreateBranch", "type NrOfArtPerKolli 40", "tap startprocessBtn");
             Assert.Contains("#TxtTotalKolli TextView \"4\"", screen);
             screen = app.Run("tap ArticleButton[1]", "tap OpenDialogSplitWeight", "type LayoutSplitWeight_weight 0,1", "tap startprocessBtn");

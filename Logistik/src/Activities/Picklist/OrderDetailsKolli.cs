@@ -2631,9 +2631,9 @@ namespace Logistik.Activities.Picklist
                     }
                 }
 
-                // The remainder parcel is created even when hele is zero, so splitting by a size
-                // larger than the quantity still yields one parcel of the remainder.
-                if (restQuantity > 0)
+                // The remainder parcel follows the full parcels only; splitting by a size larger
+                // than the quantity leaves the parcel as it is.
+                if (hele > 0 && restQuantity > 0)
                 {
                     kolliIndex++;
 
